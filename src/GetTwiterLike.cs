@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class GetTwiterLike : MonoBehaviour 
+{
+		
+	public Org  OrgS;
+	private float nagroda = 200;
+	public GameObject matka;
+	
+	void Start () 
+	{
+	
+	}
+
+
+	void OnClick()
+	{
+	StartCoroutine(TTT());
+	}
+	
+	IEnumerator TTT()
+	{
+	     Prime31.EtceteraAndroid.showWebView("https://twitter.com/Example_Studio");
+	yield return new WaitForSeconds(1.5f);
+	
+		Save.SaveBool("KliknietyTwiter",true);
+		
+		matka.SetActive(false);
+				 OrgS.TotalCoins += nagroda;
+			   Save.SaveFloat("TotalCoins",Org.instance.TotalCoins);
+	}		
+
+}

@@ -1,0 +1,70 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Grubas : MonoBehaviour 
+{
+
+	public float XL;
+	public float XR;
+	
+	public Transform trans;
+	public float speed = 3f;
+	
+	public bool ideWPrawo = false;
+	
+	
+	public bool zlapany;
+	void Start () 
+	{trans = this.gameObject.transform;
+	
+	
+	}
+	
+	void Update () 
+	{Move();
+	}
+
+	public void Move () 
+	{
+		if(this.trans.position.x >= XR)
+		{
+		ideWPrawo = false;
+		}
+		else if(this.trans.position.x <= XL)
+		{
+		ideWPrawo = true;
+		}
+		
+		
+		
+		if(ideWPrawo)
+		{
+		trans.Translate(new Vector3(speed*Time.deltaTime,0,0));
+		}
+		else if(!ideWPrawo)
+		{
+		trans.Translate(new Vector3(-speed*Time.deltaTime,0,0));
+		}
+	
+	}
+	  public  void Reset()
+  {
+
+  
+  }
+  
+  
+     public void OnTriggerEnter(Collider other)
+    { if (other.gameObject.layer == 13 && !zlapany){zlapany = true;
+    
+    
+    if(other.gameObject != null)
+    {
+    other.gameObject.SendMessage("Grubas");
+    	this.gameObject.SetActive(false);
+ zlapany =false;
+	}
+    
+    }
+    }
+}

@@ -1,0 +1,19 @@
+/*
+ * Empty behaviour with no-op Start and Update; attaching it changes nothing.
+ */
+using System;
+
+
+using UnityEngine;
+
+[Serializable]
+public class Mis2 : MonoBehaviour {
+
+// Use this for initialization
+public virtual void Start (){
+}
+
+// Update is called once per frame
+public virtual void Update (){
+}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class grawitacja : MonoBehaviour
+{
+	
+		public float gravityMultiplier = 1;
+	
+	
+	
+	
+	void Start () 
+	{
+	
+	}
+	
+	void Update () 
+	{
+	
+		GetComponent<Rigidbody>().AddForce(Physics.gravity * gravityMultiplier, ForceMode.Acceleration);
+        	
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class kameraKont : MonoBehaviour {
+
+	public float damp= 1;
+	public Transform trans;
+	public static float varX= 0.1f;
+
+	public virtual void  Start () {
+		trans = gameObject.transform;
+	}
+
+	public virtual void  FixedUpdate () {
+		trans.position = Vector3.Lerp(trans.position, new Vector3(varX, trans.position.y, trans.position.z), damp * Time.deltaTime);
+		print("varX" + varX);
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class kopiaMoja : MonoBehaviour {
+
+    void Start () {
+	}
+
+    void Update () {
+	}
+
+}
