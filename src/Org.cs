@@ -1321,7 +1321,7 @@ public class Org : MonoBehaviour
 		
 	}
 	
-	void SoundChrupp() {
+	public void SoundChrupp() {
 		int rrr = Random.Range(1, 3);
 		if(rrr == 1) {
 			

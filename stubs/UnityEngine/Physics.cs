@@ -1,0 +1,286 @@
+// Stand-in for the Unity engine's physics, plain: rigidbodies integrate velocity and gravity, collider bounds that meet send
+// the collision and trigger messages to both sides, Raycast and OverlapSphere test collider bounds with layer masks.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+
+	[Flags]
+	public enum RigidbodyConstraints
+	{
+		None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezePosition = 14,
+		FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezeRotation = 112, FreezeAll = 126
+	}
+
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity, angularVelocity;
+		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
+		public float mass = 1, drag, angularDrag = 0.05f, sleepAngularVelocity, sleepVelocity, maxAngularVelocity = 7;
+		public RigidbodyConstraints constraints;
+
+		public void AddForce (Vector3 f) { AddForce (f, ForceMode.Force); }
+		public void AddForce (float x, float y, float z) { AddForce (new Vector3 (x, y, z), ForceMode.Force); }
+		public void AddForce (float x, float y, float z, ForceMode m) { AddForce (new Vector3 (x, y, z), m); }
+		public void AddForce (Vector3 f, ForceMode m)
+		{
+			if (isKinematic) return;
+			switch (m) {
+			case ForceMode.Force: velocity += f / mass * Time.fixedDeltaTime; break;
+			case ForceMode.Acceleration: velocity += f * Time.fixedDeltaTime; break;
+			case ForceMode.Impulse: velocity += f / mass; break;
+			default: velocity += f; break;
+			}
+		}
+		public void AddRelativeForce (Vector3 f) { AddForce (transform.TransformDirection (f)); }
+		public void AddRelativeForce (Vector3 f, ForceMode m) { AddForce (transform.TransformDirection (f), m); }
+		public void AddForceAtPosition (Vector3 f, Vector3 p) { AddForce (f); }
+		public void AddForceAtPosition (Vector3 f, Vector3 p, ForceMode m) { AddForce (f, m); }
+		public void AddTorque (Vector3 t) { if (!isKinematic) angularVelocity += t / mass * Time.fixedDeltaTime; }
+		public void AddRelativeTorque (Vector3 t) { AddTorque (transform.TransformDirection (t)); }
+		public void AddRelativeTorque (Vector3 t, ForceMode m) { AddTorque (transform.TransformDirection (t)); }
+		public void AddRelativeTorque (float x, float y, float z, ForceMode m) { AddTorque (transform.TransformDirection (new Vector3 (x, y, z))); }
+		public void AddExplosionForce (float force, Vector3 at, float radius) { AddExplosionForce (force, at, radius, 0, ForceMode.Force); }
+		public void AddExplosionForce (float force, Vector3 at, float radius, float up) { AddExplosionForce (force, at, radius, up, ForceMode.Force); }
+		public void AddExplosionForce (float force, Vector3 at, float radius, float up, ForceMode m)
+		{
+			Vector3 d = transform.position - (at - Vector3.up * up);
+			float dist = d.magnitude;
+			if (radius > 0 && dist > radius) return;
+			AddForce (d.normalized * force * (radius > 0 ? 1 - dist / radius : 1), m);
+		}
+		public void MovePosition (Vector3 p) { transform.position = p; }
+		public void Sleep () { velocity = angularVelocity = Vector3.zero; }
+		public void WakeUp () { }
+
+		internal void Integrate (float dt)
+		{
+			if (isKinematic) return;
+			if (useGravity) velocity += Physics.gravity * dt;
+			velocity *= 1f / (1f + drag * dt);
+			Vector3 v = velocity;
+			if ((constraints & RigidbodyConstraints.FreezePositionX) != 0) v.x = 0;
+			if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0;
+			if ((constraints & RigidbodyConstraints.FreezePositionZ) != 0) v.z = 0;
+			velocity = v;
+			transform.position += v * dt;
+			if (!freezeRotation && (constraints & RigidbodyConstraints.FreezeRotation) != RigidbodyConstraints.FreezeRotation && angularVelocity != Vector3.zero)
+				transform.rotation = Quaternion.AngleAxis (angularVelocity.magnitude * dt * Mathf.Rad2Deg, angularVelocity) * transform.rotation;
+		}
+	}
+
+	public class Collider : Component
+	{
+		bool on = true;
+		public bool enabled { get { return on; } set { on = value; } }
+		public bool isTrigger;
+		public Material material;
+		public Rigidbody attachedRigidbody {
+			get { for (Transform t = transform; t != null; t = t.parent) { Rigidbody r = t.GetComponent<Rigidbody> (); if (r != null) return r; } return null; }
+		}
+		internal virtual Vector3 LocalCenter { get { return Vector3.zero; } }
+		internal virtual Vector3 LocalSize { get { return Vector3.one; } }
+		public Bounds bounds {
+			get {
+				Vector3 c = transform.TransformPoint (LocalCenter), h = Vector3.Scale (LocalSize, transform.lossyScale) * 0.5f;
+				Quaternion r = transform.rotation;
+				Vector3 e = Vector3.zero;
+				for (int i = 0; i < 3; i++) {
+					Vector3 ax = Vector3.zero; ax [i] = h [i];
+					Vector3 w = r * ax;
+					e += new Vector3 (Mathf.Abs (w.x), Mathf.Abs (w.y), Mathf.Abs (w.z));
+				}
+				return new Bounds (c, e * 2);
+			}
+		}
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 center, size = Vector3.one;
+		internal override Vector3 LocalCenter { get { return center; } }
+		internal override Vector3 LocalSize { get { return size; } }
+	}
+
+	public class SphereCollider : Collider
+	{
+		public Vector3 center;
+		public float radius = 0.5f;
+		internal override Vector3 LocalCenter { get { return center; } }
+		internal override Vector3 LocalSize { get { return Vector3.one * radius * 2; } }
+	}
+
+	public class CapsuleCollider : Collider
+	{
+		public Vector3 center;
+		public float radius = 0.5f, height = 2;
+		internal override Vector3 LocalCenter { get { return center; } }
+		internal override Vector3 LocalSize { get { return new Vector3 (radius * 2, Mathf.Max (height, radius * 2), radius * 2); } }
+	}
+
+	public class MeshCollider : Collider { }
+
+	public struct ContactPoint
+	{
+		public Vector3 point, normal;
+		public Collider thisCollider, otherCollider;
+	}
+
+	public class Collision
+	{
+		public Collider collider;
+		public Vector3 relativeVelocity;
+		public ContactPoint[] contacts;
+		public GameObject gameObject { get { return collider.gameObject; } }
+		public Transform transform { get { return collider.transform; } }
+		public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
+	}
+
+	public struct RaycastHit
+	{
+		public Vector3 point, normal;
+		public float distance;
+		public Collider collider;
+		public Transform transform { get { return collider == null ? null : collider.transform; } }
+		public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
+	}
+
+	public static class Physics
+	{
+		public static Vector3 gravity = new Vector3 (0, -9.81f, 0);
+		public const int DefaultRaycastLayers = ~(1 << 2);
+		internal static Dictionary<Tuple<Collider, Collider>, bool> contacts = new Dictionary<Tuple<Collider, Collider>, bool> ();
+		static HashSet<int> ignoredLayers = new HashSet<int> ();
+
+		public static void IgnoreLayerCollision (int a, int b) { IgnoreLayerCollision (a, b, true); }
+		public static void IgnoreLayerCollision (int a, int b, bool ignore)
+		{
+			int k = Mathf.Min (a, b) * 32 + Mathf.Max (a, b);
+			if (ignore) ignoredLayers.Add (k); else ignoredLayers.Remove (k);
+		}
+		static bool Ignored (int a, int b) { return ignoredLayers.Contains (Mathf.Min (a, b) * 32 + Mathf.Max (a, b)); }
+
+		static List<Collider> Live ()
+		{
+			return Engine.AllObjects ().Where (g => g.activeInHierarchy).SelectMany (g => g.components).OfType<Collider> ()
+				.Where (c => c.enabled && !c.destroyed).ToList ();
+		}
+
+		internal static void Step (float dt)
+		{
+			List<Collider> cols = Live ();
+			foreach (Rigidbody r in cols.Select (c => c.attachedRigidbody).Where (r => r != null).Distinct ().ToList ()) r.Integrate (dt);
+			var now = new Dictionary<Tuple<Collider, Collider>, bool> ();
+			var moving = cols.Where (c => c.attachedRigidbody != null).ToList ();
+			foreach (Collider a in moving)
+				foreach (Collider b in cols) {
+					if (a == b || (b.attachedRigidbody != null && b.GetInstanceID () < a.GetInstanceID () && moving.Contains (b))) continue;
+					if (a.attachedRigidbody == b.attachedRigidbody || Ignored (a.gameObject.layer, b.gameObject.layer)) continue;
+					if (!a.bounds.Intersects (b.bounds)) continue;
+					bool trigger = a.isTrigger || b.isTrigger;
+					if (!trigger && !Dynamic (a) && !Dynamic (b)) continue;
+					now [Tuple.Create (a, b)] = trigger;
+				}
+			foreach (var kv in now) {
+				Collider a = kv.Key.Item1, b = kv.Key.Item2;
+				if (a == null || b == null) continue;
+				bool had = contacts.ContainsKey (kv.Key);
+				if (kv.Value) {
+					string m = had ? "OnTriggerStay" : "OnTriggerEnter";
+					Engine.Send (a.gameObject, m, b);
+					Engine.Send (b.gameObject, m, a);
+				} else {
+					Vector3 normal = Separate (a, b);
+					Vector3 rel = Velocity (a) - Velocity (b);
+					string m = had ? "OnCollisionStay" : "OnCollisionEnter";
+					Engine.Send (a.gameObject, m, Hit (b, a, -rel, normal));
+					Engine.Send (b.gameObject, m, Hit (a, b, rel, -normal));
+				}
+			}
+			foreach (var kv in contacts.Where (k => !now.ContainsKey (k.Key)).ToList ()) {
+				Collider a = kv.Key.Item1, b = kv.Key.Item2;
+				string m = kv.Value ? "OnTriggerExit" : "OnCollisionExit";
+				if (a != null && b != null) {
+					Engine.Send (a.gameObject, m, kv.Value ? (object)b : Hit (b, a, Vector3.zero, Vector3.up));
+					Engine.Send (b.gameObject, m, kv.Value ? (object)a : Hit (a, b, Vector3.zero, Vector3.up));
+				}
+			}
+			contacts = now;
+		}
+
+		static bool Dynamic (Collider c) { Rigidbody r = c.attachedRigidbody; return r != null && !r.isKinematic; }
+		static Vector3 Velocity (Collider c) { Rigidbody r = c.attachedRigidbody; return r == null ? Vector3.zero : r.velocity; }
+
+		static Collision Hit (Collider other, Collider self, Vector3 rel, Vector3 normal)
+		{
+			Bounds a = self.bounds, b = other.bounds;
+			Vector3 p = (Vector3.Max (a.min, b.min) + Vector3.Min (a.max, b.max)) * 0.5f;
+			return new Collision { collider = other, relativeVelocity = rel,
+				contacts = new[] { new ContactPoint { point = p, normal = normal, thisCollider = self, otherCollider = other } } };
+		}
+
+		// pushes the dynamic side(s) out along the axis of least overlap and stops their motion into each other; gives a's normal
+		static Vector3 Separate (Collider a, Collider b)
+		{
+			Bounds ba = a.bounds, bb = b.bounds;
+			int axis = 0; float best = float.MaxValue, sign = 1;
+			for (int i = 0; i < 3; i++) {
+				float o = Mathf.Min (ba.max [i], bb.max [i]) - Mathf.Max (ba.min [i], bb.min [i]);
+				if (o < best) { best = o; axis = i; sign = ba.center [i] < bb.center [i] ? -1 : 1; }
+			}
+			Vector3 n = Vector3.zero; n [axis] = sign;
+			bool da = Dynamic (a), db = Dynamic (b);
+			float share = da && db ? 0.5f : 1;
+			if (da) Push (a.attachedRigidbody, n, best * share);
+			if (db) Push (b.attachedRigidbody, -n, best * share);
+			return n;
+		}
+
+		static void Push (Rigidbody r, Vector3 n, float depth)
+		{
+			r.transform.position += n * depth;
+			float into = Vector3.Dot (r.velocity, n);
+			if (into < 0) r.velocity -= n * into;
+		}
+
+		public static bool Raycast (Vector3 origin, Vector3 dir) { RaycastHit h; return Raycast (origin, dir, out h, float.MaxValue, DefaultRaycastLayers); }
+		public static bool Raycast (Vector3 origin, Vector3 dir, float dist) { RaycastHit h; return Raycast (origin, dir, out h, dist, DefaultRaycastLayers); }
+		public static bool Raycast (Vector3 origin, Vector3 dir, float dist, int mask) { RaycastHit h; return Raycast (origin, dir, out h, dist, mask); }
+		public static bool Raycast (Vector3 origin, Vector3 dir, out RaycastHit hit) { return Raycast (origin, dir, out hit, float.MaxValue, DefaultRaycastLayers); }
+		public static bool Raycast (Vector3 origin, Vector3 dir, out RaycastHit hit, float dist) { return Raycast (origin, dir, out hit, dist, DefaultRaycastLayers); }
+		public static bool Raycast (Ray ray, out RaycastHit hit) { return Raycast (ray.origin, ray.direction, out hit, float.MaxValue, DefaultRaycastLayers); }
+		public static bool Raycast (Ray ray, out RaycastHit hit, float dist) { return Raycast (ray.origin, ray.direction, out hit, dist, DefaultRaycastLayers); }
+		public static bool Raycast (Ray ray, out RaycastHit hit, float dist, int mask) { return Raycast (ray.origin, ray.direction, out hit, dist, mask); }
+		public static bool Raycast (Vector3 origin, Vector3 dir, out RaycastHit hit, float dist, int mask)
+		{
+			hit = new RaycastHit ();
+			Ray ray = new Ray (origin, dir);
+			float best = dist;
+			bool found = false;
+			foreach (Collider c in Live ()) {
+				if ((mask & (1 << c.gameObject.layer)) == 0) continue;
+				Bounds b = c.bounds;
+				float d;
+				if (b.Contains (origin) || !b.IntersectRay (ray, out d) || d > best) continue;
+				best = d; found = true;
+				Vector3 p = ray.GetPoint (d), n = Vector3.zero;
+				float bestFace = float.MaxValue;
+				for (int i = 0; i < 3; i++) {
+					if (Mathf.Abs (p [i] - b.min [i]) < bestFace) { bestFace = Mathf.Abs (p [i] - b.min [i]); n = Vector3.zero; n [i] = -1; }
+					if (Mathf.Abs (p [i] - b.max [i]) < bestFace) { bestFace = Mathf.Abs (p [i] - b.max [i]); n = Vector3.zero; n [i] = 1; }
+				}
+				hit = new RaycastHit { point = p, normal = n, distance = d, collider = c };
+			}
+			return found;
+		}
+
+		public static Collider[] OverlapSphere (Vector3 p, float r) { return OverlapSphere (p, r, -1); }
+		public static Collider[] OverlapSphere (Vector3 p, float r, int mask)
+		{
+			return Live ().Where (c => (mask & (1 << c.gameObject.layer)) != 0 && (c.bounds.ClosestPoint (p) - p).sqrMagnitude <= r * r).ToArray ();
+		}
+	}
+}

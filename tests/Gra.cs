@@ -1,0 +1,44 @@
+// Drives the start's scene through the start's own commands, as a player would, and keeps what it printed.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+public class Gra : IDisposable
+{
+	public readonly List<string> Log = new List<string> ();
+	public Host Host;
+	readonly string prefs;
+
+	/// <summary>A new start with no saved data, or with the prefs file of an earlier start.</summary>
+	public Gra (string prefsFile = null, string scene = Scena.Main)
+	{
+		prefs = prefsFile ?? Path.Combine (Path.GetTempPath (), "prefs-" + Guid.NewGuid () + ".json");
+		PlayerPrefs.Path = prefs;
+		Debug.Output = Log.Add;
+		Host = new Host (scene);
+	}
+
+	public Gra Do (params string[] commands)
+	{
+		foreach (string c in commands) Host.Do (c);
+		return this;
+	}
+
+	public string Show (string name) { return Host.Show (name); }
+	public bool Printed (string text) { return Log.Any (l => l.Contains (text)); }
+	public T Get<T> (string name) where T : Component { return Host.Object (name).GetComponent<T> (); }
+
+	/// <summary>Quits as the game would and starts again on the same saved data.</summary>
+	public Gra Restart ()
+	{
+		Host.Quit ();
+		return new Gra (prefs);
+	}
+
+	public void Dispose () { Debug.Output = Console.WriteLine; }
+}
