@@ -45,7 +45,15 @@ public static partial class Scena
 		foreach (string s in new[] { "DSzka", "Fotel", "Gaz", "Kosz", "mszfka", "Pralka", "Stolek", "Sejf" })
 			Obj ("skrCos_" + s, null, typeof (skr));
 		BuildMenu ();
+		BuildRun ();
+		BuildStore ();
+		BuildServices ();
 	}
+
+	// each part of the scene lives in a file of its own
+	static partial void BuildRun ();
+	static partial void BuildStore ();
+	static partial void BuildServices ();
 
 	static void BuildMenu ()
 	{
