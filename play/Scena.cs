@@ -55,13 +55,16 @@ public static partial class Scena
 	static partial void BuildStore ();
 	static partial void BuildServices ();
 
+	/// <summary>The menu root and the menu wheel, for the other parts of the scene.</summary>
+	static GameObject menu, main;
+
 	static void BuildMenu ()
 	{
-		GameObject menu = Obj ("MenuG", null, typeof (ObslMenu));
+		menu = Obj ("MenuG", null, typeof (ObslMenu));
 		ObslMenu m = menu.GetComponent<ObslMenu> ();
 		m.CamNGUI = Comp<Camera> ("CamNGUI", menu);
 		Obj ("SMSource", menu, typeof (AudioSource));
-		GameObject main = Obj ("MainMenu", menu, typeof (wyrowanie));
+		main = Obj ("MainMenu", menu, typeof (wyrowanie));
 		m.MainMenuT = main.transform;
 		Obj ("AnchorDolSrodek", menu);
 		m.PanelJ = Obj ("PanelJ", menu).transform;
