@@ -29,6 +29,14 @@ public class Gra : IDisposable
 		return this;
 	}
 
+	/// <summary>A new player's first run: the language confirmed, page 4 tapped, the intro and the first two tutorials answered.</summary>
+	public Gra Run ()
+	{
+		return Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4", "wait 6", "tap tut1", "wait 4", "tap tut2", "wait 1");
+	}
+
+	public GameObject Player { get { return Host.Object ("Player(Clone)"); } }
+
 	public string Show (string name) { return Host.Show (name); }
 	public bool Printed (string text) { return Log.Any (l => l.Contains (text)); }
 	public T Get<T> (string name) where T : Component { return Host.Object (name).GetComponent<T> (); }

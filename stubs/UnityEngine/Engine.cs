@@ -18,6 +18,7 @@ namespace UnityEngine
 		static List<KeyValuePair<float, Action>> timers = new List<KeyValuePair<float, Action>> ();
 		internal static bool loading;
 		static float fixedAccumulator;
+		static long yields;
 		internal static string levelToLoad;
 		public const float FrameTime = 1f / 60f;
 
@@ -28,7 +29,7 @@ namespace UnityEngine
 		public static void LoadScene (string name)
 		{
 			foreach (GameObject g in roots.ToArray ()) DestroyNow (g);
-			roots.Clear (); invokes.Clear (); running.Clear (); timers.Clear (); destroyQueue.Clear ();
+			roots.Clear (); version++; invokes.Clear (); running.Clear (); timers.Clear (); destroyQueue.Clear ();
 			Physics.contacts.Clear ();
 			LoadedLevel = name;
 			Time.timeSinceLevelLoad = 0;
@@ -66,6 +67,8 @@ namespace UnityEngine
 			}
 			Time.deltaTime = dt;
 			foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "Update");
+			foreach (Animation a in Active<Animation> ().Where (a => a.enabled).ToList ())
+				a.Tick (Time.deltaTime);
 			foreach (Invocation i in invokes.Where (i => i.at <= Time.time).ToList ()) {
 				if (i.repeat >= 0) i.at += Mathf.Max (i.repeat, 1e-3f); else invokes.Remove (i);
 				if (i.owner != null) Call (i.owner, i.method);
@@ -87,17 +90,38 @@ namespace UnityEngine
 			for (int i = 0, n = Mathf.RoundToInt (seconds / FrameTime); i < n; i++) Frame ();
 		}
 
+		// the scene's tree changes (objects made, moved, switched, destroyed) bump the version; lists are kept until it moves
+		internal static int version;
+		static int allVersion = -1;
+		static List<GameObject> all;
+		static Dictionary<Type, KeyValuePair<int, IList>> actives = new Dictionary<Type, KeyValuePair<int, IList>> ();
+
 		/// <summary>Every object in the scene, active or not, depth first.</summary>
-		public static IEnumerable<GameObject> AllObjects ()
+		public static List<GameObject> AllObjects ()
 		{
-			foreach (GameObject r in roots.ToArray ())
-				foreach (Transform t in r.transform.GetComponentsInChildren<Transform> (true)) yield return t.gameObject;
+			if (allVersion != version) {
+				all = roots.ToArray ().SelectMany (r => r.transform.GetComponentsInChildren<Transform> (true)).Select (t => t.gameObject).ToList ();
+				allVersion = version;
+			}
+			return all;
+		}
+
+		/// <summary>The components of a type on the scene's active objects.</summary>
+		internal static List<T> Active<T> ()
+		{
+			KeyValuePair<int, IList> kv;
+			if (!actives.TryGetValue (typeof (T), out kv) || kv.Key != version) {
+				kv = new KeyValuePair<int, IList> (version, AllObjects ().Where (g => g.activeInHierarchy).SelectMany (g => g.components).OfType<T> ().ToList ());
+				actives [typeof (T)] = kv;
+			}
+			return (List<T>)kv.Value;
 		}
 
 		/// <summary>Keeps a prefab out of the scene: it is found, updated and woken only through its copies.</summary>
 		public static GameObject MakeAsset (GameObject g)
 		{
 			roots.Remove (g);
+			version++;
 			if (loading) prefabs.Add (g);
 			return g;
 		}
@@ -107,13 +131,12 @@ namespace UnityEngine
 
 		static List<MonoBehaviour> ActiveBehaviours ()
 		{
-			return AllObjects ().Where (g => g.activeInHierarchy).SelectMany (g => g.components).OfType<MonoBehaviour> ()
-				.Where (b => b.enabled && b.started && !b.destroyed).ToList ();
+			return Active<MonoBehaviour> ().Where (b => b.enabled && b.started && !b.destroyed).ToList ();
 		}
 
 		static void RunStarts ()
 		{
-			foreach (MonoBehaviour b in AllObjects ().Where (g => g.activeInHierarchy).SelectMany (g => g.components).OfType<MonoBehaviour> ().ToList ())
+			foreach (MonoBehaviour b in Active<MonoBehaviour> ())
 				if (b.awoke && !b.started && b.enabled && !b.destroyed && b.gameObject.activeInHierarchy) {
 					b.started = true;
 					object r = Call (b, "Start");
@@ -154,11 +177,12 @@ namespace UnityEngine
 				bool wasActive = g.activeInHierarchy;
 				foreach (Component c in g.components.ToList ()) Remove (c, wasActive);
 				if (g.transform.parent != null) g.transform.parent.children.Remove (g.transform); else roots.Remove (g);
+				version++;
 				g.destroyed = true;
 				return;
 			}
 			Component comp = o as Component;
-			if (comp != null) { Remove (comp, comp.gameObject.activeInHierarchy); comp.gameObject.components.Remove (comp); return; }
+			if (comp != null) { Remove (comp, comp.gameObject.activeInHierarchy); comp.gameObject.components.Remove (comp); version++; return; }
 			o.destroyed = true;
 		}
 
@@ -248,7 +272,7 @@ namespace UnityEngine
 
 		static void Resume (Func<Coroutine, bool> due)
 		{
-			foreach (Coroutine c in running.Where (due).ToList ()) if (!c.done) Step (c);
+			foreach (Coroutine c in running.Where (due).OrderBy (c => c.wakeAt).ThenBy (c => c.seq).ToList ()) if (!c.done) Step (c);
 		}
 
 		static void Step (Coroutine c)
@@ -265,7 +289,8 @@ namespace UnityEngine
 				object y = e.Current;
 				if (y is IEnumerator) { c.stack.Push ((IEnumerator)y); continue; }
 				c.waitFor = y is YieldInstruction ? y : null;
-				if (y is WaitForSeconds) c.wakeAt = Time.time + ((WaitForSeconds)y).seconds;
+				c.wakeAt = y is WaitForSeconds ? Time.time + ((WaitForSeconds)y).seconds : 0;
+				c.seq = ++yields;
 				return;
 			}
 		}
@@ -311,6 +336,7 @@ namespace UnityEngine
 				Component n = (Component)Activator.CreateInstance (c.GetType ());
 				n.gameObject = g;
 				g.components.Add (n);
+				version++;
 				map [c] = n;
 			}
 			foreach (Transform ch in st.children.ToList ()) CopyTree (ch.gameObject, t, map);

@@ -40,9 +40,40 @@ namespace UnityEngine
 		public WrapMode wrapMode;
 	}
 
+	public class AnimationEvent
+	{
+		public float time;
+		public string functionName;
+	}
+
+	public class AnimationClip : Object
+	{
+		public float length = 1;
+		public WrapMode wrapMode;
+		internal List<AnimationEvent> events = new List<AnimationEvent> ();
+		public void AddEvent (AnimationEvent e) { events.Add (e); }
+	}
+
 	public class Animation : Behaviour
 	{
-		Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState> ();
+		[NonSerialized] Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState> ();
+		Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip> ();
+		public void AddClip (AnimationClip clip, string n) { clips [n] = clip; this [n].length = clip.length; }
+
+		// a playing clip advances with the frame and sends its events to its object; once played through it stops
+		internal void Tick (float dt)
+		{
+			AnimationClip clip;
+			if (playing == null || !clips.TryGetValue (playing, out clip)) return;
+			AnimationState st = this [playing];
+			float t0 = st.time;
+			st.time += dt * st.speed;
+			foreach (AnimationEvent e in clip.events)
+				if (e.time > t0 && e.time <= st.time || t0 == 0 && e.time == 0) Engine.Send (gameObject, e.functionName, null);
+			if (st.time < clip.length) return;
+			if (clip.wrapMode == WrapMode.Loop) st.time -= clip.length;
+			else if (playing == st.name) { st.time = 0; playing = null; }
+		}
 		public string playing;
 		public WrapMode wrapMode;
 		public bool playAutomatically = true;
@@ -52,7 +83,7 @@ namespace UnityEngine
 		public bool isPlaying { get { return playing != null; } }
 		public bool IsPlaying (string n) { return playing == n; }
 		public bool Play () { return playing != null; }
-		public bool Play (string n) { playing = n; this [n].enabled = true; return true; }
+		public bool Play (string n) { playing = n; this [n].enabled = true; this [n].time = 0; return true; }
 		public bool Play (string n, PlayMode m) { return Play (n); }
 		public void CrossFade (string n) { Play (n); }
 		public void CrossFade (string n, float t) { Play (n); }
@@ -72,8 +103,8 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		Dictionary<string, object> parameters = new Dictionary<string, object> ();
-		Dictionary<int, float> layers = new Dictionary<int, float> ();
+		[NonSerialized] Dictionary<string, object> parameters = new Dictionary<string, object> ();
+		[NonSerialized] Dictionary<int, float> layers = new Dictionary<int, float> ();
 		public float speed = 1;
 		public string state;
 		public bool applyRootMotion;
@@ -143,7 +174,7 @@ namespace UnityEngine
 		internal static void CheckVisibility ()
 		{
 			Camera cam = Camera.main;
-			foreach (Renderer r in Engine.AllObjects ().Where (g => g.activeInHierarchy).SelectMany (g => g.components).OfType<Renderer> ().ToList ()) {
+			foreach (Renderer r in Engine.Active<Renderer> ().ToList ()) {
 				bool vis = false;
 				if (cam != null && r.enabled) {
 					Vector3 v = cam.WorldToViewportPoint (r.transform.position);
@@ -166,7 +197,7 @@ namespace UnityEngine
 		public int cullingMask = -1;
 		public float depth;
 		public static Camera main {
-			get { return Engine.AllObjects ().Where (g => g.activeInHierarchy && g.tag == "MainCamera").Select (g => g.GetComponent<Camera> ()).FirstOrDefault (c => c != null && c.enabled); }
+			get { return Engine.Active<Camera> ().FirstOrDefault (c => c.enabled && c.tag == "MainCamera" && !c.destroyed); }
 		}
 		float aspect { get { return (float)Screen.width / Screen.height; } }
 		public Vector3 WorldToViewportPoint (Vector3 p)

@@ -16,6 +16,7 @@ namespace UnityEngine
 		internal Stack<IEnumerator> stack = new Stack<IEnumerator> ();
 		internal object waitFor;   // null: next frame
 		internal float wakeAt;
+		internal long seq;
 		internal bool done;
 		internal string methodName;
 	}

@@ -46,7 +46,7 @@ namespace UnityEngine
 		public static T FindObjectOfType<T> () where T : Object { return (T)FindObjectOfType (typeof (T)); }
 		public static Object[] FindObjectsOfType (Type t)
 		{
-			return Engine.AllObjects ().Where (g => g.activeInHierarchy).SelectMany (g => g.components).Where (c => t.IsInstanceOfType (c)).ToArray ();
+			return Engine.Active<Component> ().Where (c => t.IsInstanceOfType (c) && !c.destroyed).ToArray ();
 		}
 	}
 
@@ -65,6 +65,7 @@ namespace UnityEngine
 			this.name = name;
 			components.Add (new Transform { gameObject = this });
 			Engine.roots.Add (this);
+			Engine.version++;
 			awoken = Engine.loading == false;
 			foreach (Type t in comps) AddComponent (t);
 		}
@@ -81,11 +82,13 @@ namespace UnityEngine
 			if (activeSelfFlag == value) return;
 			bool was = activeInHierarchy;
 			activeSelfFlag = value;
+			Engine.version++;
 			if (was != activeInHierarchy) Engine.ActivationChanged (this, !was);
 		}
 		public void SetActiveRecursively (bool value)
 		{
 			foreach (Transform t in transform.GetComponentsInChildren<Transform> (true)) t.gameObject.activeSelfFlag = value;
+			Engine.version++;
 			Engine.ActivationChanged (this, value);
 		}
 		public bool CompareTag (string t) { return tag == t; }
@@ -95,6 +98,7 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance (t);
 			c.gameObject = this;
 			components.Add (c);
+			Engine.version++;
 			if (awoken && activeInHierarchy) Engine.Awaken (c);
 			return c;
 		}

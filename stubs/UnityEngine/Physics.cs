@@ -165,8 +165,7 @@ namespace UnityEngine
 
 		static List<Collider> Live ()
 		{
-			return Engine.AllObjects ().Where (g => g.activeInHierarchy).SelectMany (g => g.components).OfType<Collider> ()
-				.Where (c => c.enabled && !c.destroyed).ToList ();
+			return Engine.Active<Collider> ().Where (c => c.enabled && !c.destroyed).ToList ();
 		}
 
 		internal static void Step (float dt)

@@ -1,5 +1,5 @@
 // Stand-in for what a saved Unity scene holds: a serialized reference the host's scene leaves unassigned is filled when the
-// scene loads, before Awake: the scene's object of that name, else the scene's game component of that type, else a blank placeholder.
+// scene loads, before Awake: the scene's object of that name, else the scene's one script of that type, else a blank placeholder.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +10,10 @@ namespace UnityEngine
 {
 	public static class SceneFill
 	{
+		static HashSet<FieldInfo> empty = new HashSet<FieldInfo> ();
+		/// <summary>Fields the scene leaves at None: they stay null.</summary>
+		public static void LeaveEmpty (Type t, params string[] fields) { foreach (string f in fields) empty.Add (t.GetField (f)); }
+
 		internal static void Fill (List<GameObject> all)
 		{
 			foreach (GameObject g in all)
@@ -21,7 +25,7 @@ namespace UnityEngine
 			if (c.GetType ().Namespace == "UnityEngine") return;
 			for (Type t = c.GetType (); t != typeof (MonoBehaviour) && t != null; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
-					if (!f.IsPublic && f.GetCustomAttribute<SerializeField> () == null || f.IsNotSerialized) continue;
+					if (!f.IsPublic && f.GetCustomAttribute<SerializeField> () == null || f.IsNotSerialized || empty.Contains (f)) continue;
 					Type ft = f.FieldType;
 					if (typeof (Object).IsAssignableFrom (ft)) {
 						if ((Object)f.GetValue (c) == null) f.SetValue (c, Find (all, f.Name, ft, depth));
@@ -87,9 +91,9 @@ namespace UnityEngine
 				if (t == typeof (GameObject)) return named;
 				if (typeof (Component).IsAssignableFrom (t) && named.GetComponent (t) != null) return named.GetComponent (t);
 			}
-			if (typeof (MonoBehaviour).IsAssignableFrom (t) && t.Assembly != typeof (Object).Assembly) {
-				Component any = all.Select (g => g.GetComponent (t)).FirstOrDefault (x => x != null);
-				if (any != null) return any;
+			if (typeof (MonoBehaviour).IsAssignableFrom (t)) {
+				Component[] of = all.Select (g => g.GetComponent (t)).Where (x => x != null).ToArray ();
+				if (of.Length == 1) return of [0];
 			}
 			Object p = Placeholder (name, t);
 			if (p is Component && depth < 2) FillFields ((Component)p, all, depth + 1);
@@ -104,6 +108,7 @@ namespace UnityEngine
 				Engine.loading = true;
 				GameObject g = new GameObject (name);
 				Engine.roots.Remove (g);
+				Engine.version++;
 				Engine.loading = was;
 				if (t == typeof (GameObject)) return g;
 				if (t == typeof (Transform)) return g.transform;

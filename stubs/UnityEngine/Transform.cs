@@ -27,6 +27,7 @@ namespace UnityEngine
 			if (parentT != null) parentT.children.Remove (this); else Engine.roots.Remove (gameObject);
 			parentT = p;
 			if (p != null) p.children.Add (this); else Engine.roots.Add (gameObject);
+			Engine.version++;
 			if (keepWorld) { position = pos; rotation = rot; }
 		}
 		public Transform root { get { return parentT == null ? this : parentT.root; } }
