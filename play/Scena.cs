@@ -38,7 +38,8 @@ public static partial class Scena
 		Obj ("Org", null, typeof (Org));
 		Obj ("Achivmenty", null, typeof (Achiv));
 		Obj ("LangObj", null, typeof (LangSkrC));
-		Obj ("AndrObsluga", null, typeof (AndrObsluga), typeof (GoogleIABEventListener), typeof (AdMobAndroidEventListener), typeof (ReklamaC), typeof (myUnityAds));
+		Obj ("AndrObsluga", null, typeof (AndrObsluga), typeof (AdMobAndroidEventListener), typeof (ReklamaC), typeof (myUnityAds));
+		Obj ("GoogleIABEventListener", null, typeof (GoogleIABEventListener));
 		Obj ("EasyTouch", null, typeof (EasyTouch));
 		Obj ("TouchObj", null, typeof (TouchNew));
 		Obj ("BombCos", null, typeof (bombCos));

@@ -41,6 +41,7 @@ namespace Prime31
 
 		public static bool isInterstitialReady()
 		{
+			Debug.Log("AdMobAndroid.isInterstitialReady: none loaded");
 			return false;
 		}
 
