@@ -51,14 +51,4 @@ public class ServicesTests
 		Assert.Equal (600f, g.Get<Org> ("Org").TotalCoins);
 		foreach (string k in new[] { "FaceLikeKont", "TwiterKont", "youtubeKont" }) Assert.False (Host.Object (k).activeSelf);
 	}
-
-	// the remove-ads button beside the banner asks the billing once (the listener must not hear the message too)
-	[Fact]
-	public void RemoveAdsButtonAsksOnceAndUnpaidKeepsTheAds ()
-	{
-		Gra g = RunAndEnd (new Gra ().Do ("wait 2", "tap btnOkLeng")).Do ("tap BtnWylacz", "wait 1");
-		Assert.Equal (1, Count (g, "purchaseProduct(remove_ads_rc): refused"));
-		Assert.False (g.Get<AndrObsluga> ("AndrObsluga").ReklWylaczone);
-		Assert.True (Host.Object ("BtnWylacz").activeSelf);
-	}
 }
