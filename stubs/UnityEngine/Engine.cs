@@ -32,6 +32,7 @@ namespace UnityEngine
 			Physics.contacts.Clear ();
 			LoadedLevel = name;
 			Time.timeSinceLevelLoad = 0;
+			fixedAccumulator = 0;
 			loading = true;
 			prefabs.Clear ();
 			try { SceneBuilder (name); }
@@ -74,6 +75,8 @@ namespace UnityEngine
 			Resume (c => c.waitFor == null || (c.waitFor is WaitForSeconds && c.wakeAt <= Time.time)
 				|| (c.waitFor is Coroutine && ((Coroutine)c.waitFor).done));
 			foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "LateUpdate");
+			GUI.labels.Clear ();
+			foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "OnGUI");
 			Renderer.CheckVisibility ();
 			Resume (c => c.waitFor is WaitForEndOfFrame);
 			foreach (Object o in destroyQueue.ToArray ()) DestroyNow (o);

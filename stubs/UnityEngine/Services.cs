@@ -171,12 +171,14 @@ namespace UnityEngine
 	public static class GUI
 	{
 		public static string lastLabel;
-		public static void Label (Rect r, string text) { lastLabel = text; }
+		/// <summary>The labels drawn in this frame's OnGUI.</summary>
+		public static List<string> labels = new List<string> ();
+		public static void Label (Rect r, string text) { lastLabel = text; labels.Add (text); }
 	}
 
 	public static class GUILayout
 	{
-		public static void Label (string text) { GUI.lastLabel = text; }
+		public static void Label (string text) { GUI.Label (new Rect (), text); }
 		public static bool Button (string text) { return false; }
 		public static void BeginHorizontal () { }
 		public static void EndHorizontal () { }
