@@ -1,10 +1,133 @@
-// The second player system's scene (Organizer, PlayerMoj), built when the start is asked for it.
+// The second player system's scene (Organizer, PlayerMoj), built when the start is asked for it: a floor, the player
+// (PlayerKont, also kept as the prefab Organizer respawns), a box to carry, a checkpoint, a robot's shot coming from the
+// left, the camera rig, the touch pad that aims, the on-screen buttons (walk left/right, fire, jump) and the sample scripts.
 using UnityEngine;
 
 public static partial class Scena
 {
 	static void BuildOrganizer ()
 	{
-		Obj ("Organizer", null, typeof (Organizer));
+		Organizer org = Comp<Organizer> ("Organizer", null);
+		for (int i = 1; i <= 3; i++) Obj ("AudioSource" + i, org.gameObject, typeof (AudioSource));
+		for (int i = 0; i < 3; i++) Obj ("kosci" + i, org.gameObject);
+		org.Player = Gracz (Prefab ("PlayerKont"));
+		Gracz (Obj ("PlayerKont", null));
+		Obj ("spawnerStart", null).transform.position = new Vector3 (0, 2, 0);
+		Bryla ("Podloga", null, new Vector3 (0, -0.5f, 0), new Vector3 (60, 1, 4), false).tag = "Sciana";
+		Bryla ("Checkpoint", null, new Vector3 (-0.8f, 0.5f, 0), Vector3.one, true, typeof (spawn)).layer = 2;
+		GameObject box = Bryla ("Skrzynka", null, new Vector3 (1.2f, 0.25f, 0), Vector3.one * 0.5f, false, typeof (Rigidbody), typeof (impactForce));
+		box.layer = 12;
+		box.tag = "F";
+		box.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		PociskRoboci shot = Bryla ("PociskRoboci", null, new Vector3 (-12, 0.5f, 0), Vector3.one * 0.3f, true, typeof (PociskRoboci)).GetComponent<PociskRoboci> ();
+		shot.prawy = true;
+		shot.speed = 3;
+
+		// the camera rig: camHolder follows the player, kamKontroler shakes, the camera leads the walk; the pad behind the world takes aiming touches
+		GameObject holder = Obj ("camHolder", null, typeof (SmoothFollow));
+		org.kamKontroler = Obj ("kamKontroler", holder, typeof (kontenerKam));
+		GameObject cam = Obj ("Main Camera", org.kamKontroler, typeof (Camera), typeof (AudioListener), typeof (smKamera));
+		cam.tag = "MainCamera";
+		cam.transform.localPosition = new Vector3 (0, 1, -10);
+		org.Kam = cam.transform;
+		org.myAudioList = cam.GetComponent<AudioListener> ();
+		Bryla ("TouchPad", cam, new Vector3 (0, 0, 20), new Vector3 (100, 100, 0.1f), false, typeof (pozycjaPalca));
+		Obj ("Cel", null);
+		Obj ("EasyTouch", null, typeof (EasyTouch));
+
+		// the on-screen buttons, seen by their own orthographic camera far from the world
+		GameObject ui = Obj ("CamUI", null, typeof (Camera), typeof (UICamera), typeof (uiCameraSkry));
+		ui.transform.position = new Vector3 (1000, 0, -5);
+		ui.GetComponent<Camera> ().orthographic = true;
+		ui.GetComponent<Camera> ().orthographicSize = 1;
+		ui.GetComponent<UICamera> ().eventReceiverMask = 1 << 5;
+		uiCameraSkry skry = ui.GetComponent<uiCameraSkry> ();
+		skry.Kam = ui.GetComponent<Camera> ();
+		skry.maska = 1 << 5;
+		skry.Btn1_UiSprite = Przycisk ("btn1", -0.45f);	// screen 60,100: walk left
+		skry.Btn2_UiSprite = Przycisk ("btn2", -0.15f);	// screen 180,100: walk right
+		skry.Btn1_UiSprite.gameObject.AddComponent<btn1> ().spr = skry.Btn1_UiSprite;
+		UISprite fire = Przycisk ("btn3", 0.15f), jump = Przycisk ("btn4", 0.45f);	// screen 300,100 and 420,100
+		fire.gameObject.AddComponent<btn3> ().spr = fire;
+		jump.gameObject.AddComponent<btn4> ().spr = jump;
+
+		BuildProbki ();
+	}
+
+	/// <summary>The player: the controls, the body, the carrier with its grabber and aiming arrow, the hose, the gun.</summary>
+	static GameObject Gracz (GameObject g)
+	{
+		g.tag = "Player";
+		g.layer = 13;
+		foreach (System.Type t in new[] { typeof (sterowanie), typeof (PlayerMoj), typeof (Rigidbody), typeof (BoxCollider), typeof (AudioSource) }) g.AddComponent (t);
+		g.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		PlayerMoj p = g.GetComponent<PlayerMoj> ();
+		p.layerMask = 1;
+		p.PlayerInside = Obj ("PlayerInside", g, typeof (Animator)).transform;
+		p.animator = p.PlayerInside.GetComponent<Animator> ();
+		p.Widok = Obj ("Widok", g, typeof (Widok));
+		p.Gun = Obj ("Gun", p.Widok);
+		p.lufa = Obj ("lufa", p.Gun).transform;
+		p.lufa2 = p.lufa;
+		p.zgniatacz = Obj ("zgniatacz", g);
+		p.sikawka = Comp<ParticleSystem> ("sikawka", g);
+		p.butelka = Obj ("butelka", g);
+		p.butelka.SetActive (false);
+		p.nosidlo = Obj ("nosidlo", g, typeof (nosidlo));
+		p.nosidlo.transform.localPosition = new Vector3 (0, 1.2f, 0);
+		p.strzalka = Obj ("strzalka", g, typeof (strzalka));
+		p.strzalka.transform.localPosition = p.nosidlo.transform.localPosition;
+		p.strzalka.SetActive (false);
+		strzalka s = p.strzalka.GetComponent<strzalka> ();
+		s.prel = Obj ("prel", p.strzalka).transform;
+		s.obieckikPusty = Obj ("obieckikPusty", g).transform;
+		nosidlo n = p.nosidlo.GetComponent<nosidlo> ();
+		n.trans = n.transform;
+		n.cel = Obj ("grot", p.strzalka).transform;
+		n.cel.localPosition = Vector3.up;
+		p.chwytak = Bryla ("chwytak", g, Vector3.zero, new Vector3 (2.5f, 1, 1), true, typeof (Chwytak));
+		p.chwytak.layer = 2;
+		return g;
+	}
+
+	/// <summary>An object with a box collider of that size.</summary>
+	static GameObject Bryla (string name, GameObject parent, Vector3 at, Vector3 size, bool trigger, params System.Type[] comps)
+	{
+		GameObject g = Obj (name, parent, comps);
+		g.transform.localPosition = at;
+		BoxCollider c = g.AddComponent<BoxCollider> ();
+		c.size = size;
+		c.isTrigger = trigger;
+		return g;
+	}
+
+	/// <summary>An on-screen NGUI button at the bottom of the UI camera's view.</summary>
+	static UISprite Przycisk (string name, float x)
+	{
+		GameObject b = Bryla (name, null, new Vector3 (1000 + x, -0.75f, 0), new Vector3 (0.25f, 0.25f, 0.1f), false, typeof (UISprite));
+		b.layer = 5;
+		return b.GetComponent<UISprite> ();
+	}
+
+	/// <summary>The frame-rate counters and the sample and test scripts, each on an object of its own.</summary>
+	static void BuildProbki ()
+	{
+		GameObject r = Obj ("Probki", null);
+		r.transform.position = new Vector3 (-1000, 0, 0);
+		Comp<fps> ("fps", r).lebtekst = Comp<UILabel> ("fpsLabel", r);
+		Comp<fps2> ("fps2", r).lebtekst = Comp<UILabel> ("fps2Label", r);
+		Obj ("MoveSample", r, typeof (MoveSample));
+		Obj ("RotateSample", r, typeof (RotateSample));
+		Obj ("SampleInfo", r, typeof (SampleInfo));
+		Obj ("tk2dDemoButtonController", r, typeof (tk2dDemoButtonController));
+		Obj ("tk2dDemoReloadController", r, typeof (tk2dDemoReloadController));
+		Comp<test> ("test", r).integerr = 1;
+		Obj ("test2", r, typeof (test2));
+		Comp<testKubelek> ("testKubelek", r).bl = true;
+		Obj ("statTest", r, typeof (statTest));
+		Obj ("testaaa", r, typeof (testaaa));
+		Obj ("ObslugaStoreCS", r, typeof (ObslugaStoreCS));
+		Obj ("btnTest", r, typeof (btnTest));
+		Obj ("btn2test", r, typeof (btn2test));
 	}
 }

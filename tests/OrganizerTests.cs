@@ -1,0 +1,54 @@
+// Jobs 22-23: the second player system (Organizer, PlayerMoj) and the frame-rate counters and sample scripts, in the
+// organizer scene. Touches at y 100: x 60 walks left, 180 walks right, 300 fires (picks up, throws), 420 jumps.
+// Waits are whole tenths, so every touch's lift-off frame has a physics step and the player sees the press.
+using UnityEngine;
+using Xunit;
+
+public class OrganizerTests
+{
+	static Vector3 At (string name) { return Host.Object (name).transform.position; }
+
+	[Fact]
+	public void PlayerWalksJumpsPicksUpAimsAndThrows ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 180 100", "wait 0.4");
+		Assert.InRange (At ("PlayerKont").x, 0.1f, 1f);
+		g.Do ("touch 420 100", "wait 0.2");
+		Assert.True (At ("PlayerKont").y > 1.2f);
+		g.Do ("wait 0.6", "touch 300 100", "wait 0.2");
+		Assert.Equal ("nosidlo", Host.Object ("Skrzynka").transform.parent.name);
+		g.Do ("touch 400 600");
+		Assert.True (At ("Cel").x > At ("PlayerKont").x && At ("Cel").y > 2);
+		g.Do ("touch 300 100", "wait 0.4");
+		Assert.Null (Host.Object ("Skrzynka").transform.parent);
+		Assert.True (At ("Skrzynka").x > At ("PlayerKont").x + 1 && At ("Skrzynka").y > 2);
+	}
+
+	[Fact]
+	public void ShotPlayerDropsWhatItCarriesLeavesBonesAndRespawnsAtTheCheckpoint ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2");
+		Assert.Equal ("nosidlo", Host.Object ("Skrzynka").transform.parent.name);
+		g.Do ("wait 3");
+		Assert.Null (Host.Object ("Skrzynka").transform.parent);
+		Assert.True (Host.Object ("kosci0").activeSelf);
+		g.Do ("wait 1");
+		Assert.Equal (-0.8f, At ("PlayerKont").x, 2);
+		Assert.Same (Host.Object ("PlayerKont").transform, Host.Object ("camHolder").GetComponent<SmoothFollow> ().targetTrans);
+	}
+
+	[Fact]
+	public void CountersSamplesAndTestScriptsDoWhatTheirCodeSays ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1.2", "tap btnTest", "tap btn2test");
+		Assert.Contains ("text \"FPS: 60.00\"", g.Show ("fpsLabel"));
+		Assert.Contains ("FPS: 60.00", GUI.labels);
+		Assert.Contains (GUI.labels, l => l.StartsWith ("iTween can spin"));
+		Assert.NotEqual (-1000f, At ("MoveSample").x, 1);
+		Assert.NotEqual (Quaternion.identity, Host.Object ("RotateSample").transform.rotation);
+		Assert.Equal (3f, Host.Object ("testKubelek").transform.localPosition.y, 1);
+		Assert.Equal (1f, g.Get<test> ("test").liczba, 1);
+		Assert.Equal (1f, g.Get<statTest> ("statTest").liczba);
+		Assert.Equal (14000f, g.Get<ObslugaStoreCS> ("ObslugaStoreCS").KasaMn);
+	}
+}
