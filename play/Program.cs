@@ -24,8 +24,16 @@ public class Host
 {
 	public Host (string scene)
 	{
+		// a new start: the game's static state begins as the program's own does
+		foreach (Type t in typeof (Org).Assembly.GetTypes ()) {
+			foreach (var f in t.GetFields (System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue (null, f.FieldType.IsValueType ? Activator.CreateInstance (f.FieldType) : null);
+			if (t.TypeInitializer != null && !t.ContainsGenericParameters) t.TypeInitializer.Invoke (null, null);
+		}
 		PlayerPrefs.Reload ();
+		Time.time = Time.realtimeSinceStartup = Time.frameCount = 0;
 		Time.timeScale = 1;
+		Time.fixedDeltaTime = 0.02f;
 		Application.isQuitting = false;
 		Engine.SceneBuilder = Scena.Build;
 		Engine.LoadScene (scene);
