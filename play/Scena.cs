@@ -79,6 +79,9 @@ public static partial class Scena
 		Label<TekstL2> ("TekstL2", main, "Store", "Shop", "Магазин", "商店", "Sklep");
 		Obj ("TekstLL2", main, typeof (UILabel), typeof (TekstLL2));
 		Obj ("TekstLL3", main, typeof (UILabel), typeof (TekstLL3));
+		GameObject lewel = Obj ("lebExpLewel", main, typeof (lebExpLewel));
+		Comp<UILabel> ("lewelExp", lewel);
+		Comp<UILabel> ("TotalCoiins", lewel);
 		Comp<UILabel> ("timeLebHour", main);
 		Comp<UILabel> ("timeLebMin", main);
 		for (int i = -1; i <= 5; i++) Comp<btnClickMenu> ("btnClickMenu" + i, main).przeniesDo = i;
