@@ -1,9 +1,9 @@
 /*
- * Rewarded video for the revive offer (Org): ADisReady says whether a video is loaded, and
- * Nagroda is raised when one has been watched to the end. No ad network is linked into this
- * build, so no video is ever loaded and no reward comes.
+ * Rewarded video for the revive offer (Org) through Unity Ads: ADisReady says whether a video is
+ * loaded, and Nagroda is raised when one has been watched to the end.
  */
 using UnityEngine;
+using UnityEngine.Advertisements;
 
 public class myUnityAds : MonoBehaviour
 {
@@ -20,17 +20,18 @@ public class myUnityAds : MonoBehaviour
 
 	public bool isAdReady()
 	{
-		ADisReady = false;
+		ADisReady = Advertisement.IsReady("rewardedVideo");
 		return ADisReady;
 	}
 
 	public void ShowAds()
 	{
-		if (!isAdReady())
-		{
-			Debug.Log("myUnityAds.ShowAds: no ad ready, no reward");
-			return;
-		}
-		Nagroda = true;
+		if (isAdReady())
+			Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = Wynik });
+	}
+
+	private void Wynik(ShowResult wynik)
+	{
+		Nagroda = wynik == ShowResult.Finished;
 	}
 }

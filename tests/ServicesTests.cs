@@ -28,7 +28,7 @@ public class ServicesTests
 		Assert.True (Host.Object ("BtnWylacz").activeSelf);
 		Host.Object ("BtnReviev").SetActive (true); // as Org offers it when a video is ready
 		g.Do ("tap BtnReviev");
-		Assert.True (g.Printed ("myUnityAds.ShowAds: no ad ready"));
+		Assert.True (g.Printed ("Advertisement.IsReady(rewardedVideo): no ad filled"));
 	}
 
 	[Fact]
