@@ -26,4 +26,36 @@ public class RunTests
 		Assert.True (g.Player.transform.position.y < y - 1);
 		Assert.Equal (1f, g.Get<Org> ("Org").pietro);
 	}
+
+	[Fact]
+	public void ASmashCountsTheFloorAndABlastBreaksThePropsWhoseCoinsTheRunCollects ()
+	{
+		Gra g = new Gra ().Run ().Do ("touch 240 400", "wait 1.5");
+		Assert.True (End.DestructScore > 0);
+		Assert.Equal ("1", g.Get<UILabel> ("labMetry").text);
+		// the explosion a broken TV or gas cooker sets off, at the TV of the first floor's furniture
+		GameObject tv = Host.Object ("CC_TV1");
+		Org.Boom3Poz = tv.transform.position;
+		Org.Boom3size = 2;
+		Org.Boom3 ();
+		g.Do ("wait 1.5");
+		Assert.True (tv == null);
+		Assert.True (End.CollectedCoins > 0);
+		Assert.Equal (End.CollectedCoins.ToString (), g.Get<UILabel> ("MoneyinGame").text);
+	}
+
+	[Theory]
+	[InlineData ("bombaMega", false)]
+	[InlineData ("BombPromi", true)]
+	public void ThePlayersBlastsBreakThePropsTheyReachAndTheMegaBombTheFloorToo (string bomb, bool slabLeft)
+	{
+		Gra g = new Gra ().Run ();
+		GameObject stolek = Host.Object ("CC_Stolek");
+		GameObject b = (GameObject)typeof (You).GetField (bomb).GetValue (g.Player.GetComponent<You> ());
+		Object.Instantiate (b, stolek.transform.position, Quaternion.identity);
+		g.Do ("wait 0.6");
+		Assert.True (stolek == null);
+		// the slab the stool stood on (the first of dom0's four)
+		Assert.Equal (slabLeft, Host.Object ("dom0").transform.Find ("podloga").gameObject.activeSelf);
+	}
 }
