@@ -55,7 +55,7 @@ public class MisjeTabl : MonoBehaviour
 
 	}
 
-	void OnEnabled(){
+	void OnEnable(){
 
 		Jezyk(Org.instance.ObslMenuS.WybranyJezyk);
 

@@ -1,5 +1,5 @@
 /*
- * Button that sends Zamknij to the Matka object when clicked.
+ * Close button that sends Wylacz to the Matka object (the missions table button) when clicked.
  */
 using UnityEngine;
  using System;
@@ -13,6 +13,6 @@ public class btzZ : MonoBehaviour {
 		}
 		
 		public virtual void OnClick () {
-			Matka.SendMessage("Zamknij");
+			Matka.SendMessage("Wylacz");
 		}
 }
