@@ -20,6 +20,7 @@ public class Gra : IDisposable
 		prefs = prefsFile ?? Path.Combine (Path.GetTempPath (), "prefs-" + Guid.NewGuid () + ".json");
 		PlayerPrefs.Path = prefs;
 		Debug.Output = Log.Add;
+		UnityEngine.Random.seed = 7;
 		Host = new Host (scene);
 	}
 
