@@ -185,7 +185,7 @@ namespace UnityEngine
 				}
 			foreach (var kv in now) {
 				Collider a = kv.Key.Item1, b = kv.Key.Item2;
-				if (a == null || b == null) continue;
+				if (a == null || b == null || !a.gameObject.activeInHierarchy || !b.gameObject.activeInHierarchy) continue;
 				bool had = contacts.ContainsKey (kv.Key);
 				if (kv.Value) {
 					string m = had ? "OnTriggerStay" : "OnTriggerEnter";
