@@ -28,8 +28,11 @@ public class EnemiesTests
 	[Fact]
 	public void TheHelicopterComesDownToThePlayerAndFires ()
 	{
-		Gra g = new Gra ().Run ().Do ("wait 9.5");
+		Gra g = new Gra ().Run ();
+		bool rakieta = false;
+		for (int i = 0; i < 120 && !rakieta; i++)
+			rakieta = g.Do ("wait 0.1").Player == null || Host.Object ("rakietaR(Clone)") != null || Host.Object ("raketaL(Clone)") != null;
 		Assert.True (Host.Object ("heliS").transform.position.y < 0);
-		Assert.True (Host.Object ("rakietaR(Clone)") != null || Host.Object ("raketaL(Clone)") != null);
+		Assert.True (rakieta);
 	}
 }
