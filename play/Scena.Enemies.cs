@@ -53,7 +53,7 @@ public static partial class Scena
 		b.czujnikObj = Kolider ("czujnik", g, new Vector3 (-0.2f, 0, 0), new Vector3 (0.2f, 0.3f, 0.5f), 2, true);
 		b.czujnikObj.AddComponent<czujnikOczyBabci> ().skr = b;
 		b.czujnik = b.czujnikObj.transform;
-		b.zabijak = Kolider ("zabijakBaba", g, Vector3.zero, new Vector3 (0.6f, 0.3f, 0.5f), 16, true);
+		b.zabijak = Kolider ("zabijakBaba", g, Vector3.zero, new Vector3 (0.6f, 0.3f, 0.5f), 2, true);
 		b.zabijak.AddComponent<zabijakBaba> ();
 		b.SourceA = Obj ("SourceA", g, typeof (AudioSource));
 		return g;
@@ -67,7 +67,7 @@ public static partial class Scena
 		// the hit-combo popups a beaten policeman shows, with the caps that fly off
 		GameObject[] hitBonus = new GameObject[3];
 		for (int i = 0; i < 3; i++) {
-			GameObject h = Obj ("HitCombo" + i, gra, typeof (HitCombo), typeof (Animation));
+			GameObject h = hitBonus [i] = Obj ("HitCombo" + i, gra, typeof (HitCombo), typeof (Animation));
 			HitCombo c = h.GetComponent<HitCombo> ();
 			c.OrgS = org;
 			c.worldCamera = org.mojKamera;
