@@ -86,6 +86,7 @@ namespace UnityEngine
 		public Bounds bounds {
 			get {
 				Vector3 c = transform.TransformPoint (LocalCenter), h = Vector3.Scale (LocalSize, transform.lossyScale) * 0.5f;
+				h = new Vector3 (Mathf.Abs (h.x), Mathf.Abs (h.y), Mathf.Abs (h.z));
 				Quaternion r = transform.rotation;
 				Vector3 e = Vector3.zero;
 				for (int i = 0; i < 3; i++) {
@@ -173,16 +174,21 @@ namespace UnityEngine
 			List<Collider> cols = Live ();
 			foreach (Rigidbody r in cols.Select (c => c.attachedRigidbody).Where (r => r != null).Distinct ().ToList ()) r.Integrate (dt);
 			var now = new Dictionary<Tuple<Collider, Collider>, bool> ();
-			var moving = cols.Where (c => c.attachedRigidbody != null).ToList ();
-			foreach (Collider a in moving)
-				foreach (Collider b in cols) {
-					if (a == b || (b.attachedRigidbody != null && b.GetInstanceID () < a.GetInstanceID () && moving.Contains (b))) continue;
-					if (a.attachedRigidbody == b.attachedRigidbody || Ignored (a.gameObject.layer, b.gameObject.layer)) continue;
-					if (!a.bounds.Intersects (b.bounds)) continue;
+			// sweep along y: only colliders whose heights overlap are paired
+			var boxes = cols.Select (c => Tuple.Create (c, c.bounds, c.attachedRigidbody)).OrderBy (k => k.Item2.min.y).ToList ();
+			var open = new List<Tuple<Collider, Bounds, Rigidbody>> ();
+			foreach (var kb in boxes) {
+				open.RemoveAll (o => o.Item2.max.y < kb.Item2.min.y);
+				Collider b = kb.Item1;
+				foreach (var ko in open) {
+					Collider a = ko.Item1;
+					if (ko.Item3 == kb.Item3 || Ignored (a.gameObject.layer, b.gameObject.layer) || !ko.Item2.Intersects (kb.Item2)) continue;
 					bool trigger = a.isTrigger || b.isTrigger;
 					if (!trigger && !Dynamic (a) && !Dynamic (b)) continue;
-					now [Tuple.Create (a, b)] = trigger;
+					now [contacts.ContainsKey (Tuple.Create (b, a)) ? Tuple.Create (b, a) : Tuple.Create (a, b)] = trigger;
 				}
+				open.Add (kb);
+			}
 			foreach (var kv in now) {
 				Collider a = kv.Key.Item1, b = kv.Key.Item2;
 				if (a == null || b == null || !a.gameObject.activeInHierarchy || !b.gameObject.activeInHierarchy) continue;

@@ -47,13 +47,22 @@ namespace UnityEngine
 		public Transform FindChild (string path) { return Find (path); }
 		public bool IsChildOf (Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
-		public Vector3 lossyScale { get { return parentT == null ? localScale : Vector3.Scale (parentT.lossyScale, localScale); } }
+		// world position, rotation and scale in one walk up the tree
+		void World (out Vector3 pos, out Quaternion rot, out Vector3 scale)
+		{
+			if (parentT == null) { pos = localPosition; rot = localRotation; scale = localScale; return; }
+			parentT.World (out pos, out rot, out scale);
+			pos += rot * Vector3.Scale (scale, localPosition);
+			rot = rot * localRotation;
+			scale = Vector3.Scale (scale, localScale);
+		}
+		public Vector3 lossyScale { get { Vector3 p, s; Quaternion r; World (out p, out r, out s); return s; } }
 		public Vector3 position {
-			get { return parentT == null ? localPosition : parentT.TransformPoint (localPosition); }
+			get { Vector3 p, s; Quaternion r; World (out p, out r, out s); return p; }
 			set { localPosition = parentT == null ? value : parentT.InverseTransformPoint (value); }
 		}
 		public Quaternion rotation {
-			get { return parentT == null ? localRotation : parentT.rotation * localRotation; }
+			get { Vector3 p, s; Quaternion r; World (out p, out r, out s); return r; }
 			set { localRotation = parentT == null ? value : Quaternion.Inverse (parentT.rotation) * value; }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler (value); } }
@@ -62,10 +71,11 @@ namespace UnityEngine
 		public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation (Vector3.up, value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation (Vector3.right, value); } }
 
-		public Vector3 TransformPoint (Vector3 p) { return position + rotation * Vector3.Scale (lossyScale, p); }
+		public Vector3 TransformPoint (Vector3 p) { Vector3 w, s; Quaternion r; World (out w, out r, out s); return w + r * Vector3.Scale (s, p); }
 		public Vector3 InverseTransformPoint (Vector3 p)
 		{
-			Vector3 s = lossyScale, v = Quaternion.Inverse (rotation) * (p - position);
+			Vector3 w, s; Quaternion r; World (out w, out r, out s);
+			Vector3 v = Quaternion.Inverse (r) * (p - w);
 			return new Vector3 (s.x == 0 ? 0 : v.x / s.x, s.y == 0 ? 0 : v.y / s.y, s.z == 0 ? 0 : v.z / s.z);
 		}
 		public Vector3 TransformDirection (Vector3 d) { return rotation * d; }
