@@ -1,5 +1,5 @@
-// The run's enemies and hazards (police, granny, Homer, the helicopter and its rockets, the moving laser, the player's
-// shock effect), the hit-combo popups, the revive heart, the pause bar, the reset button and the end screen.
+// The run's enemies and hazards (police and their blast, granny, Homer with his TV and the remote's shocking beam, the laser
+// turret with its shrinking shot and red light, the helicopter and its rockets, the moving laser, the player's shock effects),
 // Layers as the code reads them: 16 enemies, 30 the police's sensor the player walks into, 10 the player's smasher.
 using UnityEngine;
 
@@ -11,7 +11,38 @@ public static partial class Scena
 		d.Polic = new GameObject[2];
 		for (int p = 0; p < 2; p++) d.Polic [p] = Policjant (el, p == 0 ? -1.2f : 1.2f, p == 0);
 		d.Babcia = new[] { Babcia (el) };
+		d.LaserObj = Dzialko (el, i);
+		d.ObjLaser = new GameObject[0];
 	}
+
+	/// <summary>The laser floor's turret on the right wall: it aims at the player, charges while seen and fires a shrinking shot; a red alarm light blinks over it.</summary>
+	static GameObject Dzialko (GameObject el, int i)
+	{
+		GameObject g = Obj ("LaserObj", el);
+		GameObject t = Obj ("LaserZmniejsz", g, typeof (LaserZmniejsz), typeof (LaserStr), typeof (MeshRenderer));
+		t.transform.localPosition = new Vector3 (1.9f, -1.3f, 0);
+		LaserZmniejsz z = t.GetComponent<LaserZmniejsz> ();
+		z.laserPocz = Obj ("laserPocz", t).transform;
+		z.laserCelow = Comp<tk2dSprite> ("laserCelow", t);
+		z.GlowSzk1 = Comp<tk2dSprite> ("GlowSzk1", t);
+		z.GlowSzk2 = Comp<tk2dSprite> ("GlowSzk2", t);
+		z.fire = Obj ("fire", t);
+		z.AudioS = Obj ("AudioS", t, typeof (AudioSource));
+		if (i == 0) {
+			kula = Kula (null, Prefab ("kula"), typeof (PomniejszaczS));
+			kula.GetComponent<SphereCollider> ().radius = 0.05f;
+		}
+		z.kula = kula;
+		LaserStr a = t.GetComponent<LaserStr> ();
+		a.Pusty = Obj ("Pusty", t).transform;
+		a.LaserTlow = Obj ("LaserTlow", t).transform;
+		redLight r = Comp<redLight> ("RedS", g);
+		r.spr = r.gameObject.AddComponent<tk2dSprite> ();
+		r.Asource1 = Host.Object ("ASource1");
+		return g;
+	}
+
+	static GameObject kula;
 
 	/// <summary>A policeman walking his floor between xL and xR: a head to stomp, a sensor ahead and a baton hit.</summary>
 	static GameObject Policjant (GameObject el, float x, bool wPrawo)
@@ -79,8 +110,13 @@ public static partial class Scena
 			for (int k = 0; k < 3; k++) c.CzapPolic [k] = Obj ("CzapPolic" + k, h, typeof (Rigidbody));
 			h.SetActive (false);
 		}
+		// a beaten policeman's blast, which beats the enemies it reaches too
+		GameObject blast = Bomba ("bombaPol", typeof (bomba), 1);
 		foreach (GameObject d in org.DomyZestaw1)
-			foreach (GameObject p in d.GetComponent<dom> ().Polic) p.GetComponent<Pol> ().HitBonus = hitBonus;
+			foreach (GameObject p in d.GetComponent<dom> ().Polic) {
+				p.GetComponent<Pol> ().HitBonus = hitBonus;
+				p.GetComponent<Pol> ().bomba = blast;
+			}
 
 		// the helicopter: it follows the player down and fires a rocket from the side it warns of
 		helikopter heli = org.heliS.GetComponent<helikopter> ();
@@ -108,8 +144,24 @@ public static partial class Scena
 		hs.KontAnim = Obj ("KontAnim", ho, typeof (Animation));
 		hs.czujnik = Kolider ("czujnik", ho, new Vector3 (0, 0, 0), new Vector3 (3, 0.4f, 0.5f), 2, true);
 		hs.czujnik.AddComponent<czujnik> ().skr = hs;
-		hs.czujnikTv = Kolider ("czujnikTv", ho, Vector3.zero, new Vector3 (1, 0.4f, 0.5f), 2, true);
+		hs.czujnikTv = Kolider ("czujnikTv", ho, Vector3.zero, new Vector3 (0.4f, 0.4f, 0.5f), 2, true);
 		hs.czujnikTv.AddComponent<czujnikTv> ().Homer = ho;
+		hs.KontAnim.AddComponent<HomerAnim> ().homer = ho;
+		Clip (hs.KontAnim, "Wstaje", 0.2f, "Sprawdzaj", 0.2f);
+		Clip (hs.KontAnim, "Rzuca", 1, "Chwytam", 0.3f, "Rzucam", 0.6f, "Koniec", 1);
+		// his TV, and the remote's beam to it that shocks whoever walks into it
+		GameObject tv = Mebel (org.HomerZest, "CC_TV1", typeof (Cos_new), -0.6f, 0.35f, 5).gameObject;
+		tv.tag = "Tv";
+		tv.AddComponent<wLocieKill> ();
+		homerSkr pilot = Comp<homerSkr> ("pilot", org.HomerZest);
+		pilot.transform.localPosition = new Vector3 (-0.1f, -1.25f, 0);
+		pilot.Tv = tv;
+		pilot.TvTrans = tv.transform;
+		pilot.pilot = pilot.transform;
+		pilot.wlacz = true;
+		pilot.Promien = Kolider ("Promien", org.HomerZest, new Vector3 (-0.28f, -1.25f, 0), new Vector3 (0.28f, 0.04f, 0.5f), 2, true);
+		pilot.Promien.AddComponent<promPilot> ();
+		pilot.PromTramns = Obj ("PromTr", pilot.Promien).transform;
 		org.laserPoz = Prefab ("laserPoz", typeof (ObslLasera));
 		ObslLasera ol = org.laserPoz.GetComponent<ObslLasera> ();
 		ol.trans = Kolider ("laser", org.laserPoz, new Vector3 (1.3f, -0.75f, 0), new Vector3 (0.1f, 1.3f, 0.5f), 2, true).transform;

@@ -5,14 +5,86 @@ using Xunit;
 public class EnemiesTests
 {
 	/// <summary>A run whose first floors are police floors: Org's draw set as it would be before the floors are stacked.</summary>
-	public static Gra PolicjaRun ()
+	public static Gra PolicjaRun (string potem = "wait 3")
 	{
 		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
 		Org org = g.Get<Org> ("Org");
 		while (org.numerPietra != -1) g.Do ("wait 0.02");
 		org.WnetrzaId = 2;
 		org.IloscPozWnetrz = 3;
-		return g.Do ("wait 6", "tap tut1", "wait 3");
+		return g.Do ("wait 6", "tap tut1", potem);
+	}
+
+	/// <summary>A returning player's run (tutorial seen) whose first floors are of one type, drawn as Org would before stacking them; the player has just landed.</summary>
+	static Gra Pietra (int wnetrze)
+	{
+		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
+		Org org = g.Get<Org> ("Org");
+		while (org.numerPietra != -1) g.Do ("wait 0.02");
+		org.WnetrzaId = wnetrze;
+		org.IloscPozWnetrz = 3;
+		org.tut1Byl = 1;
+		while (g.Player == null) g.Do ("wait 0.1");
+		return g;
+	}
+
+	/// <summary>Runs until the condition holds, or the time (seconds) is up.</summary>
+	static bool Do (Gra g, float czas, System.Func<bool> warunek)
+	{
+		for (float t = 0; t < czas && !warunek (); t += 0.1f) g.Do ("wait 0.1");
+		return warunek ();
+	}
+
+	[Fact]
+	public void AStompBeatsAPolicemanHisBlastAndTheHitComboPopUp ()
+	{
+		Gra g = PolicjaRun ("wait 1.3").Do ("touch 100 100", "wait 0.3");
+		Assert.False (Host.Object ("dom0").GetComponent<dom> ().Polic [0].activeSelf);
+		Assert.Contains ("text \"1\"", g.Show ("HitCombo1/numerL"));
+		Assert.Equal (20f, Org.destrScore, 0);
+	}
+
+	[Fact]
+	public void TheGrannySeesThePlayerAndThrowsHimUpTheShieldHeGetsBeatsHer ()
+	{
+		Gra g = Pietra (3);
+		BabciaN b = Host.Object ("dom0").GetComponent<dom> ().Babcia [0].GetComponent<BabciaN> ();
+		Assert.True (Do (g, 4, () => b.atakuje));
+		Assert.True (Do (g, 1, () => b.zabita));
+		Assert.True (g.Printed ("babciaHit"));
+		Assert.False (b.glowa.activeSelf);
+		Assert.True (Do (g, 1, () => g.Player.transform.position.y > b.transform.position.y + 2));
+	}
+
+	[Fact]
+	public void VerticalLaserKillsThePlayerAndBreaks ()
+	{
+		Gra g = Pietra (8);
+		GameObject l = Host.Object ("laserPoz(Clone)/laser");
+		Assert.True (Do (g, 4, () => g.Player == null));
+		Assert.False (l.activeSelf);
+		Assert.True (l.transform.parent.GetComponent<ObslLasera> ().zabity);
+	}
+
+	[Fact]
+	public void TheLaserTurretsShotShocksAndShrinksThePlayer ()
+	{
+		Gra g = Pietra (6);
+		Assert.True (Do (g, 4, () => Host.Object ("kula(Clone)") != null));
+		Assert.True (Do (g, 3, () => g.Player.GetComponent<You> ().Pomniejsz));
+		Assert.True (Host.Object ("Player(Clone)/por1").activeSelf);
+	}
+
+	[Fact]
+	public void HomerSeesThePlayerAndGetsUpTheRemotesBeamShocksHimDead ()
+	{
+		Gra g = Pietra (11);
+		Homer h = Object.FindObjectOfType<Homer> ();
+		Assert.True (Do (g, 3, () => h.ide));
+		Assert.True (h.zlaGlowa.activeSelf);
+		Assert.True (Do (g, 4, () => g.Player == null || Host.Object ("Player(Clone)/por2").activeSelf));
+		Assert.NotNull (g.Player);
+		Assert.True (Do (g, 1.5f, () => g.Player == null));
 	}
 
 	[Fact]
