@@ -1,5 +1,6 @@
 // The run's enemies and hazards (police and their blast, granny, Homer with his TV and the remote's shocking beam, the laser
 // turret with its shrinking shot and red light, the helicopter and its rockets, the moving laser, the player's shock effects),
+// the hit-combo popups, the revive heart, the pause bar, the reset button and the end screen.
 // Layers as the code reads them: 16 enemies, 30 the police's sensor the player walks into, 10 the player's smasher.
 using UnityEngine;
 
