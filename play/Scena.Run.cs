@@ -87,9 +87,9 @@ public static partial class Scena
 		GameObject domy = Obj ("Domy", gra);
 		org.DomyZestaw1 = new GameObject[19];
 		for (int i = 0; i < org.DomyZestaw1.Length; i++) org.DomyZestaw1 [i] = Dom (domy, i);
-		BuildSmash (org, gra);
 		BuildBonus (org, gra);
 		BuildEnemies (org, gra);
+		BuildSmash (org, gra);
 		BuildMissions (org, gra);
 	}
 

@@ -1,6 +1,7 @@
 // The smash part of the run: the furniture sets dom places on its floors (breakable props on layer 19 with rigidbodies,
 // as the blasts that send them Dostalem and push them read it), their debris, the coin bursts Org and the props draw
-// from, the explosion pool (Boom3), the TV blast's trigger and the bombs the player spawns.
+// from, the explosion pool (Boom3), the TV blast's trigger, the bombs the player spawns, the bomb a beaten policeman, a
+// helicopter rocket and the washer's balls leave, and the metal floors (slabs on layer 27) with their barrel bomb.
 using System;
 using UnityEngine;
 
@@ -27,6 +28,10 @@ public static partial class Scena
 			Pole (c, "ifLodowka", n == "Lodowka");
 			Pole (c, "iloscMonet", n == "CC_Sejf" ? 6f : n == "KrowkaBanka" ? 3f : 1f);
 			if (n == "Lodowka") Pole (c, "boomLod", Bomba ("boomCold", typeof (boomCold), 0.5f));
+			if (n == "CC_pralka") {
+				Pole (c, "Czastka1", Pralka (true));
+				Pole (c, "Czastka2", Pralka (false));
+			}
 		}
 	}
 
@@ -74,9 +79,31 @@ public static partial class Scena
 			}
 		}
 		d.bonusEx = bonusy;
+		// the two floors Org keeps for the metal rooms (WnetrzaId 9 and 10) have metal slabs the landing can't break
+		if (i == 17 || i == 18)
+			foreach (Transform t in d.transform)
+				if (t.name == "podloga") t.gameObject.layer = 27;
 	}
 
 	static GameObject[] bonusy;
+
+	/// <summary>The washer's ball: it flies out to one side for its life and ends in a bomb.</summary>
+	static GameObject Pralka (bool wPrawo)
+	{
+		GameObject g = Kula (null, Prefab ("KulaPralka"), typeof (KulaPralka));
+		g.GetComponent<SphereCollider> ().radius = 0.1f;
+		KulaPralka k = g.GetComponent<KulaPralka> ();
+		k.directionR = wPrawo;
+		k.speedPocz = 2;
+		k.wychylenie = 0.05f;
+		k.trail = g.AddComponent<TrailRenderer> ();
+		k.bomba = BombaP ();
+		return g;
+	}
+
+	/// <summary>The bomb a beaten policeman, a helicopter rocket and the washer's ball leave (made once per scene).</summary>
+	static GameObject BombaP () { return bombaP ?? (bombaP = Bomba ("bomba", typeof (bomba), 1)); }
+	static GameObject bombaP;
 
 	static partial void BuildSmash (Org org, GameObject gra)
 	{
@@ -124,6 +151,26 @@ public static partial class Scena
 		y.BombPromi = Bomba ("bombPromieniowanie", typeof (bombPromieniowanie), 3);
 		y.bombShild = Kula ("bombShild", org.Player, typeof (bombShild));
 		y.bombShild.GetComponent<SphereCollider> ().radius = 0.6f;
+		// the bomb a beaten policeman leaves and a helicopter rocket's blast
+		foreach (GameObject d in org.DomyZestaw1)
+			foreach (GameObject p in d.GetComponent<dom> ().Polic) p.GetComponent<Pol> ().bomba = BombaP ();
+		helikopter h = org.heliS.GetComponent<helikopter> ();
+		h.rakietaR.GetComponent<rakieta> ().boom = h.raketaL.GetComponent<rakieta> ().boom = BombaP ();
+		bombaP = null;
+		// the metal floors' content: a barrel that goes off after a few knocks, with the mega blast that opens the metal floor
+		GameObject met = Prefab ("Metalowe");
+		GameObject beczka = Obj ("bombaMetal", met, typeof (bombaMetal), typeof (Rigidbody), typeof (BoxCollider));
+		beczka.layer = 19;
+		beczka.transform.localPosition = new Vector3 (0.9f, -Pietro + 0.27f, 0);
+		beczka.GetComponent<BoxCollider> ().size = Vector3.one * 0.3f;
+		beczka.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		bombaMetal bm = beczka.GetComponent<bombaMetal> ();
+		bm.Dym = Obj ("Dym", beczka);
+		bm.Dym.SetActive (false);
+		bm.BombaMet = y.bombaMega;
+		y.maska |= 1 << 27; // the player stands on metal
+		org.MetaloweZest = new GameObject[20];
+		for (int i = 0; i < 20; i++) org.MetaloweZest [i] = met;
 	}
 
 	/// <summary>A coin burst: MMonKont1 and its coins, hidden until it bursts.</summary>

@@ -102,6 +102,7 @@ public class rakieta : MonoBehaviour
 	public virtual IEnumerator Dostalem()
 	{
 		kol.enabled = false;
+		Org.Boom3Poz = transform.position;
 		Org.Boom3();
 		partklMy.loop = false;
 		partklMy.emissionRate = 0f;

@@ -58,4 +58,21 @@ public class RunTests
 		// the slab the stool stood on (the first of dom0's four)
 		Assert.Equal (slabLeft, Host.Object ("dom0").transform.Find ("podloga").gameObject.activeSelf);
 	}
+
+	[Fact]
+	public void TheCoinsOfARunEndedFromThePauseBarAreSavedAndLoadedOnTheNextStart ()
+	{
+		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
+		Org org = g.Get<Org> ("Org");
+		while (org.numerPietra != -1) g.Do ("wait 0.02");
+		// the first floors are coin rooms, as Org's draw would make them
+		org.WnetrzaId = 4;
+		org.IloscPozWnetrz = 3;
+		g.Do ("wait 6", "tap tut1", "wait 4", "tap tut2", "wait 1", "touch 240 400", "wait 1.6", "touch 240 400", "wait 1.6");
+		float monety = End.CollectedCoins;
+		Assert.True (monety > 0);
+		g.Do ("tap btnPauza", "tap btnKoniecG", "wait 7");
+		Assert.Equal (monety, org.TotalCoins);
+		Assert.Equal (monety, g.Restart ().Get<Org> ("Org").TotalCoins);
+	}
 }
