@@ -40,6 +40,7 @@ public static partial class Scena
 		redLight r = Comp<redLight> ("RedS", g);
 		r.spr = r.gameObject.AddComponent<tk2dSprite> ();
 		r.Asource1 = Host.Object ("ASource1");
+		g.SetActive (false);
 		return g;
 	}
 

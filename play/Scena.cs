@@ -35,6 +35,9 @@ public static partial class Scena
 
 	static void BuildMain ()
 	{
+		// prefabs the parts share are made anew for each scene
+		boomHalkP = kula = bombaP = null;
+		bonusy = null;
 		Obj ("Org", null, typeof (Org));
 		Obj ("Achivmenty", null, typeof (Achiv));
 		Obj ("LangObj", null, typeof (LangSkrC));
