@@ -175,7 +175,7 @@ public static partial class Scena
 		s.wlacznikKulki.KasynoSkr = s;
 		s.Zarowki = new GameObject[2];
 		for (int i = 0; i < 2; i++) {
-			GameObject z = Kolider ("zarowka" + i, k, new Vector3 (-1 + 2 * i, -Pietro + 0.2f, 0), new Vector3 (1.6f, 0.2f, 1), 2, true);
+			GameObject z = Kolider ("zarowka" + i, k, new Vector3 (0, -0.5f - 0.7f * i, 0), new Vector3 (4, 0.2f, 1), 2, true);
 			zarowka zs = z.AddComponent<zarowka> ();
 			zs.KasynoKont = k;
 			zs.KasynoSkr = s;

@@ -46,4 +46,105 @@ public class BonusTests
 		Assert.False (org.Wwodzie);
 		Assert.True (org.pietro >= 9);
 	}
+
+	/// <summary>A run whose player owns the store item (Org.StorePlayerObj, read by Org when the run starts).</summary>
+	static Gra Kupiony (int item)
+	{
+		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng");
+		g.Get<Org> ("Org").StorePlayerObj [item] = true;
+		return g.Do ("tap btnClickMenu4", "wait 6", "tap tut1", "wait 4", "tap tut2", "wait 1");
+	}
+
+	/// <summary>Smashes down to the nearest floor crate below and jumps onto it when the player walks up to it.</summary>
+	static void Skok (Gra g, System.Func<dom, GameObject> skrzynia, System.Func<bool> az)
+	{
+		for (float t = 0; t < 14 && g.Player != null && !az (); t += 0.05f) {
+			You y = g.Player.GetComponent<You> ();
+			Vector3 p = g.Player.transform.position;
+			GameObject cel = null;
+			foreach (dom d in Object.FindObjectsOfType (typeof (dom))) {
+				GameObject k = skrzynia (d);
+				if (k != null && k.activeInHierarchy && k.transform.position.y < p.y + 0.3f && (cel == null || k.transform.position.y > cel.transform.position.y)) cel = k;
+			}
+			float dx = cel == null ? 0 : cel.transform.position.x - p.x;
+			if (cel == null || cel.transform.position.y < p.y - 0.3f) g.Do ("touch 240 400", "wait 1");
+			else if (y.mOnGround && Mathf.Abs (dx) < 0.7f && Mathf.Abs (dx) > 0.4f && (dx > 0) == y.lewo) g.Do ("touch 240 400");
+			g.Do ("wait 0.05");
+		}
+	}
+
+	[Fact]
+	public void TheMagnetBoughtForEverComesOnItsFloorAndPullsCoinsForSixteenSeconds ()
+	{
+		Gra g = Kupiony (21);
+		Org org = g.Get<Org> ("Org");
+		org.OstMagnezPietro = org.numerPietra;
+		for (int i = 0; i < 8 && !Org.MamMagnez; i++) g.Do ("touch 240 400", "wait 1.6");
+		Assert.True (Org.MamMagnez);
+		Assert.Equal (1f, Org.MonKolSiz);
+		g.Do ("wait 16.5");
+		Assert.False (Org.MamMagnez);
+		Assert.False (Host.Object ("magnezoSpr").activeSelf);
+	}
+
+	[Theory]
+	[InlineData (22, false)]
+	[InlineData (23, true)]
+	public void TheRocketFliesTheHeroDownManyFloorsForTwelveSecondsAndLandsHim (int item, bool fiolet)
+	{
+		Gra g = Kupiony (item);
+		Org org = g.Get<Org> ("Org");
+		org.PietroRakieta = org.numerPietra;
+		You y = g.Player.GetComponent<You> ();
+		for (int i = 0; i < 8 && !y.WrakiecieJest; i++) g.Do ("touch 240 400", "wait 1.6");
+		Assert.True (Host.Object ("tut4").activeSelf);
+		float floor = org.pietro;
+		g.Do ("tap tut4", "wait 6");
+		Assert.True (Org.Dopalacz && y.WrakiecieJest);
+		Assert.Equal (fiolet, Org.MonKolSiz == 1);
+		g.Do ("wait 7");
+		Assert.False (y.WrakiecieJest || Org.Dopalacz);
+		Assert.True (org.pietro > floor + 20);
+		if (fiolet) Assert.Equal (0.3f, Org.MonKolSiz);
+	}
+
+	[Theory]
+	[InlineData (true)]
+	[InlineData (false)]
+	public void ABrokenCrateFreezesTheHeroForTenSecondsOrMakesHimAHulkForFifteen (bool lod)
+	{
+		Gra g = Kupiony (24);
+		Org org = g.Get<Org> ("Org");
+		You y = g.Player.GetComponent<You> ();
+		if (lod) { org.WnetrzaId = 5; org.IloscPozWnetrz = 1; }
+		else typeof (Org).GetField ("HalkPietro", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue (org, org.numerPietra + 1);
+		Skok (g, d => lod ? (d.Lodowka ? d.ObjCosLod [0] : null) : (d.Halk ? d.HalkObj : null), () => y.kostekLodu || y.Halk);
+		Assert.True (lod ? y.kostekLodu : y.Halk && Org.Halk);
+		Assert.Equal (2.7f, y.speed, 3);
+		g.Do (lod ? "wait 11" : "wait 15.5");
+		Assert.False (y.kostekLodu || y.Halk || Org.Halk);
+		Assert.Equal (2f, y.speed, 3);
+	}
+
+	[Fact]
+	public void TheCasinoRollsTheBallThroughTheBulbsOpensTheSafeAndLetsTheRunGoOn ()
+	{
+		Gra g = new Gra ().Run ();
+		Org org = g.Get<Org> ("Org");
+		org.basen = false;
+		org.KasynoPiOld = (int)org.numerPietra + 1;
+		for (int i = 0; i < 12 && !Org.wKasynie; i++) g.Do ("touch 240 400", "wait 1.6");
+		Assert.True (Host.Object ("tut3").activeSelf);
+		g.Do ("tap tut3", "wait 2");
+		KasynoS k = g.Get<KasynoS> ("Kasyno(Clone)");
+		Assert.True (Org.wKasynie && k.rozbitySejf);
+		Assert.Equal (1, org.ZdobKasyno);
+		Assert.Equal (5f, End.CollectedCoins);
+		float floor = org.pietro;
+		g.Do ("wait 4");
+		Assert.False (Org.wKasynie);
+		Assert.True (g.Player.GetComponent<You> ().enabled);
+		g.Do ("touch 240 400", "wait 1.6");
+		Assert.True (org.pietro > floor);
+	}
 }
