@@ -1,6 +1,7 @@
 // The second player system's scene (Organizer, PlayerMoj), built when the start is asked for it: a floor, the player
 // (PlayerKont, also kept as the prefab Organizer respawns), a box to carry, a checkpoint, a robot's shot coming from the
-// left, the camera rig, the touch pad that aims, the on-screen buttons (walk left/right, fire, jump) and the sample scripts.
+// left, the camera rig, the touch pad that aims, the on-screen buttons (walk left/right, fire, jump), the robots and the fire
+// (BuildRoboty) and the sample scripts.
 using UnityEngine;
 
 public static partial class Scena
@@ -13,7 +14,7 @@ public static partial class Scena
 		org.Player = Gracz (Prefab ("PlayerKont"));
 		Gracz (Obj ("PlayerKont", null));
 		Obj ("spawnerStart", null).transform.position = new Vector3 (0, 2, 0);
-		Bryla ("Podloga", null, new Vector3 (0, -0.5f, 0), new Vector3 (60, 1, 4), false).tag = "Sciana";
+		Bryla ("Podloga", null, new Vector3 (0, -0.5f, 0), new Vector3 (60, 1, 4), false, typeof (tk2dSprite)).tag = "Sciana";
 		Bryla ("Checkpoint", null, new Vector3 (-0.8f, 0.5f, 0), Vector3.one, true, typeof (spawn)).layer = 2;
 		GameObject box = Bryla ("Skrzynka", null, new Vector3 (1.2f, 0.25f, 0), Vector3.one * 0.5f, false, typeof (Rigidbody), typeof (impactForce));
 		box.layer = 12;
@@ -51,7 +52,101 @@ public static partial class Scena
 		fire.gameObject.AddComponent<btn3> ().spr = fire;
 		jump.gameObject.AddComponent<btn4> ().spr = jump;
 
+		BuildRoboty ();
 		BuildProbki ();
+	}
+
+	/// <summary>The robots right of the box: one patrolling a pen of low walls, ten that come out one by one (the first
+	/// nearest the player), one that lands from the UFO far right; the fire left of the checkpoint.</summary>
+	static void BuildRoboty ()
+	{
+		Bryla ("plot", null, new Vector3 (5.3f, 0.2f, 0), new Vector3 (0.2f, 0.4f, 1), false);
+		Bryla ("plot", null, new Vector3 (6.7f, 0.2f, 0), new Vector3 (0.2f, 0.4f, 1), false);
+		GameObject moneta = Moneta ();
+		ogien fire = Comp<ogien> ("ogien", null);
+		fire.transform.position = new Vector3 (-2.5f, 0.45f, 0);
+		fire.tag = "Ogien";
+		CapsuleCollider plomien = fire.gameObject.AddComponent<CapsuleCollider> ();
+		plomien.isTrigger = true;
+		plomien.height = 1;
+		fire.gameObject.AddComponent<Rigidbody> ().isKinematic = true;
+		fire.Pogien = fire.gameObject.AddComponent<ParticleSystem> ();
+		fire.wyrzutani = Obj ("wyrzutani", fire.gameObject).transform;
+		fire.wyrzutani.localPosition = Vector3.up;
+		fire.moneta = moneta;
+		fire.dym = Prefab ("dym", typeof (dym), typeof (ParticleSystem));
+		fire.dym.GetComponent<dym> ().myPartikle = fire.dym.GetComponent<ParticleSystem> ();
+
+		GameObject ludek = Bryla ("ludekZrobota", null, Vector3.zero, Vector3.one * 0.4f, true, typeof (ludek_zrobota), typeof (Animator));
+		ludek.GetComponent<ludek_zrobota> ().animations = ludek.GetComponent<Animator> ();
+		ludek.GetComponent<ludek_zrobota> ().moneta = moneta;
+		GameObject[] pociski = { Pocisk (true), Pocisk (false), Prefab ("Flash", typeof (destroyThisTimed)), Engine.MakeAsset (ludek) };
+		pociski [2].GetComponent<destroyThisTimed> ().destroyTime = 0.1f;
+		Robot ("robotEnemy", null, new Vector3 (6, 0.9f, 0), pociski);
+		robotyWychdozce1 w = Comp<robotyWychdozce1> ("robotyWychodzace", null);
+		w.roboty = new GameObject[10];
+		for (int i = 0; i < 10; i++) {
+			w.roboty [i] = Robot ("robotWych" + i, w.gameObject, new Vector3 (i == 0 ? 3.6f : 7 + i, 0.9f, 0), pociski, typeof (roboWychodzacy));
+			w.roboty [i].GetComponent<roboWychodzacy> ().anim = w.roboty [i].GetComponent<robotEnemy> ().animator;
+			w.roboty [i].GetComponent<robotEnemy> ().speed = 0;
+			w.roboty [i].SetActive (false);
+		}
+		// the robot landed from the UFO: its clip's curves fire once (Strzela) and swap the belly's look, the pilot gone (Tekstura)
+		roboWychUfo u = Comp<roboWychUfo> ("roboWychUfo", null);
+		u.transform.position = new Vector3 (25, 0.9f, 0);
+		u.anim = u.gameObject.AddComponent<Animator> ();
+		u.anim.AddCurve ("Strzela", null, 4, 0, 0, 1.5f, 1, 2, 0);
+		u.anim.AddCurve ("Tekstura", null, 4, 0, 0, 2.5f, 1, 3, 0);
+		u.ludek = Obj ("ludekUfo", u.gameObject, typeof (Animator));
+		u.anim2Ludka = u.ludek.GetComponent<Animator> ();
+		u.brzuch = Obj ("brzuch", u.gameObject, typeof (MeshRenderer));
+		u.material = new Material { name = "brzuchBez" };
+		u.pociskHolder = Obj ("pociskHolder", u.gameObject).transform;
+		u.pocisk = pociski [0];
+	}
+
+	/// <summary>A robot (robotEnemy, tag En2: a thrown box beats it): the body, its sight (patrzalka, the player's layer),
+	/// the turning model whose animator's shooting state carries the "Strzal" curve, the barrels, and what it shoots and leaves.</summary>
+	static GameObject Robot (string name, GameObject parent, Vector3 at, GameObject[] pociski, params System.Type[] more)
+	{
+		GameObject g = Bryla (name, parent, at, new Vector3 (0.8f, 1.8f, 1), false, typeof (Rigidbody), typeof (robotEnemy));
+		foreach (System.Type t in more) g.AddComponent (t);
+		g.tag = "En2";
+		g.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		robotEnemy r = g.GetComponent<robotEnemy> ();
+		r.PlayerInside = Obj ("RoboInside", g, typeof (Animator)).transform;
+		r.animator = r.PlayerInside.GetComponent<Animator> ();
+		r.animator.AddCurve ("Strzal", "strzela", 0.5f, 0, 0, 0.2f, 1, 0.3f, 0);
+		patrzalka oczy = Comp<patrzalka> ("patrzalka", g);
+		oczy.enemySkrypt = r;
+		oczy.maska = 1 << 13;
+		oczy.transform.localPosition = new Vector3 (0, -0.2f, 0);
+		r.LufaR = Obj ("LufaR", g).transform;
+		r.LufaR.localPosition = new Vector3 (0.5f, -0.2f, 0);
+		r.LufaL = Obj ("LufaL", g).transform;
+		r.LufaL.localPosition = new Vector3 (-0.5f, -0.2f, 0);
+		r.BuletR = pociski [0];
+		r.BuletL = pociski [1];
+		r.FlashR = r.FlashL = pociski [2];
+		r.ludekZrob = pociski [3];
+		return g;
+	}
+
+	/// <summary>A robot's shot (PociskRoboci) flying right or left.</summary>
+	static GameObject Pocisk (bool prawy)
+	{
+		GameObject g = Bryla ("PociskRoboci" + (prawy ? "R" : "L"), null, Vector3.zero, Vector3.one * 0.3f, true, typeof (PociskRoboci));
+		g.GetComponent<PociskRoboci> ().prawy = prawy;
+		g.GetComponent<PociskRoboci> ().speed = 6;
+		return Engine.MakeAsset (g);
+	}
+
+	/// <summary>A coin the player picks up (layer 14).</summary>
+	static GameObject Moneta ()
+	{
+		GameObject g = Bryla ("Moneta", null, Vector3.zero, Vector3.one * 0.4f, true);
+		g.layer = 14;
+		return Engine.MakeAsset (g);
 	}
 
 	/// <summary>The player: the controls, the body, the carrier with its grabber and aiming arrow, the hose, the gun.</summary>
@@ -70,7 +165,12 @@ public static partial class Scena
 		p.lufa = Obj ("lufa", p.Gun).transform;
 		p.lufa2 = p.lufa;
 		p.zgniatacz = Obj ("zgniatacz", g);
-		p.sikawka = Comp<ParticleSystem> ("sikawka", g);
+		p.sikawka = Comp<ParticleSystem> ("sikawka", p.PlayerInside.gameObject);	// the hose, along the facing (the model turns about z)
+		p.sikawka.transform.localRotation = Quaternion.Euler (0, 90, 0);
+		p.sikawka.startLifetime = 1;
+		p.sikawka.sendCollisionMessages = true;
+		p.sikawka.gameObject.AddComponent<sikawka> ();
+		p.sikawka.tag = "Sikawka";
 		p.butelka = Obj ("butelka", g);
 		p.butelka.SetActive (false);
 		p.nosidlo = Obj ("nosidlo", g, typeof (nosidlo));

@@ -28,6 +28,7 @@ public class impactForce: MonoBehaviour {
 
 	public virtual void OnEnable()
 	{
+		Rig = GetComponent<Rigidbody>();
 		base.StartCoroutine(this.saund());
 	}
 

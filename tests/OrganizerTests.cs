@@ -1,6 +1,8 @@
-// Jobs 22-23: the second player system (Organizer, PlayerMoj) and the frame-rate counters and sample scripts, in the
-// organizer scene. Touches at y 100: x 60 walks left, 180 walks right, 300 fires (picks up, throws), 420 jumps.
+// Jobs 22-23 and job 11's robots and fire: the second player system (Organizer, PlayerMoj), its enemies and hazards, and
+// the frame-rate counters and sample scripts, in the organizer scene.
+// Touches at y 100: x 60 walks left, 180 walks right, 300 fires (picks up, throws, hoses), 420 jumps.
 // Waits are whole tenths, so every touch's lift-off frame has a physics step and the player sees the press.
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -50,5 +52,28 @@ public class OrganizerTests
 		Assert.Equal (1f, g.Get<test> ("test").liczba, 1);
 		Assert.Equal (1f, g.Get<statTest> ("statTest").liczba);
 		Assert.Equal (14000f, g.Get<ObslugaStoreCS> ("ObslugaStoreCS").KasaMn);
+	}
+
+	[Fact]
+	public void ThrownBoxBeatsARobotAndTheNextOneSeesShootsAndKillsThePlayer ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 480 350", "touch 300 100", "touch 180 100", "wait 1.8");
+		Assert.Null (Host.Object ("robotEnemy"));
+		Assert.Equal (6, At ("Moneta(Clone)").x, 0);
+		Assert.True (g.Printed ("Strzaaaal"));
+		g.Do ("wait 0.4");
+		Assert.True (Host.Object ("kosci0").activeSelf);
+		Assert.True (At ("PociskRoboci").x < -1);	// not the shot from the left
+		Assert.False (Host.Object ("ludekUfo").activeSelf);
+	}
+
+	[Fact]
+	public void FireGreysTheFloorAndTheTappedHosePutsItOutForACoin ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 60 100", "wait 0.2", "touch 60 100", "wait 0.2");
+		Assert.Equal (0.5f, g.Get<tk2dSprite> ("Podloga").color.r);
+		g.Do (Enumerable.Repeat ("touch 300 100", 15).ToArray ());
+		Assert.True (g.Get<ogien> ("ogien").koniec);
+		Assert.Equal (-2.5f, At ("Moneta(Clone)").x, 1);
 	}
 }

@@ -70,6 +70,8 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "Update");
 			foreach (Animation a in Active<Animation> ().Where (a => a.enabled).ToList ())
 				a.Tick (Time.deltaTime);
+			foreach (Animator a in Active<Animator> ().Where (a => a.enabled).ToList ()) a.Tick (Time.deltaTime);
+			foreach (ParticleSystem p in Active<ParticleSystem> ().ToList ()) p.Tick (Time.deltaTime);
 			foreach (Invocation i in invokes.Where (i => i.at <= Time.time).ToList ()) {
 				if (i.repeat >= 0) i.at += Mathf.Max (i.repeat, 1e-3f); else invokes.Remove (i);
 				if (i.owner != null) Call (i.owner, i.method);

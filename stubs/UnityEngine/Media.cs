@@ -121,6 +121,25 @@ namespace UnityEngine
 		public void Play (string s, int layer, float t) { state = s; }
 		public void CrossFade (string s, float t) { state = s; }
 		public void CrossFade (string s, float t, int layer) { state = s; }
+		// a float parameter driven by a clip's curve (scene data): while the bool `when` holds (null: always) the clip
+		// loops and the parameter follows its keys (time, value, time, value...) linearly; otherwise it is 0
+		class Curve { public string param, when; public float length; public float[] keys; }
+		List<Curve> curves = new List<Curve> ();
+		[NonSerialized] Dictionary<Curve, float> times = new Dictionary<Curve, float> ();
+		public void AddCurve (string param, string when, float length, params float[] keys) { curves.Add (new Curve { param = param, when = when, length = length, keys = keys }); }
+		internal void Tick (float dt)
+		{
+			foreach (Curve c in curves) {
+				float t;
+				times.TryGetValue (c, out t);
+				t = c.when == null || GetBool (c.when) ? (t + dt) % c.length : 0;
+				times [c] = t;
+				float v = 0;
+				for (int i = 0; t > 0 && i + 2 < c.keys.Length; i += 2)
+					if (t >= c.keys [i] && t <= c.keys [i + 2]) v = Mathf.Lerp (c.keys [i + 1], c.keys [i + 3], (t - c.keys [i]) / (c.keys [i + 2] - c.keys [i]));
+				parameters [c.param] = v;
+			}
+		}
 		public void SetLookAtWeight (float w) { }
 		public void SetLookAtPosition (Vector3 p) { }
 		public void SetIKPositionWeight (AvatarIKGoal g, float w) { }
@@ -140,6 +159,21 @@ namespace UnityEngine
 		public void Pause () { isPlaying = false; }
 		public void Clear () { }
 		public void Emit (int n) { }
+
+		// the collision module sending messages (scene data): each particle emitted flies startSpeed along the system's
+		// forward for startLifetime; the first collider in its way gets OnParticleCollision, and so does the system
+		public bool sendCollisionMessages;
+		[NonSerialized] float due;
+		internal void Tick (float dt)
+		{
+			if (!sendCollisionMessages || !enableEmission || emissionRate <= 0) { due = 0; return; }
+			for (due += emissionRate * dt; due >= 1; due--) {
+				RaycastHit hit;
+				if (!Physics.Raycast (transform.position, transform.forward, out hit, startSpeed * startLifetime)) continue;
+				Engine.Send (gameObject, "OnParticleCollision", hit.collider.gameObject);
+				Engine.Send (hit.collider.gameObject, "OnParticleCollision", gameObject);
+			}
+		}
 	}
 
 	public class ParticleEmitter : Component
