@@ -5,17 +5,6 @@ using Xunit;
 
 public class BombsTests
 {
-	/// <summary>A new player's first run whose first floors are rooms of one kind: Org's draw set as it would be before the floors are stacked.</summary>
-	static Gra Pokoj (int wnetrze)
-	{
-		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
-		Org org = g.Get<Org> ("Org");
-		while (org.numerPietra != -1) g.Do ("wait 0.02");
-		org.WnetrzaId = wnetrze;
-		org.IloscPozWnetrz = 3;
-		return g;
-	}
-
 	/// <summary>The slabs of floor dom{i}.</summary>
 	static GameObject[] Plyty (int i)
 	{
@@ -25,7 +14,7 @@ public class BombsTests
 	[Fact]
 	public void TheGrannysHitShieldsThePlayerAndTheShieldSmashesTheFloorItMeets ()
 	{
-		Gra g = Pokoj (3).Do ("wait 6", "tap tut1", "wait 4", "tap tut2");
+		Gra g = Gra.Pokoje (3).Do ("wait 6", "tap tut1", "wait 4", "tap tut2");
 		Assert.True (g.Printed ("babciaHit"));
 		Assert.True (g.Player.GetComponent<You> ().bombShild.activeSelf);
 		Assert.Equal (0f, g.Get<Org> ("Org").pietro);
@@ -37,7 +26,7 @@ public class BombsTests
 	[InlineData (0, "CC_pralka")]
 	public void ABeatenPolicemanAndABrokenWashersBallsLeaveBombsThatBreakTheFloor (int wnetrze, string nazwa)
 	{
-		Gra g = Pokoj (wnetrze).Do ("wait 6", "tap tut1");
+		Gra g = Gra.Pokoje (wnetrze).Do ("wait 6", "tap tut1");
 		GameObject cel = Host.Object ("objElem2").GetComponentsInChildren<Transform> ().Select (t => t.gameObject).First (o => o.name == nazwa);
 		GameObject[] plyty = Plyty (2);
 		// the radiation blast only sends Dostalem: it breaks no slab itself

@@ -7,23 +7,14 @@ public class EnemiesTests
 	/// <summary>A run whose first floors are police floors: Org's draw set as it would be before the floors are stacked.</summary>
 	public static Gra PolicjaRun (string potem = "wait 3")
 	{
-		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
-		Org org = g.Get<Org> ("Org");
-		while (org.numerPietra != -1) g.Do ("wait 0.02");
-		org.WnetrzaId = 2;
-		org.IloscPozWnetrz = 3;
-		return g.Do ("wait 6", "tap tut1", potem);
+		return Gra.Pokoje (2).Do ("wait 6", "tap tut1", potem);
 	}
 
-	/// <summary>A returning player's run (tutorial seen) whose first floors are of one type, drawn as Org would before stacking them; the player has just landed.</summary>
+	/// <summary>A returning player's run (tutorial seen) whose first floors are of one type; the player has just landed.</summary>
 	static Gra Pietra (int wnetrze)
 	{
-		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
-		Org org = g.Get<Org> ("Org");
-		while (org.numerPietra != -1) g.Do ("wait 0.02");
-		org.WnetrzaId = wnetrze;
-		org.IloscPozWnetrz = 3;
-		org.tut1Byl = 1;
+		Gra g = Gra.Pokoje (wnetrze);
+		g.Get<Org> ("Org").tut1Byl = 1;
 		while (g.Player == null) g.Do ("wait 0.1");
 		return g;
 	}

@@ -36,6 +36,17 @@ public class Gra : IDisposable
 		return Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4", "wait 6", "tap tut1", "wait 4", "tap tut2", "wait 1");
 	}
 
+	/// <summary>A run whose first floors are rooms of one kind: Org's draw set as it would be before the floors are stacked.</summary>
+	public static Gra Pokoje (int wnetrze)
+	{
+		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
+		Org org = g.Get<Org> ("Org");
+		while (org.numerPietra != -1) g.Do ("wait 0.02");
+		org.WnetrzaId = wnetrze;
+		org.IloscPozWnetrz = 3;
+		return g;
+	}
+
 	public GameObject Player { get { return Host.Object ("Player(Clone)"); } }
 
 	public string Show (string name) { return Host.Show (name); }
