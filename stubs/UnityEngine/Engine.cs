@@ -62,12 +62,12 @@ namespace UnityEngine
 			while (fixedAccumulator >= Time.fixedDeltaTime && Time.fixedDeltaTime > 0) {
 				fixedAccumulator -= Time.fixedDeltaTime;
 				Time.deltaTime = Time.fixedDeltaTime;
-				foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "FixedUpdate");
+				Each ("FixedUpdate");
 				Physics.Step (Time.fixedDeltaTime);
 				Resume (c => c.waitFor is WaitForFixedUpdate);
 			}
 			Time.deltaTime = dt;
-			foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "Update");
+			Each ("Update");
 			foreach (Animation a in Active<Animation> ().Where (a => a.enabled).ToList ())
 				a.Tick (Time.deltaTime);
 			foreach (Invocation i in invokes.Where (i => i.at <= Time.time).ToList ()) {
@@ -77,9 +77,9 @@ namespace UnityEngine
 			foreach (var t in timers.Where (t => t.Key <= Time.time).ToList ()) { timers.Remove (t); t.Value (); }
 			Resume (c => c.waitFor == null || (c.waitFor is WaitForSeconds && c.wakeAt <= Time.time)
 				|| (c.waitFor is Coroutine && ((Coroutine)c.waitFor).done));
-			foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "LateUpdate");
+			Each ("LateUpdate");
 			GUI.labels.Clear ();
-			foreach (MonoBehaviour b in ActiveBehaviours ()) Call (b, "OnGUI");
+			Each ("OnGUI");
 			Renderer.CheckVisibility ();
 			Resume (c => c.waitFor is WaitForEndOfFrame);
 			foreach (Object o in destroyQueue.ToArray ()) DestroyNow (o);
@@ -131,6 +131,12 @@ namespace UnityEngine
 		static List<GameObject> prefabs = new List<GameObject> ();
 
 		internal static void After (float t, Action a) { timers.Add (new KeyValuePair<float, Action> (Time.time + t, a)); }
+
+		// a behaviour switched off earlier in the same pass gets no call
+		static void Each (string m)
+		{
+			foreach (MonoBehaviour b in ActiveBehaviours ()) if (b.enabled && b.gameObject.activeInHierarchy) Call (b, m);
+		}
 
 		static List<MonoBehaviour> ActiveBehaviours ()
 		{
