@@ -79,7 +79,7 @@ public static partial class Scena
 
 		GameObject kas = Kasyno ();
 		for (int i = 1; i <= 15; i++) Resources.Register ("Kasyno" + i, kas);
-		Resources.Register ("Ufo/UfoKont", Ufo ());
+		Resources.Register ("Ufo/UfoKont", Ufo (org));
 		GameObject room = Prefab ("JetRoom");
 		Podnies ("pickJetPack", room, typeof (pickJetPack)).SetActive (true);
 		Resources.Register ("JetPuck/JetRoom", room);
@@ -92,8 +92,8 @@ public static partial class Scena
 	{
 		You y = p.GetComponent<You> ();
 		Obj ("duzyJa", p);
-		Obj ("KontLudekObg", p);
-		foreach (string s in new[] { "malyJa", "HalkJa", "sh2", "magnezoSpr" }) Obj (s, p).SetActive (false);
+		Obj ("KontLudekObg", p, typeof (AnimSkrypt));
+		foreach (string s in new[] { "malyJa", "HalkJa", "sh2", "magnezoSpr", "tecza", "paczki" }) Obj (s, p).SetActive (false);
 		GameObject h = Obj ("RakHolderObj", p);
 		y.RakHolderObjTrans = h.transform;
 		y.RakietaObjTrans = Obj ("RakietaObj", h, typeof (Animation), typeof (MyRakiet)).transform;
@@ -201,32 +201,47 @@ public static partial class Scena
 		return k;
 	}
 
-	/// <summary>The UFO room: the bed that wakes the saucer, its catcher, and the saucer the player then flies.</summary>
-	static GameObject Ufo ()
+	/// <summary>The UFO room: the bed that wakes the saucer, its beam that takes the player, and the saucer he then flies, shooting.</summary>
+	static GameObject Ufo (Org org)
 	{
 		GameObject k = Prefab ("UfoKont");
 		GameObject bed = Obj ("LozkoUfo", k, typeof (LozkoUfo), typeof (Animation), typeof (AudioSource));
 		LozkoUfo l = bed.GetComponent<LozkoUfo> ();
 		l.ufoKontener = k;
-		Clip (bed, "UfoBudzi", 4, "SOundIn", 0.2f, "SoundLoop", 1, "SoundLight", 1.5f, "Soundtake", 2, "SoundMowi", 2.5f, "UfokWciagniety", 3);
-		Kolider ("wykryjPlyUfo", k, new Vector3 (0, Stopy, 0), new Vector3 (4, 0.3f, 1), 2, true).AddComponent<wykryjPlyUfo> ().SkrUfo = l;
+		Clip (bed, "UfoBudzi", 4, "SOundIn", 0.1f, "SoundLoop", 0.5f, "SoundLight", 0.6f, "Soundtake", 1, "SoundMowi", 1.5f, "UfokWciagniety", 2.5f, "Koniec", 4);
+		Kolider ("wykryjPlyUfo", k, new Vector3 (0, -Pietro / 2, 0), new Vector3 (4, 1.2f, 1), 2, true).AddComponent<wykryjPlyUfo> ().SkrUfo = l;
 		l.Ufo = Obj ("Ufo", k).transform;
 		l.Ufo.localPosition = new Vector3 (0, -0.3f, 0);
 		l.Ufok = Obj ("Ufok", l.Ufo.gameObject);
-		Lapacz c = Kolider ("Lapacz", k, new Vector3 (0, -0.9f, 0), new Vector3 (4, 0.8f, 1), 2, true).AddComponent<Lapacz> ();
+		l.ufoKol = Kolider ("ufoKol", l.Ufo.gameObject, Vector3.zero, new Vector3 (1, 0.4f, 1), 2, true);
+		l.ufoKol.AddComponent<ufoKol> ();
+		Lapacz c = Kolider ("Lapacz", k, new Vector3 (0, -Pietro / 2 - 0.3f, 0), new Vector3 (4, 1.8f, 1), 2, true).AddComponent<Lapacz> ();
 		c.LozkoUfoSkr = l;
 		c.Ludek = Obj ("Ludek", c.gameObject);
 		c.Ludek.SetActive (false);
 		l.Lapacz = c.gameObject;
 		c.gameObject.SetActive (false);
 		GameObject m = Obj ("UfoMobile", k, typeof (ufoMobileKont), typeof (SphereCollider), typeof (Rigidbody));
+		m.layer = 20;
 		m.GetComponent<Rigidbody> ().isKinematic = true;
 		m.GetComponent<SphereCollider> ().isTrigger = true;
+		m.GetComponent<SphereCollider> ().radius = 0.5f;
 		ufoMobileKont u = m.GetComponent<ufoMobileKont> ();
 		u.LozkoUfoSkr = l;
+		u.Ludek = Obj ("Ludek", m);
 		u.DzilkoObj = Obj ("DzilkoObj", m, typeof (dzialkoTest));
-		u.Skryptt = u.DzilkoObj.GetComponent<dzialkoTest> ();
-		u.Skryptt.ufoSkr = u;
+		dzialkoTest d = u.Skryptt = u.DzilkoObj.GetComponent<dzialkoTest> ();
+		d.ufoSkr = u;
+		d.Lufa = Obj ("Lufa", u.DzilkoObj).transform;
+		d.LudaCel = Obj ("LudaCel", d.Lufa.gameObject).transform;
+		d.LudaCel.localPosition = new Vector3 (0.2f, 0, 0);
+		d.Kont = Obj ("Kont", k).transform;
+		d.Pocisk = Prefab ("PociskUfo", typeof (PociskUfo), typeof (BoxCollider), typeof (Rigidbody));
+		d.Pocisk.layer = 2;
+		d.Pocisk.GetComponent<BoxCollider> ().isTrigger = true;
+		d.Pocisk.GetComponent<BoxCollider> ().size = Vector3.one * 0.1f;
+		d.Pocisk.GetComponent<Rigidbody> ().isKinematic = true;
+		d.Pocisk.GetComponent<PociskUfo> ().Bomba = org.BombAObj;
 		l.UfoMobile = m;
 		m.SetActive (false);
 		return k;
@@ -246,7 +261,13 @@ public static partial class Scena
 		p.KontPlayer = Obj ("KontPlayer", j, typeof (Animation));
 		p.KontPlayTr = p.KontPlayer.transform;
 		p.Dym = Comp<ParticleSystem> ("Dym", j);
-		p.PocsikPref = Prefab ("PociskJetPuck", typeof (PociskJuetPuck));
+		p.Lufa = Obj ("Lufa", j).transform;
+		p.Lufa.localPosition = new Vector3 (0, -0.15f, 0);
+		p.PocsikPref = Prefab ("PociskJetPuck", typeof (PociskJuetPuck), typeof (BoxCollider), typeof (Rigidbody));
+		p.PocsikPref.layer = 2;
+		p.PocsikPref.GetComponent<BoxCollider> ().isTrigger = true;
+		p.PocsikPref.GetComponent<BoxCollider> ().size = Vector3.one * 0.1f;
+		p.PocsikPref.GetComponent<Rigidbody> ().isKinematic = true;
 		return j;
 	}
 }

@@ -48,10 +48,10 @@ public class BonusTests
 	}
 
 	/// <summary>A run whose player owns the store item (Org.StorePlayerObj, read by Org when the run starts).</summary>
-	static Gra Kupiony (int item)
+	static Gra Kupiony (params int[] items)
 	{
 		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng");
-		g.Get<Org> ("Org").StorePlayerObj [item] = true;
+		foreach (int i in items) g.Get<Org> ("Org").StorePlayerObj [i] = true;
 		return g.Do ("tap btnClickMenu4", "wait 6", "tap tut1", "wait 4", "tap tut2", "wait 1");
 	}
 
@@ -146,5 +146,89 @@ public class BonusTests
 		Assert.True (g.Player.GetComponent<You> ().enabled);
 		g.Do ("touch 240 400", "wait 1.6");
 		Assert.True (org.pietro > floor);
+	}
+
+	/// <summary>A first run with these store items owned whose first floors are of one type, drawn as Org would before stacking them; the first tutorial answered.</summary>
+	static Gra Pokoj (int wnetrze, params int[] items)
+	{
+		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng");
+		Org org = g.Get<Org> ("Org");
+		foreach (int i in items) org.StorePlayerObj [i] = true;
+		g.Do ("tap btnClickMenu4");
+		while (org.numerPietra != -1) g.Do ("wait 0.02");
+		org.WnetrzaId = wnetrze;
+		org.IloscPozWnetrz = 1;
+		return g.Do ("wait 6", "tap tut1");
+	}
+
+	[Fact]
+	public void TheUfoBedTakesTheHeroAndHeFliesTheShootingSaucerDownUntilItLetsHimOut ()
+	{
+		Gra g = Pokoj (12, 26).Do ("wait 4", "tap tut2");
+		Org org = g.Get<Org> ("Org");
+		Assert.True (org.UfoOdbl && org.JestUfo && g.Player == null);
+		dzialkoTest d = g.Get<dzialkoTest> ("DzilkoObj");
+		g.Do ("swipe down", "swipe down", "wait 0.5");
+		Assert.True (d.Naboje < 200 && Host.Object ("PociskUfo(Clone)") != null);
+		for (int i = 0; i < 30 && g.Player == null; i++) g.Do ("wait 1");
+		Assert.NotNull (g.Player);
+		Assert.True (org.pietro >= 10);
+		g.Do ("wait 4.5");
+		Assert.False (org.JestUfo);
+		Assert.Null (Host.Object ("UfoKont(Clone)"));
+		Assert.False (g.Printed ("xception") || g.Printed ("has no receiver"));
+	}
+
+	[Fact]
+	public void TheJetpackFliesOnAFullTankOfExtraFuelShootsTheFloorsAwayAndGivesTheHeroBack ()
+	{
+		Gra g = Kupiony (27, 19);
+		Org org = g.Get<Org> ("Org");
+		org.WnetrzaId = 13;
+		org.IloscPozWnetrz = 1;
+		for (int i = 0; i < 10 && g.Player != null; i++) g.Do ("touch 240 400", "wait 1.6");
+		JetPuck j = g.Get<JetPuck> ("JetPuck(Clone)");
+		float floor = org.pietro;
+		Assert.True (g.Player == null && j.Fuel == 1 && org.JetBulUzyty);
+		UISlider pasek = g.Get<UISlider> ("PanelSrodekG/ProgressJet(Clone)");
+		g.Do ("swipe up", "swipe up");
+		Assert.True (pasek.sliderValue < 1);
+		for (int i = 0; i < 20 && g.Player == null; i++) g.Do ("swipe up", "swipe up", "swipe up", "swipe up", "swipe up", "wait 0.4");
+		Assert.NotNull (g.Player);
+		Assert.True (j == null && pasek == null);
+		Assert.True (org.pietro > floor);
+		g.Do ("tap btnPauza", "tap btnKoniecG", "wait 1");
+		Assert.False (org.ExtraJetPuck || org.StorePlayerObj [19]);
+	}
+
+	[Fact]
+	public void StoreBoostsLastOneRunAStartRocketDoubleCoinsRainbowAndDonutsWhileAnUnusedExtraUfoIsKept ()
+	{
+		Gra g = Kupiony (14, 15, 16, 17, 18);
+		Org org = g.Get<Org> ("Org");
+		You y = g.Player.GetComponent<You> ();
+		Assert.True (y.WrakiecieJest && Org.Dopalacz && Org.PodwajaczKasy);
+		Assert.True (Host.Object ("tecza").activeSelf && Host.Object ("paczki").activeSelf && org.MamTecze && org.MamPaczka);
+		Assert.Equal ("010000000000000000100", PlayerPrefs.GetString ("StorePlayerObj").Substring (0, 21));
+		g.Do ("tap tut4", "wait 10");
+		Assert.False (y.WrakiecieJest || Org.Dopalacz);
+		Assert.True (End.CollectedCoins > 0 && End.CollectedCoins % 2 == 0);
+		g.Do ("tap btnPauza", "tap btnKoniecG", "wait 1");
+		Assert.True (org.ExtraUfo && org.StorePlayerObj [18]);
+		Assert.False (g.Printed ("xception"));
+	}
+
+	[Fact]
+	public void ABoughtLifeRevivesTheHeroWhereHeDied ()
+	{
+		Gra g = Pokoj (2, 11);
+		Org org = g.Get<Org> ("Org");
+		Assert.Equal (1f, org.Life);
+		for (int i = 0; i < 8 && org.Life > 0; i++) g.Do ("wait 1");
+		Assert.Null (g.Player);
+		g.Do ("wait 1.5");
+		Assert.NotNull (g.Player);
+		Assert.Equal (4, org.Podstrona);
+		Assert.False (g.Printed ("has no receiver"));
 	}
 }
