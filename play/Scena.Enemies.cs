@@ -144,6 +144,8 @@ public static partial class Scena
 		Homer hs = ho.AddComponent<Homer> ();
 		hs.Kont = Obj ("Kont", ho).transform;
 		hs.KontAnim = Obj ("KontAnim", ho, typeof (Animation));
+		hs.HoldRZut = Obj ("HoldRZut", hs.Kont.gameObject).transform;
+		hs.HoldRZut.localPosition = new Vector3 (0, 0.3f, 0);
 		hs.czujnik = Kolider ("czujnik", ho, new Vector3 (0, 0, 0), new Vector3 (3, 0.4f, 0.5f), 2, true);
 		hs.czujnik.AddComponent<czujnik> ().skr = hs;
 		hs.czujnikTv = Kolider ("czujnikTv", ho, Vector3.zero, new Vector3 (0.4f, 0.4f, 0.5f), 2, true);

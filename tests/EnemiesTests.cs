@@ -79,6 +79,27 @@ public class EnemiesTests
 	}
 
 	[Fact]
+	public void AJumpLandingOnHomerBeatsHim ()
+	{
+		Gra g = Pietra (11).Do ("wait 1.1", "touch 100 100");
+		Homer h = Object.FindObjectOfType<Homer> ();
+		Assert.True (Do (g, 0.6f, () => !h.gameObject.activeSelf));
+		Assert.NotNull (g.Player);
+	}
+
+	[Fact]
+	public void TheTvFallsToHomerAndHeThrowsItAtThePlayer ()
+	{
+		Gra g = Pietra (11).Do ("wait 0.9", "touch 100 100");
+		Homer h = Object.FindObjectOfType<Homer> ();
+		Assert.True (Do (g, 2, () => h.bedeRzuc));
+		Assert.Equal ("CC_TV1", h.tvMy.name);
+		Assert.True (Do (g, 1.5f, () => h.tvMy.GetComponent<wLocieKill> ().wLocie));
+		Assert.Null (h.tvMy.transform.parent);
+		Assert.True (h.tvMy.GetComponent<Rigidbody> ().velocity.magnitude > 0.5f);
+	}
+
+	[Fact]
 	public void ThePolicemanOnThePlayersFloorHitsHimDead ()
 	{
 		Gra g = PolicjaRun ();
