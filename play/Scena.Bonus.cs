@@ -250,12 +250,7 @@ public static partial class Scena
 	/// <summary>The jetpack suit that takes the player's place.</summary>
 	static GameObject Plecak ()
 	{
-		GameObject j = Prefab ("JetPuck", typeof (JetPuck), typeof (Rigidbody), typeof (BoxCollider), typeof (AudioSource));
-		j.layer = 13;
-		j.GetComponent<BoxCollider> ().size = Vector3.one * 0.24f;
-		Rigidbody r = j.GetComponent<Rigidbody> ();
-		r.useGravity = false;
-		r.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		GameObject j = Cialo ("JetPuck", typeof (JetPuck));
 		JetPuck p = j.GetComponent<JetPuck> ();
 		p.maska = 1 << 0 | 1 << 8 | 1 << 17;
 		p.KontPlayer = Obj ("KontPlayer", j, typeof (Animation));

@@ -143,15 +143,22 @@ public static partial class Scena
 		return g;
 	}
 
-	/// <summary>The player: You with its body, smasher and the parts it switches.</summary>
-	static GameObject Gracz ()
+	/// <summary>A body the player moves in (himself, the jetpack suit): layer 13, a small box, a rigidbody held to the plane.</summary>
+	static GameObject Cialo (string name, Type t)
 	{
-		GameObject p = Prefab ("Player", typeof (You), typeof (Rigidbody), typeof (BoxCollider), typeof (AudioSource));
+		GameObject p = Prefab (name, t, typeof (Rigidbody), typeof (BoxCollider), typeof (AudioSource));
 		p.layer = 13;
 		p.GetComponent<BoxCollider> ().size = Vector3.one * 0.24f;
 		Rigidbody r = p.GetComponent<Rigidbody> ();
 		r.useGravity = false;
 		r.constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		return p;
+	}
+
+	/// <summary>The player: You with its body, smasher and the parts it switches.</summary>
+	static GameObject Gracz ()
+	{
+		GameObject p = Cialo ("Player", typeof (You));
 		You y = p.GetComponent<You> ();
 		SceneFill.LeaveEmpty (typeof (You), "statekSkr");
 		y.maska = 1 << 0 | 1 << 8 | 1 << 17;
