@@ -86,7 +86,6 @@ namespace UnityEngine
 			Resume (c => c.waitFor is WaitForEndOfFrame);
 			foreach (Object o in destroyQueue.ToArray ()) DestroyNow (o);
 			destroyQueue.Clear ();
-			Input.EndFrame ();
 			if (levelToLoad != null) { string l = levelToLoad; levelToLoad = null; LoadScene (l); }
 		}
 

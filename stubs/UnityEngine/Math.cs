@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's maths types (Vector2/3/4, Quaternion, Mathf, Color, Rect, Random, Bounds, Ray, LayerMask): real maths.
+// Stand-in for the Unity engine's maths types (Vector2/3, Quaternion, Mathf, Color, Rect, Random, Bounds, Ray, LayerMask): real maths.
 using System;
 
 namespace UnityEngine
@@ -60,7 +60,6 @@ namespace UnityEngine
 		public static float Dot (Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 		public static Vector3 Cross (Vector3 a, Vector3 b) { return new Vector3 (a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		public static Vector3 Scale (Vector3 a, Vector3 b) { return new Vector3 (a.x * b.x, a.y * b.y, a.z * b.z); }
-		public static Vector3 Normalize (Vector3 v) { return v.normalized; }
 		public static float Angle (Vector3 a, Vector3 b)
 		{
 			float d = a.magnitude * b.magnitude;
@@ -68,11 +67,6 @@ namespace UnityEngine
 		}
 		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01 (t); return a + (b - a) * t; }
 		public static Vector3 Slerp (Vector3 a, Vector3 b, float t) { return Lerp (a, b, t); }
-		public static Vector3 MoveTowards (Vector3 a, Vector3 b, float d)
-		{
-			Vector3 v = b - a; float m = v.magnitude;
-			return m <= d || m == 0 ? b : a + v / m * d;
-		}
 		public static Vector3 Min (Vector3 a, Vector3 b) { return new Vector3 (Mathf.Min (a.x, b.x), Mathf.Min (a.y, b.y), Mathf.Min (a.z, b.z)); }
 		public static Vector3 Max (Vector3 a, Vector3 b) { return new Vector3 (Mathf.Max (a.x, b.x), Mathf.Max (a.y, b.y), Mathf.Max (a.z, b.z)); }
 		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -86,12 +80,6 @@ namespace UnityEngine
 		public override bool Equals (object o) { return o is Vector3 && this == (Vector3)o; }
 		public override int GetHashCode () { return x.GetHashCode () ^ y.GetHashCode () << 2 ^ z.GetHashCode () >> 2; }
 		public override string ToString () { return string.Format ("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
-	}
-
-	public struct Vector4
-	{
-		public float x, y, z, w;
-		public Vector4 (float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 	}
 
 	public struct Quaternion
@@ -151,7 +139,6 @@ namespace UnityEngine
 			return AngleAxis (Vector3.Angle (a, b), c);
 		}
 		public static float Dot (Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
-		public static float Angle (Quaternion a, Quaternion b) { return Mathf.Acos (Mathf.Min (Mathf.Abs (Dot (a, b)), 1)) * 2 * Mathf.Rad2Deg; }
 		public static Quaternion Inverse (Quaternion q) { return new Quaternion (-q.x, -q.y, -q.z, q.w); }
 		public static Quaternion Slerp (Quaternion a, Quaternion b, float t)
 		{
@@ -168,11 +155,6 @@ namespace UnityEngine
 			return new Quaternion (q.x / m, q.y / m, q.z / m, q.w / m);
 		}
 		public static Quaternion Lerp (Quaternion a, Quaternion b, float t) { return Slerp (a, b, t); }
-		public static Quaternion RotateTowards (Quaternion a, Quaternion b, float maxDegrees)
-		{
-			float ang = Angle (a, b);
-			return ang <= maxDegrees || ang == 0 ? b : Slerp (a, b, maxDegrees / ang);
-		}
 		public static Quaternion operator * (Quaternion a, Quaternion b)
 		{
 			return new Quaternion (a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y, a.w * b.y + a.y * b.w + a.z * b.x - a.x * b.z,
@@ -226,17 +208,7 @@ namespace UnityEngine
 		public static int Clamp (int v, int a, int b) { return v < a ? a : v > b ? b : v; }
 		public static float Clamp01 (float v) { return Clamp (v, 0, 1); }
 		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp01 (t); }
-		public static float LerpAngle (float a, float b, float t) { return a + DeltaAngle (a, b) * Clamp01 (t); }
-		public static float MoveTowards (float a, float b, float d) { return Abs (b - a) <= d ? b : a + Sign (b - a) * d; }
 		public static float Repeat (float t, float l) { return t - Floor (t / l) * l; }
-		public static float PingPong (float t, float l) { t = Repeat (t, l * 2); return l - Abs (t - l); }
-		public static float DeltaAngle (float a, float b) { float d = Repeat (b - a, 360); return d > 180 ? d - 360 : d; }
-		public static float SmoothDamp (float cur, float target, ref float vel, float time)
-		{
-			float next = Lerp (cur, target, Time.deltaTime / Max (time, 1e-4f));
-			vel = Time.deltaTime > 0 ? (next - cur) / Time.deltaTime : 0;
-			return next;
-		}
 	}
 
 	public struct Color
@@ -290,7 +262,6 @@ namespace UnityEngine
 		{
 			return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y && p.z >= min.z && p.z <= max.z;
 		}
-		public Vector3 ClosestPoint (Vector3 p) { return Vector3.Max (min, Vector3.Min (max, p)); }
 		// slab test: the distance along the ray where it enters the box, or false
 		public bool IntersectRay (Ray r, out float dist)
 		{
@@ -321,7 +292,6 @@ namespace UnityEngine
 		public int value;
 		public static implicit operator int (LayerMask m) { return m.value; }
 		public static implicit operator LayerMask (int v) { LayerMask m; m.value = v; return m; }
-		public static int NameToLayer (string name) { int i; return int.TryParse (name, out i) ? i : -1; }
 	}
 
 	public static class Random
@@ -331,8 +301,6 @@ namespace UnityEngine
 		public static float value { get { return (float)rnd.NextDouble (); } }
 		public static float Range (float a, float b) { return a + (b - a) * value; }
 		public static int Range (int a, int b) { return b <= a ? a : rnd.Next (a, b); }
-		public static Vector3 insideUnitSphere { get { return new Vector3 (Range (-1f, 1f), Range (-1f, 1f), Range (-1f, 1f)).normalized * value; } }
-		public static Vector2 insideUnitCircle { get { return new Vector2 (Range (-1f, 1f), Range (-1f, 1f)).normalized * value; } }
 		public static Quaternion rotation { get { return Quaternion.Euler (Range (0f, 360f), Range (0f, 360f), Range (0f, 360f)); } }
 	}
 }

@@ -16,8 +16,6 @@ namespace UnityEngine
 		public bool isPlaying { get; private set; }
 		public void Play () { isPlaying = true; }
 		public void Play (ulong delay) { isPlaying = true; }
-		public void PlayOneShot (AudioClip c) { }
-		public void PlayOneShot (AudioClip c, float v) { }
 		public void Stop () { isPlaying = false; }
 		public void Pause () { isPlaying = false; }
 	}
@@ -112,10 +110,7 @@ namespace UnityEngine
 		public bool GetBool (string n) { object v; return parameters.TryGetValue (n, out v) && (bool)v; }
 		public void SetFloat (string n, float v) { parameters [n] = v; }
 		public float GetFloat (string n) { object v; return parameters.TryGetValue (n, out v) ? (float)v : 0; }
-		public void SetInteger (string n, int v) { parameters [n] = v; }
-		public void SetTrigger (string n) { parameters [n] = true; }
 		public void SetLayerWeight (int l, float w) { layers [l] = w; }
-		public float GetLayerWeight (int l) { float w; return layers.TryGetValue (l, out w) ? w : l == 0 ? 1 : 0; }
 		public void Play (string s) { state = s; }
 		public void Play (string s, int layer) { state = s; }
 		public void Play (string s, int layer, float t) { state = s; }
@@ -158,7 +153,6 @@ namespace UnityEngine
 		public void Stop () { isPlaying = false; }
 		public void Pause () { isPlaying = false; }
 		public void Clear () { }
-		public void Emit (int n) { }
 
 		// the collision module sending messages (scene data): each particle emitted flies startSpeed along the system's
 		// forward for startLifetime; the first collider in its way gets OnParticleCollision, and so does the system
@@ -202,7 +196,6 @@ namespace UnityEngine
 		public Material material { get { return mats [0]; } set { mats [0] = value; } }
 		public Material sharedMaterial { get { return mats [0]; } set { mats [0] = value; } }
 		public Material[] materials { get { return mats; } set { mats = value; } }
-		public Material[] sharedMaterials { get { return mats; } set { mats = value; } }
 		public bool castShadows, receiveShadows;
 
 		internal static void CheckVisibility ()

@@ -121,16 +121,6 @@ namespace UnityEngine
 			if (!Engine.Send (this, m, v) && o == SendMessageOptions.RequireReceiver)
 				Debug.LogError ("SendMessage " + m + " has no receiver! (" + name + ")");
 		}
-		public void SendMessageUpwards (string m, object v = null, SendMessageOptions o = SendMessageOptions.RequireReceiver)
-		{
-			bool got = false;
-			for (Transform t = transform; t != null; t = t.parent) got |= Engine.Send (t.gameObject, m, v);
-			if (!got && o == SendMessageOptions.RequireReceiver) Debug.LogError ("SendMessage " + m + " has no receiver! (" + name + ")");
-		}
-		public void BroadcastMessage (string m, object v = null, SendMessageOptions o = SendMessageOptions.RequireReceiver)
-		{
-			foreach (Transform t in transform.GetComponentsInChildren<Transform> ()) Engine.Send (t.gameObject, m, v);
-		}
 
 		public static GameObject Find (string name)
 		{
@@ -178,8 +168,6 @@ namespace UnityEngine
 		public void SendMessage (string m, object v) { gameObject.SendMessage (m, v); }
 		public void SendMessage (string m, SendMessageOptions o) { gameObject.SendMessage (m, o); }
 		public void SendMessage (string m, object v, SendMessageOptions o) { gameObject.SendMessage (m, v, o); }
-		public void SendMessageUpwards (string m, object v = null, SendMessageOptions o = SendMessageOptions.RequireReceiver) { gameObject.SendMessageUpwards (m, v, o); }
-		public void BroadcastMessage (string m, object v = null, SendMessageOptions o = SendMessageOptions.RequireReceiver) { gameObject.BroadcastMessage (m, v, o); }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 		public Collider collider { get { return gameObject.collider; } }
 		public Renderer renderer { get { return gameObject.renderer; } }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's physics, plain: rigidbodies integrate velocity and gravity, collider bounds that meet send
-// the collision and trigger messages to both sides, Raycast and OverlapSphere test collider bounds with layer masks.
+// the collision and trigger messages to both sides, Raycast tests collider bounds with a layer mask.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -52,8 +52,6 @@ namespace UnityEngine
 			if (radius > 0 && dist > radius) return;
 			AddForce (d.normalized * force * (radius > 0 ? 1 - dist / radius : 1), m);
 		}
-		public void MovePosition (Vector3 p) { transform.position = p; }
-		public void Sleep () { velocity = angularVelocity = Vector3.zero; }
 		public void WakeUp () { }
 
 		internal void Integrate (float dt)
@@ -154,15 +152,6 @@ namespace UnityEngine
 		public static Vector3 gravity = new Vector3 (0, -9.81f, 0);
 		public const int DefaultRaycastLayers = ~(1 << 2);
 		internal static Dictionary<Tuple<Collider, Collider>, bool> contacts = new Dictionary<Tuple<Collider, Collider>, bool> ();
-		static HashSet<int> ignoredLayers = new HashSet<int> ();
-
-		public static void IgnoreLayerCollision (int a, int b) { IgnoreLayerCollision (a, b, true); }
-		public static void IgnoreLayerCollision (int a, int b, bool ignore)
-		{
-			int k = Mathf.Min (a, b) * 32 + Mathf.Max (a, b);
-			if (ignore) ignoredLayers.Add (k); else ignoredLayers.Remove (k);
-		}
-		static bool Ignored (int a, int b) { return ignoredLayers.Contains (Mathf.Min (a, b) * 32 + Mathf.Max (a, b)); }
 
 		static List<Collider> Live ()
 		{
@@ -182,7 +171,7 @@ namespace UnityEngine
 				Collider b = kb.Item1;
 				foreach (var ko in open) {
 					Collider a = ko.Item1;
-					if (ko.Item3 == kb.Item3 || Ignored (a.gameObject.layer, b.gameObject.layer) || !ko.Item2.Intersects (kb.Item2)) continue;
+					if (ko.Item3 == kb.Item3 || !ko.Item2.Intersects (kb.Item2)) continue;
 					bool trigger = a.isTrigger || b.isTrigger;
 					if (!trigger && !Dynamic (a) && !Dynamic (b)) continue;
 					now [contacts.ContainsKey (Tuple.Create (b, a)) ? Tuple.Create (b, a) : Tuple.Create (a, b)] = trigger;
@@ -280,12 +269,6 @@ namespace UnityEngine
 				hit = new RaycastHit { point = p, normal = n, distance = d, collider = c };
 			}
 			return found;
-		}
-
-		public static Collider[] OverlapSphere (Vector3 p, float r) { return OverlapSphere (p, r, -1); }
-		public static Collider[] OverlapSphere (Vector3 p, float r, int mask)
-		{
-			return Live ().Where (c => (mask & (1 << c.gameObject.layer)) != 0 && (c.bounds.ClosestPoint (p) - p).sqrMagnitude <= r * r).ToArray ();
 		}
 	}
 }

@@ -67,8 +67,6 @@ namespace UnityEngine
 			held = new HashSet<KeyCode> (keysNext);
 			keysNext.Clear ();
 		}
-		internal static void EndFrame () { }
-		public static bool Idle { get { return pending.Count == 0; } }
 	}
 
 	public enum SleepTimeout { NeverSleep = -1 }
@@ -170,10 +168,9 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		public static string lastLabel;
 		/// <summary>The labels drawn in this frame's OnGUI.</summary>
 		public static List<string> labels = new List<string> ();
-		public static void Label (Rect r, string text) { lastLabel = text; labels.Add (text); }
+		public static void Label (Rect r, string text) { labels.Add (text); }
 	}
 
 	public static class GUILayout

@@ -34,7 +34,6 @@ namespace UnityEngine
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild (int i) { return children [i]; }
 		public IEnumerator GetEnumerator () { return children.ToList ().GetEnumerator (); }
-		public void DetachChildren () { foreach (Transform c in children.ToList ()) c.parent = null; }
 		public Transform Find (string path)
 		{
 			Transform t = this;
@@ -45,7 +44,6 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild (string path) { return Find (path); }
-		public bool IsChildOf (Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
 		// world position, rotation and scale in one walk up the tree
 		void World (out Vector3 pos, out Quaternion rot, out Vector3 scale)
@@ -99,12 +97,6 @@ namespace UnityEngine
 		{
 			Quaternion q = Quaternion.AngleAxis (angle, axis);
 			if (s == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
-		}
-		public void RotateAround (Vector3 point, Vector3 axis, float angle)
-		{
-			Quaternion q = Quaternion.AngleAxis (angle, axis);
-			position = point + q * (position - point);
-			rotation = q * rotation;
 		}
 		public void LookAt (Transform t) { LookAt (t.position); }
 		public void LookAt (Vector3 p) { LookAt (p, Vector3.up); }
