@@ -161,10 +161,11 @@ namespace UnityEngine
 		internal static void Step (float dt)
 		{
 			List<Collider> cols = Live ();
-			foreach (Rigidbody r in cols.Select (c => c.attachedRigidbody).Where (r => r != null).Distinct ().ToList ()) r.Integrate (dt);
+			List<Rigidbody> bodies = cols.Select (c => c.attachedRigidbody).ToList ();
+			foreach (Rigidbody r in bodies.Where (r => r != null).Distinct ().ToList ()) r.Integrate (dt);
 			var now = new Dictionary<Tuple<Collider, Collider>, bool> ();
 			// sweep along y: only colliders whose heights overlap are paired
-			var boxes = cols.Select (c => Tuple.Create (c, c.bounds, c.attachedRigidbody)).OrderBy (k => k.Item2.min.y).ToList ();
+			var boxes = cols.Select ((c, i) => Tuple.Create (c, c.bounds, bodies [i])).OrderBy (k => k.Item2.min.y).ToList ();
 			var open = new List<Tuple<Collider, Bounds, Rigidbody>> ();
 			foreach (var kb in boxes) {
 				open.RemoveAll (o => o.Item2.max.y < kb.Item2.min.y);
