@@ -113,6 +113,8 @@ public class Host
 		if (l != null) s += " text \"" + l.text + "\"" + (l.font != null ? " font " + l.font.name : "");
 		if (t != null) s += " text \"" + t.shownText + "\"";
 		if (sp != null) s += " sprite " + sp.spriteName;
+		AudioSource a = g.GetComponent<AudioSource> ();
+		if (a != null) s += " clip " + (a.clip != null ? a.clip.name : "none") + (a.isPlaying ? " playing" : " stopped") + " volume " + a.volume;
 		return s;
 	}
 }

@@ -17,7 +17,7 @@ public static partial class Scena
 		org.Asound = new AudioSource[4];
 		for (int i = 0; i < 4; i++) org.Asound [i] = Comp<AudioSource> ("Asound" + i, org.gameObject);
 		org.AsourceBObj = Comp<AudioSource> ("AsourceB", org.gameObject);
-		org.AsourceMObj = Comp<AudioSource> ("AsourceM", org.gameObject);
+		org.AsourceMObj = Host.Object ("SMSource").GetComponent<AudioSource> ();	// one music source: the menu's, which camGlob turns to the run's
 
 		// camera rig: the holder follows the player; its clip cam1 runs the bank intro
 		GameObject holder = Obj ("camHolder", gra, typeof (SmoothFollow), typeof (Animation), typeof (camH));
@@ -55,6 +55,7 @@ public static partial class Scena
 		ja.Spawner = g.spawner;
 		ja.Player = g.Player;
 		ja.Touchh = g.Touchh;
+		foreach (string n in Glowy) typeof (jaIntro).GetField (n).SetValue (ja, Obj (n, g.intrPlayr));
 
 		foreach (string s in new[] { "ASource1", "ASource4", "ASource5_bonusy" }) Obj (s, gra, typeof (AudioSource));
 		org.heliS = Obj ("heliS", gra, typeof (helikopter), typeof (AudioSource));
@@ -155,6 +156,8 @@ public static partial class Scena
 		return p;
 	}
 
+	static readonly string[] Glowy = { "Glowa_stand", "Glowa_kot", "Glowa_afro", "Glowa_punk", "Glowa_zajac", "Glowa_6", "Glowa_7", "Glowa_8", "Glowa_9", "Glowa_10" };
+
 	/// <summary>The player: You with its body, smasher and the parts it switches.</summary>
 	static GameObject Gracz ()
 	{
@@ -170,6 +173,13 @@ public static partial class Scena
 		skala.transform.localScale = Vector3.one * 0.25f;
 		y.zgniatacz = Kolider ("zgniatacz", skala, new Vector3 (0, -0.72f, 0), new Vector3 (1.2f, 0.4f, 1.2f), 10, true);
 		y.zgniatacz.AddComponent<Zgniat> ();
+		// the heads a store outfit switches, the fat sprite and the ice, worn over the body
+		foreach (string n in Glowy) typeof (You).GetField (n).SetValue (y, Obj (n, p));
+		foreach (string n in new[] { "GrubSprite", "kostkaLSpr1", "kostkaLSpr2" }) {
+			GameObject o = Obj (n, p);
+			o.SetActive (false);
+			typeof (You).GetField (n).SetValue (y, o);
+		}
 		return p;
 	}
 

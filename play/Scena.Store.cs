@@ -64,6 +64,7 @@ public static partial class Scena
 		btnKupRemovAd r = Comp<btnKupRemovAd> ("btnKupRemovAd", info2);
 		r.idZakupu = 4;
 		r.AndrObj = andr;
+		andr.GetComponent<AndrObsluga> ().napis2dolar = Comp<UILabel> ("napis2dolar", r.gameObject);
 		info1.SetActive (false);
 		info2.SetActive (false);
 		GameObject panel = Obj ("PanelZakuObj", menu, typeof (PanelZakupow));

@@ -48,6 +48,10 @@ public static partial class Scena
 		Obj ("BombCos", null, typeof (bombCos));
 		foreach (string s in new[] { "DSzka", "Fotel", "Gaz", "Kosz", "mszfka", "Pralka", "Stolek", "Sejf" })
 			Obj ("skrCos_" + s, null, typeof (skr));
+		// what the code loads by path with no type, of its own kind, as the Resources folder holds it
+		foreach (string p in new[] { "MuzaMMM", "m1", "caps" }) Resources.Register (p, SceneFill.Placeholder (p, typeof (AudioClip)));
+		foreach (string p in new[] { "AtlasMenu", "AtlasMenuGraf", "AtlasPostacMenu", "AtlasSklep1", "Font/AtlasDe", "Font/AtlasRu", "Font/AtlasChony", "Font/AtlasPl" })
+			Resources.Register (p, SceneFill.Placeholder (p, typeof (Texture2D)));
 		BuildMenu ();
 		BuildRun ();
 		BuildStore ();

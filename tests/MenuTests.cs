@@ -43,16 +43,18 @@ public class MenuTests
 	[Fact]
 	public void SoundAndMusicButtonsSwitchOffAndOnAndAreSaved ()
 	{
-		Gra g = new Gra ().Do ("wait 1", "tap btnDzwiek", "tap btmMusic");
+		Gra g = new Gra ().Do ("wait 1");
+		Assert.Contains ("clip MuzaMMM playing volume 0.65", g.Show ("SMSource"));
+		g.Do ("tap btnDzwiek", "tap btmMusic");
 		Assert.Equal (0f, AudioListener.volume);
-		Assert.Equal (0f, g.Get<AudioSource> ("AsourceM").volume);
+		Assert.Contains ("clip MuzaMMM playing volume 0", g.Show ("SMSource"));
 		Assert.True (Host.Object ("BelkaDzwiek").activeSelf);
 		g = g.Restart ().Do ("wait 1");
 		Assert.True (Org.Sound && Org.Music);
 		Assert.True (Host.Object ("BelkaMusic").activeSelf);
 		g.Do ("tap btnDzwiek", "tap btmMusic");
 		Assert.Equal (1f, AudioListener.volume);
-		Assert.Equal (0.65f, g.Get<AudioSource> ("AsourceM").volume);
+		Assert.Contains ("volume 0.65", g.Show ("SMSource"));
 		Assert.False (g.Restart ().Do ("wait 1").Get<btnDzwiek> ("btnDzwiek").Belka.activeSelf);
 	}
 

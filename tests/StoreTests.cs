@@ -31,6 +31,14 @@ public class StoreTests
 	}
 
 	[Fact]
+	public void TheNextRunWearsTheBoughtHead ()
+	{
+		Gra g = Sklep (3000).Do ("tap btnRight", "wait 1", "tap BtnKupObj", "wait 0.5", "tap btnClickMenu4", "wait 6");
+		Assert.Contains (": active", g.Show ("Player(Clone)/Glowa_afro"));
+		Assert.Contains (": inactive", g.Show ("Player(Clone)/Glowa_stand"));
+	}
+
+	[Fact]
 	public void TooFewCoinsOrTheLiteVersionRefuseThePurchase ()
 	{
 		Gra g = Sklep (999).Do ("tap btnRight", "wait 1", "tap BtnKupObj", "wait 0.5");

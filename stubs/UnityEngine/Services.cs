@@ -149,9 +149,9 @@ namespace UnityEngine
 	public static class Resources
 	{
 		static Dictionary<string, Object> assets = new Dictionary<string, Object> ();
-		/// <summary>The host registers the prefabs the game loads by path.</summary>
+		/// <summary>The host registers the prefabs the game loads by path, and the assets it loads untyped, of their own kind.</summary>
 		public static void Register (string path, Object o) { assets [path] = o; }
-		public static Object Load (string path) { return Load (path, typeof (GameObject)); }
+		public static Object Load (string path) { Object o; return assets.TryGetValue (path, out o) ? o : Load (path, typeof (GameObject)); }
 		public static Object Load (string path, Type t)
 		{
 			Object o;
