@@ -8,8 +8,8 @@ using UnityEngine;
 [System.Serializable]
 public class Achiv : MonoBehaviour
 {
-	public const int IloscMisji = 36;
-	public const int IloscAchiv = 14;
+	const int IloscMisji = 36;
+	const int IloscAchiv = 14;
 
 	public static Achiv instance;
 

@@ -72,10 +72,6 @@ public class GoogleIABEventListener : MonoBehaviour
 
 	public void Kupuje(int id)
 	{
-		if (id < 1 || id > produkty.Length)
-		{
-			return;
-		}
 		GoogleIAB.purchaseProduct(produkty[id - 1]);
 	}
 

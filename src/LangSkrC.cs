@@ -37,10 +37,4 @@ public class LangSkrC : MonoBehaviour
 		instance = this;
 		wybJezyk = Load.LoadInt("WybranyJezyk");
 	}
-
-	void OnDestroy()
-	{
-		if (instance == this)
-			instance = null;
-	}
 }

@@ -1,7 +1,7 @@
 /*
- * Store handler driven by the static zakup1..zakup4 flags (set by the test buttons btnTest and
- * btn2test): each coin pack adds its coins to KasaMn, which Org moves into TotalCoins; zakup4
- * removes the ads. Pack sizes as AndrObsluga grants them.
+ * Store handler driven by the static zakup1 and zakup2 flags (set by the test buttons btnTest and
+ * buttons): each coin pack adds its coins to KasaMn, which Org moves into TotalCoins. Pack sizes
+ * as AndrObsluga grants them.
  */
 using UnityEngine;
 
@@ -10,10 +10,6 @@ public class ObslugaStoreCS : MonoBehaviour
 	public static bool zakup1;
 
 	public static bool zakup2;
-
-	public static bool zakup3;
-
-	public static bool zakup4;
 
 	public float KasaMn;
 
@@ -28,16 +24,6 @@ public class ObslugaStoreCS : MonoBehaviour
 		{
 			zakup2 = false;
 			KasaMn += 12000f;
-		}
-		if (zakup3)
-		{
-			zakup3 = false;
-			KasaMn += 50000f;
-		}
-		if (zakup4)
-		{
-			zakup4 = false;
-			Save.SaveBool("ReklWylaczone", true);
 		}
 	}
 }

@@ -10,7 +10,7 @@ public class ReklamaC : MonoBehaviour
 {
 	public float TimeDoReklamy;
 
-	public string IdReklamy = "YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
+	string IdReklamy = "YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
 
 	private void Start()
 	{

@@ -12,7 +12,7 @@ public class TouchNew : MonoBehaviour
 
 	public virtual void On_TouchStart(Gesture gesture)
 	{
-		if (Player != null && !Org.Pauza && !Player.JestemWWodzie)
+		if (Player != null && !Player.JestemWWodzie)
 			Player.Rozw();
 	}
 
