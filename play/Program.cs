@@ -35,6 +35,7 @@ public class Host
 		Time.timeScale = 1;
 		Time.fixedDeltaTime = 0.02f;
 		Application.isQuitting = false;
+		Input.acceleration = Vector3.zero;
 		Engine.SceneBuilder = Scena.Build;
 		Engine.LoadScene (scene);
 	}
@@ -69,6 +70,9 @@ public class Host
 		case "key":
 			Input.FeedKey (KeyCode.Escape);
 			Engine.Frame ();
+			break;
+		case "tilt":
+			Input.acceleration.x = float.Parse (arg, System.Globalization.CultureInfo.InvariantCulture);
 			break;
 		case "wait":
 			Engine.RunSeconds (float.Parse (arg, System.Globalization.CultureInfo.InvariantCulture));

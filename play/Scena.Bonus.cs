@@ -166,7 +166,7 @@ public static partial class Scena
 		return g;
 	}
 
-	/// <summary>The casino room: the ball gate at the top, bulbs that open the safe, the safe's coins, the exit gate below.</summary>
+	/// <summary>The casino room: the ball gate at the top, bulbs by the walls that open the safe, chips that shield them, the safe's coins, the exit gate below.</summary>
 	static GameObject Kasyno ()
 	{
 		GameObject k = Prefab ("Kasyno", typeof (KasynoS), typeof (AKasyno));
@@ -175,7 +175,7 @@ public static partial class Scena
 		s.wlacznikKulki.KasynoSkr = s;
 		s.Zarowki = new GameObject[2];
 		for (int i = 0; i < 2; i++) {
-			GameObject z = Kolider ("zarowka" + i, k, new Vector3 (0, -0.5f - 0.7f * i, 0), new Vector3 (4, 0.2f, 1), 2, true);
+			GameObject z = Kolider ("zarowka" + i, k, new Vector3 (3.8f * i - 1.9f, -Pietro + 0.2f, 0), new Vector3 (0.2f, 0.2f, 1), 2, true);
 			zarowka zs = z.AddComponent<zarowka> ();
 			zs.KasynoKont = k;
 			zs.KasynoSkr = s;
@@ -184,7 +184,9 @@ public static partial class Scena
 			zs.Anim = zs.AnimS.gameObject;
 			s.Zarowki [i] = z;
 		}
-		s.KulZeton = new GameObject[0];
+		s.KulZeton = new GameObject[2];
+		for (int i = 0; i < 2; i++) s.KulZeton [i] = Zeton ("KulZeton" + i, s, 2.4f * i - 1.2f);
+		s.IloscDoRozw = 2;
 		s.sejfKasyno = Obj ("sejfKasyno", k, typeof (Animation), typeof (sejf_kasyno));
 		Clip (s.sejfKasyno, "sejfAnimm", 1, "Boom", 0.2f, "Otwarty2", 0.5f);
 		Clip (s.sejfKasyno, "sejfReset", 0.1f);
@@ -199,6 +201,24 @@ public static partial class Scena
 		s.WylacznikKulki = Kolider ("WylacznikUlki", k, new Vector3 (0, -Pietro - 0.6f, 0), new Vector3 (4, 0.1f, 1), 2, true).AddComponent<WylacznikUlki> ();
 		s.WylacznikKulki.KasynoSkr = s;
 		return k;
+	}
+
+	/// <summary>A chip target on the casino floor, in the ball's way to a bulb: its chip stages, glows, bulb and the text it shows when broken.</summary>
+	static GameObject Zeton (string name, KasynoS s, float x)
+	{
+		GameObject z = Kolider (name, s.gameObject, new Vector3 (x, -Pietro + 0.3f, 0), new Vector3 (0.2f, 0.4f, 1), 31, false);
+		kulSciana c = z.AddComponent<kulSciana> ();
+		c.KasynoSkr = s;
+		c.Glow = Obj ("Glow", z);
+		c.GlowZar = Obj ("GlowZar", z);
+		c.Rzeton1 = Obj ("Rzeton1", z);
+		c.Rzeton2 = Obj ("Rzeton2", z);
+		c.Rzeton3 = Obj ("Rzeton3", z);
+		c.Rzeton4 = Obj ("Rzeton4", z);
+		c.ZarowaS = Comp<tk2dSprite> ("Zarowa", z);
+		c.Zarowa = c.ZarowaS.gameObject;
+		c.text1 = Obj ("text1", z, typeof (Animation));
+		return z;
 	}
 
 	/// <summary>The UFO room: the bed that wakes the saucer, its beam that takes the player, and the saucer he then flies, shooting.</summary>

@@ -108,6 +108,19 @@ public class BonusTests
 		if (fiolet) Assert.Equal (0.3f, Org.MonKolSiz);
 	}
 
+	[Fact]
+	public void TiltingThePhoneSteersTheRocketFromWallToWall ()
+	{
+		Gra g = Kupiony (22);
+		g.Get<Org> ("Org").PietroRakieta = g.Get<Org> ("Org").numerPietra;
+		You y = g.Player.GetComponent<You> ();
+		for (int i = 0; i < 8 && !y.WrakiecieJest; i++) g.Do ("touch 240 400", "wait 1.6");
+		g.Do ("tap tut4", "wait 3", "tilt 1", "wait 0.5");
+		Assert.True (y.RakietaGotowa && g.Player.transform.position.x > 1);
+		g.Do ("tilt -1", "wait 0.5");
+		Assert.True (g.Player.transform.position.x < -1);
+	}
+
 	[Theory]
 	[InlineData (true)]
 	[InlineData (false)]
@@ -127,23 +140,27 @@ public class BonusTests
 	}
 
 	[Fact]
-	public void TheCasinoRollsTheBallThroughTheBulbsOpensTheSafeAndLetsTheRunGoOn ()
+	public void TheCasinoBallTiltedOntoTheChipsAndBulbsOpensTheSafeClearsTheCasinoAndLetsTheRunGoOn ()
 	{
 		Gra g = new Gra ().Run ();
 		Org org = g.Get<Org> ("Org");
 		org.basen = false;
 		org.KasynoPiOld = (int)org.numerPietra + 1;
+		g.Do ("tilt -1");
 		for (int i = 0; i < 12 && !Org.wKasynie; i++) g.Do ("touch 240 400", "wait 1.6");
 		Assert.True (Host.Object ("tut3").activeSelf);
-		g.Do ("tap tut3", "wait 2");
+		g.Do ("tap tut3", "wait 1.5");
 		KasynoS k = g.Get<KasynoS> ("Kasyno(Clone)");
+		Assert.True (Host.Object ("KulZeton0").GetComponent<kulSciana> ().life < 3 && k.ZarRozb == 0);
+		for (int i = 0; i < 4 && !k.rozbitySejf; i++) g.Do ("tilt 1", "wait 1.5", "tilt -1", "wait 1.5");
 		Assert.True (Org.wKasynie && k.rozbitySejf);
 		Assert.Equal (1, org.ZdobKasyno);
+		g.Do ("tilt 0", "wait 4");
 		Assert.Equal (5f, End.CollectedCoins);
-		float floor = org.pietro;
-		g.Do ("wait 4");
 		Assert.False (Org.wKasynie);
+		Assert.True (org.CasClear);
 		Assert.True (g.Player.GetComponent<You> ().enabled);
+		float floor = org.pietro;
 		g.Do ("touch 240 400", "wait 1.6");
 		Assert.True (org.pietro > floor);
 	}

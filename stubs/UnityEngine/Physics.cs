@@ -217,12 +217,14 @@ namespace UnityEngine
 				contacts = new[] { new ContactPoint { point = p, normal = normal, thisCollider = self, otherCollider = other } } };
 		}
 
-		// pushes the dynamic side(s) out along the axis of least overlap and stops their motion into each other; gives a's normal
+		// pushes the dynamic side(s) out along the axis of least overlap (a sphere over what is lower than its centre: it rolls over it)
+		// and stops their motion into each other; gives a's normal
 		static Vector3 Separate (Collider a, Collider b)
 		{
 			Bounds ba = a.bounds, bb = b.bounds;
 			int axis = 0; float best = float.MaxValue, sign = 1;
-			for (int i = 0; i < 3; i++) {
+			bool over = a is SphereCollider && bb.max.y < ba.center.y || b is SphereCollider && ba.max.y < bb.center.y;
+			for (int i = over ? 1 : 0; i < (over ? 2 : 3); i++) {
 				float o = Mathf.Min (ba.max [i], bb.max [i]) - Mathf.Max (ba.min [i], bb.min [i]);
 				if (o < best) { best = o; axis = i; sign = ba.center [i] < bb.center [i] ? -1 : 1; }
 			}
