@@ -203,7 +203,7 @@ public static partial class Scena
 		return k;
 	}
 
-	/// <summary>A chip target on the casino floor, in the ball's way to a bulb: its chip stages, glows, bulb and the text it shows when broken.</summary>
+	/// <summary>A chip target on the casino floor, in the ball's way to a bulb, solid on layer 31 (a bumper to the ball, kulka): its chip stages, glows, bulb and the text it shows when broken.</summary>
 	static GameObject Zeton (string name, KasynoS s, float x)
 	{
 		GameObject z = Kolider (name, s.gameObject, new Vector3 (x, -Pietro + 0.3f, 0), new Vector3 (0.2f, 0.4f, 1), 31, false);
