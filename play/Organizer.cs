@@ -24,15 +24,16 @@ public static partial class Scena
 		shot.prawy = true;
 		shot.speed = 3;
 
-		// the camera rig: camHolder follows the player, kamKontroler shakes, the camera leads the walk; the pad behind the world takes aiming touches
+		// the camera rig: camHolder follows the player in x and y and holds the distance, kamKontroler shakes about its rest at
+		// local zero, the camera leads the walk and eases back to local zero; the pad behind the world takes aiming touches
 		GameObject holder = Obj ("camHolder", null, typeof (SmoothFollow));
+		holder.transform.position = new Vector3 (0, 0, -10);
 		org.kamKontroler = Obj ("kamKontroler", holder, typeof (kontenerKam));
 		GameObject cam = Obj ("Main Camera", org.kamKontroler, typeof (Camera), typeof (AudioListener), typeof (smKamera));
 		cam.tag = "MainCamera";
-		cam.transform.localPosition = new Vector3 (0, 1, -10);
 		org.Kam = cam.transform;
 		org.myAudioList = cam.GetComponent<AudioListener> ();
-		Bryla ("TouchPad", cam, new Vector3 (0, 0, 20), new Vector3 (100, 100, 0.1f), false, typeof (pozycjaPalca));
+		Bryla ("TouchPad", cam, new Vector3 (0, 44, 20), new Vector3 (100, 100, 0.1f), false, typeof (pozycjaPalca));	// above the buttons (screen y 200 up)
 		Obj ("Cel", null);
 		Obj ("EasyTouch", null, typeof (EasyTouch));
 

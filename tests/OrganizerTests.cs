@@ -27,6 +27,13 @@ public class OrganizerTests
 	}
 
 	[Fact]
+	public void CameraKeepsItsDistanceWhileThePlayerStands ()
+	{
+		new Gra (null, Scena.Organizer).Do ("wait 5");
+		Assert.Equal (-10f, At ("Main Camera").z - At ("PlayerKont").z, 1);
+	}
+
+	[Fact]
 	public void ShotPlayerDropsWhatItCarriesLeavesBonesAndRespawnsAtTheCheckpoint ()
 	{
 		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2");
@@ -57,7 +64,7 @@ public class OrganizerTests
 	[Fact]
 	public void ThrownBoxBeatsARobotAndTheNextOneSeesShootsAndKillsThePlayer ()
 	{
-		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 480 350", "touch 300 100", "touch 180 100", "wait 1.8");
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 400 390", "touch 300 100", "touch 180 100", "wait 1.8");
 		Assert.Null (Host.Object ("robotEnemy"));
 		Assert.Equal (6, At ("Moneta(Clone)").x, 0);
 		Assert.True (g.Printed ("Strzaaaal"));
