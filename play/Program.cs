@@ -61,10 +61,12 @@ public class Host
 			Frames (6);
 			break;
 		case "touch":
-			float[] xy = arg.Split (' ').Select (float.Parse).ToArray ();
+			float[] xy = arg.Split (' ').Select (v => float.Parse (v, System.Globalization.CultureInfo.InvariantCulture)).ToArray ();
+			int held = xy.Length > 2 ? Mathf.RoundToInt (xy [2] / Engine.FrameTime) : 0;	// frames the finger stays down
 			Input.FeedTouch (new Vector2 (xy [0], xy [1]), Vector2.zero, TouchPhase.Began);
+			for (int i = 0; i < held; i++) Input.FeedTouch (new Vector2 (xy [0], xy [1]), Vector2.zero, TouchPhase.Stationary);
 			Input.FeedTouch (new Vector2 (xy [0], xy [1]), Vector2.zero, TouchPhase.Ended);
-			Frames (2);
+			Frames (held + 2);
 			break;
 		case "key":
 			Input.FeedKey (KeyCode.Escape);

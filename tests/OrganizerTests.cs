@@ -34,6 +34,15 @@ public class OrganizerTests
 	}
 
 	[Fact]
+	public void HeldTouchWalksThePlayerAndBack ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 180 100 0.2", "wait 0.3");
+		Assert.True (At ("PlayerKont").x > 1.5f);
+		g.Do ("touch 60 100 0.2", "wait 0.3");
+		Assert.True (At ("PlayerKont").x < 0.5f);
+	}
+
+	[Fact]
 	public void ShotPlayerDropsWhatItCarriesLeavesBonesAndRespawnsAtTheCheckpoint ()
 	{
 		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2");
