@@ -48,7 +48,7 @@ public class Host
 		switch (w [0]) {
 		case "tap":
 			GameObject g = GameObject.Find (arg);
-			if (g == null) Debug.Log ("tap: no active object " + arg);
+			if (g == null && !GUI.Tap (arg)) Debug.Log ("tap: no active object or GUI button " + arg);
 			else UICamera.Tap (g);
 			Engine.Frame ();
 			break;
@@ -115,6 +115,7 @@ public class Host
 		if (l != null) s += " text \"" + l.text + "\"" + (l.font != null ? " font " + l.font.name : "");
 		if (t != null) s += " text \"" + t.shownText + "\"";
 		if (sp != null) s += " sprite " + sp.spriteName;
+		if (GUI.drawn.ContainsKey (g)) s += " drew " + string.Join (", ", GUI.drawn [g]);
 		return s;
 	}
 }

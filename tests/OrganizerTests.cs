@@ -60,14 +60,22 @@ public class OrganizerTests
 	{
 		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1.2", "tap btnTest", "tap btn2test");
 		Assert.Contains ("text \"FPS: 60.00\"", g.Show ("fpsLabel"));
-		Assert.Contains ("FPS: 60.00", GUI.labels);
-		Assert.Contains (GUI.labels, l => l.StartsWith ("iTween can spin"));
 		Assert.NotEqual (-1000f, At ("MoveSample").x, 1);
 		Assert.NotEqual (Quaternion.identity, Host.Object ("RotateSample").transform.rotation);
 		Assert.Equal (3f, Host.Object ("testKubelek").transform.localPosition.y, 1);
 		Assert.Equal (1f, g.Get<test> ("test").liczba, 1);
 		Assert.Equal (1f, g.Get<statTest> ("statTest").liczba);
 		Assert.Equal (14000f, g.Get<ObslugaStoreCS> ("ObslugaStoreCS").KasaMn);
+	}
+
+	[Fact]
+	public void ShowPrintsWhatOnGuiDrewAndTapPressesItsButton ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1.2");
+		Assert.Contains ("drew label \"FPS: 60.00\"", g.Show ("fps2"));
+		Assert.Contains ("button \"http://itween.pixelplacement.com\"", g.Show ("SampleInfo"));
+		g.Do ("tap http://itween.pixelplacement.com");
+		Assert.True (g.Printed ("Application.OpenURL(http://itween.pixelplacement.com)"));
 	}
 
 	[Fact]

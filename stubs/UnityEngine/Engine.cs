@@ -80,8 +80,8 @@ namespace UnityEngine
 			Resume (c => c.waitFor == null || (c.waitFor is WaitForSeconds && c.wakeAt <= Time.time)
 				|| (c.waitFor is Coroutine && ((Coroutine)c.waitFor).done));
 			Each ("LateUpdate");
-			GUI.labels.Clear ();
-			Each ("OnGUI");
+			GUI.drawn.Clear ();
+			foreach (MonoBehaviour b in ActiveBehaviours ()) if (b.enabled && b.gameObject.activeInHierarchy) { GUI.drawing = b.gameObject; Call (b, "OnGUI"); }
 			Renderer.CheckVisibility ();
 			Resume (c => c.waitFor is WaitForEndOfFrame);
 			foreach (Object o in destroyQueue.ToArray ()) DestroyNow (o);

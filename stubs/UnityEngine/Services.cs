@@ -168,15 +168,36 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		/// <summary>The labels drawn in this frame's OnGUI.</summary>
-		public static List<string> labels = new List<string> ();
-		public static void Label (Rect r, string text) { labels.Add (text); }
+		/// <summary>What each object's OnGUI drew in the last frame, in order ("label \"text\"", "button \"text\"").</summary>
+		public static Dictionary<GameObject, List<string>> drawn = new Dictionary<GameObject, List<string>> ();
+		internal static GameObject drawing;
+		static string pressed;
+		public static void Label (Rect r, string text) { Draw ("label", text); }
+		internal static void Draw (string kind, string text)
+		{
+			if (!drawn.ContainsKey (drawing)) drawn [drawing] = new List<string> ();
+			drawn [drawing].Add (kind + " \"" + text + "\"");
+		}
+		/// <summary>Host entry point: a button drawn with this text answers true once, on the next OnGUI; false when none was drawn.</summary>
+		public static bool Tap (string text)
+		{
+			if (!drawn.Values.Any (d => d.Contains ("button \"" + text + "\""))) return false;
+			pressed = text;
+			return true;
+		}
+		internal static bool Button (string text)
+		{
+			Draw ("button", text);
+			if (text != pressed) return false;
+			pressed = null;
+			return true;
+		}
 	}
 
 	public static class GUILayout
 	{
 		public static void Label (string text) { GUI.Label (new Rect (), text); }
-		public static bool Button (string text) { return false; }
+		public static bool Button (string text) { return GUI.Button (text); }
 		public static void BeginHorizontal () { }
 		public static void EndHorizontal () { }
 	}
