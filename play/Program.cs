@@ -49,7 +49,7 @@ public class Host
 		switch (w [0]) {
 		case "tap":
 			GameObject g = GameObject.Find (arg);
-			if (g == null) Debug.Log ("tap: no active object " + arg);
+			if (g == null && !GUI.Tap (arg)) Debug.Log ("tap: no active object or GUI button " + arg);
 			else UICamera.Tap (g);
 			Engine.Frame ();
 			break;
@@ -62,10 +62,12 @@ public class Host
 			Frames (6);
 			break;
 		case "touch":
-			float[] xy = arg.Split (' ').Select (float.Parse).ToArray ();
+			float[] xy = arg.Split (' ').Select (v => float.Parse (v, System.Globalization.CultureInfo.InvariantCulture)).ToArray ();
+			int held = xy.Length > 2 ? Mathf.RoundToInt (xy [2] / Engine.FrameTime) : 0;	// frames the finger stays down
 			Input.FeedTouch (new Vector2 (xy [0], xy [1]), Vector2.zero, TouchPhase.Began);
+			for (int i = 0; i < held; i++) Input.FeedTouch (new Vector2 (xy [0], xy [1]), Vector2.zero, TouchPhase.Stationary);
 			Input.FeedTouch (new Vector2 (xy [0], xy [1]), Vector2.zero, TouchPhase.Ended);
-			Frames (2);
+			Frames (held + 2);
 			break;
 		case "key":
 			Input.FeedKey (KeyCode.Escape);
@@ -119,6 +121,7 @@ public class Host
 		if (sp != null) s += " sprite " + sp.spriteName;
 		AudioSource a = g.GetComponent<AudioSource> ();
 		if (a != null) s += " clip " + (a.clip != null ? a.clip.name : "none") + (a.isPlaying ? " playing" : " stopped") + " volume " + a.volume;
+		if (GUI.drawn.ContainsKey (g)) s += " drew " + string.Join (", ", GUI.drawn [g]);
 		return s;
 	}
 }

@@ -27,6 +27,22 @@ public class OrganizerTests
 	}
 
 	[Fact]
+	public void CameraKeepsItsDistanceWhileThePlayerStands ()
+	{
+		new Gra (null, Scena.Organizer).Do ("wait 5");
+		Assert.Equal (-10f, At ("Main Camera").z - At ("PlayerKont").z, 1);
+	}
+
+	[Fact]
+	public void HeldTouchWalksThePlayerAndBack ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 180 100 0.2", "wait 0.3");
+		Assert.True (At ("PlayerKont").x > 1.5f);
+		g.Do ("touch 60 100 0.2", "wait 0.3");
+		Assert.True (At ("PlayerKont").x < 0.5f);
+	}
+
+	[Fact]
 	public void ShotPlayerDropsWhatItCarriesLeavesBonesAndRespawnsAtTheCheckpoint ()
 	{
 		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2");
@@ -44,8 +60,6 @@ public class OrganizerTests
 	{
 		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1.2", "tap btnTest", "tap btn2test");
 		Assert.Contains ("text \"FPS: 60.00\"", g.Show ("fpsLabel"));
-		Assert.Contains ("FPS: 60.00", GUI.labels);
-		Assert.Contains (GUI.labels, l => l.StartsWith ("iTween can spin"));
 		Assert.NotEqual (-1000f, At ("MoveSample").x, 1);
 		Assert.NotEqual (Quaternion.identity, Host.Object ("RotateSample").transform.rotation);
 		Assert.Equal (3f, Host.Object ("testKubelek").transform.localPosition.y, 1);
@@ -55,9 +69,19 @@ public class OrganizerTests
 	}
 
 	[Fact]
+	public void ShowPrintsWhatOnGuiDrewAndTapPressesItsButton ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1.2");
+		Assert.Contains ("drew label \"FPS: 60.00\"", g.Show ("fps2"));
+		Assert.Contains ("button \"http://itween.pixelplacement.com\"", g.Show ("SampleInfo"));
+		g.Do ("tap http://itween.pixelplacement.com");
+		Assert.True (g.Printed ("Application.OpenURL(http://itween.pixelplacement.com)"));
+	}
+
+	[Fact]
 	public void ThrownBoxBeatsARobotAndTheNextOneSeesShootsAndKillsThePlayer ()
 	{
-		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 480 350", "touch 300 100", "touch 180 100", "wait 1.8");
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 400 390", "touch 300 100", "touch 180 100", "wait 1.8");
 		Assert.Null (Host.Object ("robotEnemy"));
 		Assert.Equal (6, At ("Moneta(Clone)").x, 0);
 		Assert.True (g.Printed ("Strzaaaal"));
