@@ -169,7 +169,9 @@ public static partial class Scena
 		org.laserPoz = Prefab ("laserPoz", typeof (ObslLasera));
 		ObslLasera ol = org.laserPoz.GetComponent<ObslLasera> ();
 		ol.trans = Kolider ("laser", org.laserPoz, new Vector3 (1.3f, -0.75f, 0), new Vector3 (0.1f, 1.3f, 0.5f), 2, true).transform;
-		ol.robot = Obj ("robot", org.laserPoz).transform;
+		// its moving robot blows up where the player touches it (roboLaser)
+		ol.robot = Kolider ("robot", org.laserPoz, new Vector3 (0, -1.2f, 0), new Vector3 (0.4f, 0.4f, 0.5f), 2, true).transform;
+		ol.robot.gameObject.AddComponent<roboLaser> ();
 		LaserPion lp = ol.trans.gameObject.AddComponent<LaserPion> ();
 		lp.obsLas = ol;
 		lp.zolty = Obj ("zolty", ol.trans.gameObject);

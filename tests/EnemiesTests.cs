@@ -52,9 +52,20 @@ public class EnemiesTests
 	{
 		Gra g = Pietra (8);
 		GameObject l = Host.Object ("laserPoz(Clone)/laser");
+		Host.Object ("laserPoz(Clone)/robot").SetActive (false);	// its robot, which the player would meet first
 		Assert.True (Do (g, 4, () => g.Player == null));
 		Assert.False (l.activeSelf);
 		Assert.True (l.transform.parent.GetComponent<ObslLasera> ().zabity);
+	}
+
+	[Fact]
+	public void TheLasersRobotTouchedByThePlayerBlowsUp ()
+	{
+		Gra g = Pietra (8);
+		GameObject r = Host.Object ("laserPoz(Clone)/robot");
+		Assert.True (Do (g, 2, () => !r.activeSelf));
+		Assert.Contains (Object.FindObjectsOfType (typeof (bomba3)), b => ((bomba3)b).wielkosc == 2 && ((bomba3)b).transform.position == Org.Boom3Poz);
+		Assert.Equal (-1f, Org.Boom3Poz.y, 1);
 	}
 
 	[Fact]
