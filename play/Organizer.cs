@@ -1,7 +1,7 @@
 // The second player system's scene (Organizer, PlayerMoj), built when the start is asked for it: a floor, the player
 // (PlayerKont, also kept as the prefab Organizer respawns), a box to carry, a checkpoint, a robot's shot coming from the
 // left, the camera rig, the touch pad that aims, the on-screen buttons (walk left/right, fire, jump), the robots and the fire
-// (BuildRoboty) and the sample scripts.
+// (BuildRoboty), the can, the bin and the chain the bin sets off (BuildKosz), and the sample scripts.
 using UnityEngine;
 
 public static partial class Scena
@@ -53,7 +53,58 @@ public static partial class Scena
 		jump.gameObject.AddComponent<btn4> ().spr = jump;
 
 		BuildRoboty ();
+		BuildKosz (holder, org.kamKontroler);
 		BuildProbki ();
+	}
+
+	/// <summary>Left of the fire, a can (soda1) and the bin it goes in; beyond them the chain the bin sets off (obslugaAnim):
+	/// each step's clip sends, by its events, the next step to obslugaAnim, from the can's blast to the crashed UFO's robots.
+	/// The other fields of obslugaAnim are filled by their objects' names.</summary>
+	static void BuildKosz (GameObject holder, GameObject kontSh)
+	{
+		obslugaAnim o = Comp<obslugaAnim> ("obslugaAnim", null);
+		o.camKont = holder;
+		o.smothKam = holder.GetComponent<SmoothFollow> ();
+		o.kontSh = kontSh;
+		Animowany (holder, "camKont", 3);
+		GameObject soda1 = Bryla ("soda1", null, new Vector3 (-2.4f, 0.15f, 0), Vector3.one * 0.3f, false, typeof (Rigidbody), typeof (impactForce));
+		soda1.layer = 12;
+		soda1.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
+		GameObject kosz = Bryla ("kosz", null, new Vector3 (-1.6f, 1.7f, 0), new Vector3 (0.6f, 0.6f, 1), true, typeof (czujnikKosza));
+		kosz.GetComponent<czujnikKosza> ().obsSkrypt = o.gameObject;
+		Animowany (Obj ("soda", kosz, typeof (sodaAnim)), "sodaAnim", 1, "BoomSzafa", 1).GetComponent<sodaAnim> ().obsAnim = o.gameObject;
+		GameObject szafa = Animowany (Bryla ("szafa", null, new Vector3 (-7, 1, 0), new Vector3 (1, 2, 1), false, typeof (szafaAnim), typeof (Rigidbody)), "szafaAnim", 1, "CarHit", 0.5f);
+		szafa.GetComponent<szafaAnim> ().obsAnim = o.gameObject;
+		carAnim car = Animowany (Obj ("car", null, typeof (carAnim)), "carAnim", 2, "BoomCar", 0.5f, "CarRozwalony", 0.6f, "HydrantHit", 1.5f).GetComponent<carAnim> ();
+		car.transform.position = new Vector3 (-9, 0.5f, 0);
+		car.obsAnim = o.gameObject;
+		car.carRozw = Obj ("carRozw", car.gameObject, typeof (MeshRenderer));
+		car.carRozw.GetComponent<Renderer> ().enabled = false;
+		GameObject hydrant = Animowany (Obj ("hydrant", null, typeof (hydrAnim)), "hydrAnim", 2, "FontannaStart", 0.3f, "ufohit", 1.5f);
+		hydrant.transform.position = new Vector3 (-11, 0.3f, 0);
+		hydrant.GetComponent<hydrAnim> ().ObjAnim = o.gameObject;
+		Animowany (Obj ("ufo", null), "ufoAnim", 1).transform.position = new Vector3 (-11, 6, 0);
+		// the crashed UFO: shown by ufohit, its clip plays by itself and sends UfoBoom
+		GameObject rozp = Obj ("ufoRozp", null, typeof (ufoRozp), typeof (Animation));
+		rozp.transform.position = new Vector3 (-13, 0.5f, 0);
+		rozp.GetComponent<ufoRozp> ().skrAnim = o.gameObject;
+		rozp.GetComponent<Animation> ().clip = Clip (rozp, "ufoRozp", 1.5f, "UfoBoom", 1);
+		foreach (string n in new[] { "drzwi1", "drzwi2", "roboWychodzace1", "roboWychodzace2", "kurz1", "kurz2" }) Obj (n, rozp).SetActive (n.StartsWith ("drzwi"));
+		rozp.SetActive (false);
+		foreach (string n in new[] { "boom1", "boom2", "boom3", "boom4", "boom5", "boom7", "fontanna2" }) Obj (n, null).SetActive (false);
+		foreach (string n in new[] { "cel0", "cel1", "cel2", "cel3", "butlaGas", "kamienie" }) Obj (n, null).transform.position = new Vector3 (-8, 1, 0);
+		Obj ("CelLudek1", null).transform.position = new Vector3 (-1, 1, 0);
+		foreach (string n in new[] { "kubel", "tv" }) Bryla (n, null, new Vector3 (-6, 0.25f, 0), Vector3.one * 0.5f, false, typeof (Rigidbody)).GetComponent<Rigidbody> ().isKinematic = true;
+		szafa.GetComponent<Rigidbody> ().isKinematic = true;
+	}
+
+	/// <summary>An object whose default clip (not played by itself) sends those events.</summary>
+	static GameObject Animowany (GameObject g, string clip, float length, params object[] events)
+	{
+		Animation a = g.GetComponent<Animation> () ?? g.AddComponent<Animation> ();
+		a.playAutomatically = false;
+		a.clip = Clip (g, clip, length, events);
+		return g;
 	}
 
 	/// <summary>The robots right of the box: one patrolling a pen of low walls, ten that come out one by one (the first

@@ -174,11 +174,12 @@ public static partial class Scena
 	}
 
 	/// <summary>An animation clip of the scene: its length and the events it sends to its object.</summary>
-	static void Clip (GameObject g, string name, float length, params object[] events)
+	static AnimationClip Clip (GameObject g, string name, float length, params object[] events)
 	{
-		AnimationClip c = new AnimationClip { length = length };
+		AnimationClip c = new AnimationClip { name = name, length = length };
 		for (int i = 0; i < events.Length; i += 2)
 			c.AddEvent (new AnimationEvent { functionName = (string)events [i], time = Convert.ToSingle (events [i + 1]) });
 		g.GetComponent<Animation> ().AddClip (c, name);
+		return c;
 	}
 }

@@ -68,6 +68,18 @@ public class OrganizerTests
 	}
 
 	[Fact]
+	public void TheCanThrownInTheBinSetsOffTheChainThatEndsWithTheRobotsOut ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1").Do (Enumerable.Repeat ("touch 60 100", 30).ToArray ());
+		g.Do ("touch 300 100", "wait 0.1", "touch 150 600", "touch 300 100", "wait 0.2");
+		Assert.Null (Host.Object ("soda1"));
+		g.Do ("wait 22");
+		Assert.True (Host.Object ("roboWychodzace1").activeSelf);
+		Assert.False (Host.Object ("roboWychodzace2").activeSelf);
+		Assert.Equal (20, g.Get<SmoothFollow> ("camHolder").damp);
+	}
+
+	[Fact]
 	public void FireGreysTheFloorAndTheTappedHosePutsItOutForACoin ()
 	{
 		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 60 100", "wait 0.2", "touch 60 100", "wait 0.2");

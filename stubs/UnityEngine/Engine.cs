@@ -44,6 +44,7 @@ namespace UnityEngine
 				SceneFill.Fill (p.transform.GetComponentsInChildren<Transform> (true).Select (t => t.gameObject).ToList ());
 			foreach (GameObject g in all) g.awoken = true;
 			foreach (GameObject g in all) if (g.activeInHierarchy) foreach (Component c in g.components.ToArray ()) Awaken (c);
+			foreach (Animation a in Active<Animation> ()) if (a.playAutomatically) a.Play ();
 		}
 
 		/// <summary>Runs one frame of 1/60 s.</summary>
@@ -168,6 +169,7 @@ namespace UnityEngine
 			if (!g.awoken) return;
 			foreach (Transform t in g.transform.GetComponentsInChildren<Transform> (true)) {
 				if (t.gameObject.activeInHierarchy != nowActive) continue;
+				if (nowActive) foreach (Animation a in t.gameObject.components.OfType<Animation> ()) if (a.playAutomatically) a.Play ();
 				foreach (MonoBehaviour b in t.gameObject.components.OfType<MonoBehaviour> ().ToList ()) {
 					if (nowActive) { if (!b.awoke) Awaken (b); else if (b.enabled) Call (b, "OnEnable"); }
 					else {

@@ -80,7 +80,9 @@ namespace UnityEngine
 		}
 		public bool isPlaying { get { return playing != null; } }
 		public bool IsPlaying (string n) { return playing == n; }
-		public bool Play () { return playing != null; }
+		// the default clip: Play () plays it, and it plays by itself when its object becomes active (playAutomatically)
+		public AnimationClip clip;
+		public bool Play () { return clip != null && Play (clip.name); }
 		public bool Play (string n) { playing = n; this [n].enabled = true; this [n].time = 0; return true; }
 		public bool Play (string n, PlayMode m) { return Play (n); }
 		public void CrossFade (string n) { Play (n); }
