@@ -11,16 +11,6 @@ public class BombsTests
 		return Host.Object ("dom" + i).GetComponentsInChildren<BoxCollider> (true).Where (c => c.name == "podloga").Select (c => c.gameObject).ToArray ();
 	}
 
-	[Fact]
-	public void TheGrannysHitShieldsThePlayerAndTheShieldSmashesTheFloorItMeets ()
-	{
-		Gra g = Gra.Pokoje (3).Do ("wait 6", "tap tut1", "wait 4", "tap tut2");
-		Assert.True (g.Printed ("babciaHit"));
-		Assert.True (g.Player.GetComponent<You> ().bombShild.activeSelf);
-		Assert.Equal (0f, g.Get<Org> ("Org").pietro);
-		Assert.False (Host.Object ("dom0").transform.Find ("podloga").gameObject.activeSelf);
-	}
-
 	[Theory]
 	[InlineData (2, "Policjant")]
 	[InlineData (0, "CC_pralka")]
@@ -64,10 +54,8 @@ public class BombsTests
 	public void TheMetalFloorHoldsTheLandingTillItsBarrelIsKnockedEnoughAndThenBlowsItOpen ()
 	{
 		Gra g = new Gra ().Run ();
-		Org org = g.Get<Org> ("Org");
 		// the metal room drawn for the next floor stacked (the draw allows it from floor 150 on)
-		org.WnetrzaId = 9;
-		org.IloscPozWnetrz = 1;
+		Org org = g.Wnetrze (9).Get<Org> ("Org");
 		org.MetalNalicz = 0;
 		for (int i = 0; i < 80 && org.pietro < 6; i++) g.Do (i % 8 == 0 ? "touch 240 400" : "wait 0.1");
 		bombaMetal b = Host.Object ("dom18").GetComponent<dom> ().MetaloweObj.GetComponentInChildren<bombaMetal> ();
@@ -78,18 +66,5 @@ public class BombsTests
 		g.Do ("wait 3.1");
 		Assert.True (b == null);
 		Assert.Contains (Plyty (18), s => !s.activeSelf);
-	}
-
-	[Theory]
-	[InlineData ("HalkSkr")]
-	[InlineData ("Lodowka")]
-	public void TheHulkCratesAndTheFridgesBlastsChangeThePlayerTheyReach (string skrzynia)
-	{
-		Gra g = new Gra ().Run ();
-		You y = g.Player.GetComponent<You> ();
-		Cos c = skrzynia == "HalkSkr" ? Host.Object ("dom0").GetComponent<dom> ().HalkSkr : Host.Object ("dom0").GetComponent<dom> ().ObjCosLod [0].GetComponent<Cos> ();
-		Object.Instantiate (c.boomLod, g.Player.transform.position + Vector3.right * 0.5f, Quaternion.identity);
-		g.Do ("wait 0.5");
-		Assert.True (skrzynia == "HalkSkr" ? y.Halk : y.kostekLodu);
 	}
 }

@@ -15,9 +15,7 @@ public class BonusTests
 	public void TheBathRoomGivesABoosterThatSmashesFloorsForTwoSeconds ()
 	{
 		Gra g = new Gra ().Run ();
-		Org org = g.Get<Org> ("Org");
-		org.WnetrzaId = 1;
-		org.IloscPozWnetrz = 1;
+		Org org = g.Wnetrze (1).Get<Org> ("Org");
 		Smash (g, 5);
 		You y = g.Player.GetComponent<You> ();
 		for (int i = 0; i < 200 && !y.dopalacz; i++) g.Do (i % 32 == 0 ? "touch 240 400" : "wait 0.05");
@@ -129,7 +127,7 @@ public class BonusTests
 		Gra g = Kupiony (24);
 		Org org = g.Get<Org> ("Org");
 		You y = g.Player.GetComponent<You> ();
-		if (lod) { org.WnetrzaId = 5; org.IloscPozWnetrz = 1; }
+		if (lod) g.Wnetrze (5);
 		else typeof (Org).GetField ("HalkPietro", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue (org, org.numerPietra + 1);
 		Skok (g, d => lod ? (d.Lodowka ? d.ObjCosLod [0] : null) : (d.Halk ? d.HalkObj : null), () => y.kostekLodu || y.Halk);
 		Assert.True (lod ? y.kostekLodu : y.Halk && Org.Halk);
@@ -165,23 +163,10 @@ public class BonusTests
 		Assert.True (org.pietro > floor);
 	}
 
-	/// <summary>A first run with these store items owned whose first floors are of one type, drawn as Org would before stacking them; the first tutorial answered.</summary>
-	static Gra Pokoj (int wnetrze, params int[] items)
-	{
-		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng");
-		Org org = g.Get<Org> ("Org");
-		foreach (int i in items) org.StorePlayerObj [i] = true;
-		g.Do ("tap btnClickMenu4");
-		while (org.numerPietra != -1) g.Do ("wait 0.02");
-		org.WnetrzaId = wnetrze;
-		org.IloscPozWnetrz = 1;
-		return g.Do ("wait 6", "tap tut1");
-	}
-
 	[Fact]
 	public void TheUfoBedTakesTheHeroAndHeFliesTheShootingSaucerDownUntilItLetsHimOut ()
 	{
-		Gra g = Pokoj (12, 26).Do ("wait 4", "tap tut2");
+		Gra g = Gra.Pokoje (12, 1, 26).Do ("wait 6", "tap tut1", "wait 4", "tap tut2");
 		Org org = g.Get<Org> ("Org");
 		Assert.True (org.UfoOdbl && org.JestUfo && g.Player == null);
 		dzialkoTest d = g.Get<dzialkoTest> ("DzilkoObj");
@@ -200,9 +185,7 @@ public class BonusTests
 	public void TheJetpackFliesOnAFullTankOfExtraFuelShootsTheFloorsAwayAndGivesTheHeroBack ()
 	{
 		Gra g = Kupiony (27, 19);
-		Org org = g.Get<Org> ("Org");
-		org.WnetrzaId = 13;
-		org.IloscPozWnetrz = 1;
+		Org org = g.Wnetrze (13).Get<Org> ("Org");
 		for (int i = 0; i < 10 && g.Player != null; i++) g.Do ("touch 240 400", "wait 1.6");
 		JetPuck j = g.Get<JetPuck> ("JetPuck(Clone)");
 		float floor = org.pietro;
@@ -238,7 +221,7 @@ public class BonusTests
 	[Fact]
 	public void ABoughtLifeRevivesTheHeroWhereHeDied ()
 	{
-		Gra g = Pokoj (2, 11);
+		Gra g = Gra.Pokoje (2, 1, 11).Do ("wait 6", "tap tut1");
 		Org org = g.Get<Org> ("Org");
 		Assert.Equal (1f, org.Life);
 		for (int i = 0; i < 8 && org.Life > 0; i++) g.Do ("wait 1");

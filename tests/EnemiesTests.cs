@@ -45,6 +45,8 @@ public class EnemiesTests
 		Assert.True (g.Printed ("babciaHit"));
 		Assert.False (b.glowa.activeSelf);
 		Assert.True (Do (g, 1, () => g.Player.transform.position.y > b.transform.position.y + 2));
+		// the shield smashes the floor it meets
+		Assert.True (Do (g, 3, () => !Host.Object ("dom0").transform.Find ("podloga").gameObject.activeSelf));
 	}
 
 	[Fact]
@@ -108,16 +110,6 @@ public class EnemiesTests
 		Assert.True (Do (g, 1.5f, () => h.tvMy.GetComponent<wLocieKill> ().wLocie));
 		Assert.Null (h.tvMy.transform.parent);
 		Assert.True (h.tvMy.GetComponent<Rigidbody> ().velocity.magnitude > 0.5f);
-	}
-
-	[Fact]
-	public void ThePolicemanOnThePlayersFloorHitsHimDead ()
-	{
-		Gra g = PolicjaRun ();
-		Assert.True (Host.Object ("dom0").GetComponent<dom> ().Polic [0].activeSelf);
-		Assert.True (Org.Pzabity);
-		Assert.Null (g.Player);
-		Assert.True (Host.Object ("kosc0").activeSelf);
 	}
 
 	[Fact]

@@ -36,15 +36,24 @@ public class Gra : IDisposable
 		return Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4", "wait 6", "tap tut1", "wait 4", "tap tut2", "wait 1");
 	}
 
-	/// <summary>A run whose first floors are rooms of one kind: Org's draw set as it would be before the floors are stacked.</summary>
-	public static Gra Pokoje (int wnetrze)
+	/// <summary>A first run, with these store items owned, whose first floors (ile of them) are rooms of one kind.</summary>
+	public static Gra Pokoje (int wnetrze, int ile = 3, params int[] items)
 	{
-		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
+		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng");
 		Org org = g.Get<Org> ("Org");
+		foreach (int i in items) org.StorePlayerObj [i] = true;
+		g.Do ("tap btnClickMenu4");
 		while (org.numerPietra != -1) g.Do ("wait 0.02");
+		return g.Wnetrze (wnetrze, ile);
+	}
+
+	/// <summary>The next floors stacked are rooms of one kind: Org's draw set as it would be before they are stacked.</summary>
+	public Gra Wnetrze (int wnetrze, int ile = 1)
+	{
+		Org org = Get<Org> ("Org");
 		org.WnetrzaId = wnetrze;
-		org.IloscPozWnetrz = 3;
-		return g;
+		org.IloscPozWnetrz = ile;
+		return this;
 	}
 
 	public GameObject Player { get { return Host.Object ("Player(Clone)"); } }

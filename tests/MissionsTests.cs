@@ -9,16 +9,15 @@ public class MissionsTests
 	{
 		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng");
 		PlayerPrefs.SetFloat ("MisWyk", 8);   // eight missions done on earlier days
-		g = g.Restart ().Do ("wait 1", "tap tabelkaBtnn", "wait 1");
+		g = g.Restart ().Do ("wait 1", "tap tabelkaBtnn", "wait 1").Run ();   // the table seen before the run
 		Achiv a = Achiv.instance;
 		int stara = a.WylosowaneMis [1];
 		a.MisjeDoOsiag [stara] = true;   // as a gameplay check marks it
 		Save.SaveBoolArray ("MisjeDoOsiag", a.MisjeDoOsiag);
-		Host.Object ("MisPasek2").SendMessage ("ZdobyteK");   // as End shows it
-		g.Do ("wait 3");
+		g.Do ("tap btnPauza", "tap btnKoniecG", "wait 8");
 		int nowa = a.WylosowaneMis [1];
 		Assert.NotEqual (stara, nowa);
-		Assert.Contains (a.MisjeTytuly [nowa], g.Show ("MisPasek2/TytulLab"));
+		Assert.Contains (a.MisjeTytuly [nowa], g.Show ("MisjeKont/pasek2/TytulLab"));
 		Assert.Contains ("BEGINNER'S LUCK", g.Show ("StopienLeb"));
 		Assert.True (Host.Object ("Gwiazdka0").activeSelf);
 		g = g.Restart ().Do ("wait 1");

@@ -25,14 +25,13 @@ public class RunTests
 		g.Do ("wait 1.5");
 		Assert.True (g.Player.transform.position.y < y - 1);
 		Assert.Equal (1f, g.Get<Org> ("Org").pietro);
+		Assert.Equal ("1", g.Get<UILabel> ("labMetry").text);
 	}
 
 	[Fact]
-	public void ASmashCountsTheFloorAndABlastBreaksThePropsWhoseCoinsTheRunCollects ()
+	public void ABlastBreaksThePropsWhoseCoinsTheRunCollects ()
 	{
-		Gra g = new Gra ().Run ().Do ("touch 240 400", "wait 1.5");
-		Assert.True (End.DestructScore > 0);
-		Assert.Equal ("1", g.Get<UILabel> ("labMetry").text);
+		Gra g = new Gra ().Run ();
 		// the explosion a broken TV or gas cooker sets off, at the TV of the first floor's furniture
 		GameObject tv = Host.Object ("CC_TV1");
 		Org.Boom3Poz = tv.transform.position;
@@ -40,6 +39,7 @@ public class RunTests
 		Org.Boom3 ();
 		g.Do ("wait 1.5");
 		Assert.True (tv == null);
+		Assert.True (End.DestructScore > 0);
 		Assert.True (End.CollectedCoins > 0);
 		Assert.Equal (End.CollectedCoins.ToString (), g.Get<UILabel> ("MoneyinGame").text);
 	}
@@ -62,12 +62,8 @@ public class RunTests
 	[Fact]
 	public void TheCoinsOfARunEndedFromThePauseBarAreSavedAndLoadedOnTheNextStart ()
 	{
-		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4");
+		Gra g = Gra.Pokoje (4);   // the first floors are coin rooms
 		Org org = g.Get<Org> ("Org");
-		while (org.numerPietra != -1) g.Do ("wait 0.02");
-		// the first floors are coin rooms, as Org's draw would make them
-		org.WnetrzaId = 4;
-		org.IloscPozWnetrz = 3;
 		g.Do ("wait 6", "tap tut1", "wait 4", "tap tut2", "wait 1", "touch 240 400", "wait 1.6", "touch 240 400", "wait 1.6");
 		float monety = End.CollectedCoins;
 		Assert.True (monety > 0);
