@@ -198,7 +198,7 @@ public static partial class Scena
 		sa.hartBlack = sa.hartBlackObj.GetComponent<tk2dSprite> ();
 		sa.fontObj = Obj ("font", org.Serce, typeof (tk2dTextMesh));
 		sa.fontS = sa.fontObj.GetComponent<tk2dTextMesh> ();
-		org.BtnReviev = Obj ("BtnReviev", gra);
+		org.BtnReviev = Obj ("BtnReviev", gra, typeof (btnReviewUnityAds));
 		org.SercelPrel = Comp<UISprite> ("SercelPrel", org.BtnReviev);
 		org.BtnReviev.SetActive (false);
 		org.ObslMenuS = m;

@@ -1,5 +1,5 @@
-// The Android services part of the scene: what AndrObsluga moves for the ad banner, its remove-ads button, the Unity Ads
-// revive button, and the social-page offers of the menu. No game rule lives here.
+// The Android services part of the scene: what AndrObsluga moves for the ad banner, its remove-ads button, and the
+// social-page offers of the menu. No game rule lives here.
 using UnityEngine;
 
 public static partial class Scena
@@ -7,14 +7,12 @@ public static partial class Scena
 	static partial void BuildServices ()
 	{
 		GameObject andr = GameObject.Find ("AndrObsluga");
-		if (Object.FindObjectOfType<Store> () == null) Obj ("Store", main, typeof (Store)); // the store part's, if it has none
 		foreach (string s in new[] { "PanelLT", "PanelRT", "PanelST" }) Comp<UIAnchor> (s, menu);
 		Obj ("Logo", main);
 		btnKupRemovAd wylacz = Comp<btnKupRemovAd> ("BtnWylacz", menu);
 		wylacz.idZakupu = 4;
 		wylacz.AndrObj = andr;
 		wylacz.gameObject.SetActive (false);
-		Obj ("BtnReviev", menu, typeof (btnReviewUnityAds)).SetActive (false);
 		// the social offers: each hides itself once claimed; its button hides it (matka) after the page opens
 		Obj ("btnGetFree", main, typeof (btnGetFree));
 		Offer<FaceLikeKont, getFaceBookLike> ("FaceLikeKont", "getFaceBookLike");

@@ -17,6 +17,24 @@ public class EndTests
 	}
 
 	[Fact]
+	public void AVideoReadyAtDeathIsOfferedAndWatchingItRevivesThePlayer ()
+	{
+		UnityEngine.Advertisements.Advertisement.Filled = true;
+		try {
+			Gra g = EnemiesTests.PolicjaRun ();
+			Org org = g.Get<Org> ("Org");
+			for (int i = 0; i < 40 && !org.BtnReviev.activeSelf; i++) g.Do ("wait 0.1");
+			g.Do ("tap BtnReviev", "wait 3");
+			Assert.True (g.Printed ("Advertisement.Show(rewardedVideo): watched"));
+			Assert.False (org.BtnReviev.activeSelf);
+			Assert.NotNull (g.Player);
+			Assert.Equal (4, org.Podstrona);
+		} finally {
+			UnityEngine.Advertisements.Advertisement.Filled = false;
+		}
+	}
+
+	[Fact]
 	public void PauseStopsTimePlayResumesBackPausesAndEndFinishesTheRun ()
 	{
 		Gra g = new Gra ().Run ().Do ("tap btnPauza", "wait 0.5");

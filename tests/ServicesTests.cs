@@ -16,7 +16,7 @@ public class ServicesTests
 	}
 
 	[Fact]
-	public void BannerInMenuGoneInRunBackOnEndScreenInterstitialAndUnityAdsAsked ()
+	public void BannerInMenuGoneInRunBackOnEndScreenAndInterstitialAsked ()
 	{
 		Gra g = new Gra ().Do ("wait 2", "tap btnOkLeng");
 		Assert.Equal (1, Count (g, "createBanner"));
@@ -26,9 +26,6 @@ public class ServicesTests
 		Assert.True (g.Printed ("isInterstitialReady"));
 		Assert.Equal (2, Count (g, "createBanner"));
 		Assert.True (Host.Object ("BtnWylacz").activeSelf);
-		Host.Object ("BtnReviev").SetActive (true); // as Org offers it when a video is ready
-		g.Do ("tap BtnReviev");
-		Assert.True (g.Printed ("Advertisement.IsReady(rewardedVideo): no ad filled"));
 	}
 
 	[Fact]
