@@ -135,6 +135,7 @@ public static partial class Scena
 		g.AddComponent<tk2dSprite> ();
 		Cos c = g.AddComponent<Cos> ();
 		c.b = Obj ("b", g);
+		c.WlocieSkr = Lot (g);
 		AudioSource[] a = Host.Object ("Org").GetComponent<Org> ().Asound;
 		c.ASource1 = a [0].gameObject;
 		c.ASource2 = a [1].gameObject;
@@ -271,6 +272,7 @@ public static partial class Scena
 	static GameObject Plecak ()
 	{
 		GameObject j = Cialo ("JetPuck", typeof (JetPuck));
+		j.layer = 20;   // as the saucer: it breaks what it meets and counts the floors, the player's own layer is his alone
 		JetPuck p = j.GetComponent<JetPuck> ();
 		p.maska = 1 << 0 | 1 << 8 | 1 << 17;
 		p.KontPlayer = Obj ("KontPlayer", j, typeof (Animation));

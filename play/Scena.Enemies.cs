@@ -156,7 +156,6 @@ public static partial class Scena
 		// his TV, and the remote's beam to it that shocks whoever walks into it
 		GameObject tv = Mebel (org.HomerZest, "CC_TV1", typeof (Cos_new), -0.6f, 0.35f, 5).gameObject;
 		tv.tag = "Tv";
-		tv.AddComponent<wLocieKill> ();
 		homerSkr pilot = Comp<homerSkr> ("pilot", org.HomerZest);
 		pilot.transform.localPosition = new Vector3 (-0.1f, -1.25f, 0);
 		pilot.Tv = tv;

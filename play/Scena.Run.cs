@@ -144,7 +144,7 @@ public static partial class Scena
 		return g;
 	}
 
-	/// <summary>A body the player moves in (himself, the jetpack suit): layer 13, a small box, a rigidbody held to the plane.</summary>
+	/// <summary>A body the player moves in (himself, the jetpack suit): on his layer 13, a small box, a rigidbody held to the plane.</summary>
 	static GameObject Cialo (string name, Type t)
 	{
 		GameObject p = Prefab (name, t, typeof (Rigidbody), typeof (BoxCollider), typeof (AudioSource));

@@ -48,7 +48,16 @@ public static partial class Scena
 		Pole (c, "tk", g.GetComponent<tk2dSprite> ());
 		Pole (c, "myColor", Color.white);
 		Pole (c, "skrId", skrId);
+		Pole (c, "WlocieSkr", Lot (g));
 		return c;
+	}
+
+	/// <summary>The flight Homer gives a prop he throws (wLocieKill), off until he throws it.</summary>
+	static wLocieKill Lot (GameObject g)
+	{
+		wLocieKill w = g.AddComponent<wLocieKill> ();
+		w.enabled = false;
+		return w;
 	}
 
 	static void Pole (Component c, string field, object v) { c.GetType ().GetField (field).SetValue (c, v); }

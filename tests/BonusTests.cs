@@ -190,6 +190,7 @@ public class BonusTests
 		JetPuck j = g.Get<JetPuck> ("JetPuck(Clone)");
 		float floor = org.pietro;
 		Assert.True (g.Player == null && j.Fuel == 1 && org.JetBulUzyty);
+		org.KasynoPiOld = (int)org.numerPietra + 1;   // the pool on its way down
 		UISlider pasek = g.Get<UISlider> ("PanelSrodekG/ProgressJet(Clone)");
 		g.Do ("swipe up", "swipe up");
 		Assert.True (pasek.sliderValue < 1);
@@ -197,6 +198,7 @@ public class BonusTests
 		Assert.NotNull (g.Player);
 		Assert.True (j == null && pasek == null);
 		Assert.True (org.pietro > floor);
+		Assert.False (g.Printed ("xception") || g.Printed ("has no receiver"));
 		g.Do ("tap btnPauza", "tap btnKoniecG", "wait 1");
 		Assert.False (org.ExtraJetPuck || org.StorePlayerObj [19]);
 	}

@@ -113,6 +113,21 @@ public class EnemiesTests
 	}
 
 	[Fact]
+	public void HomerThrowsAnyPropThatFallsToHim ()
+	{
+		Gra g = Pietra (11);
+		Homer h = Object.FindObjectOfType<Homer> ();
+		// a fridge crate of a floor below, as if it fell to him
+		GameObject skrzynia = System.Linq.Enumerable.First (Engine.AllObjects (), o => o.name == "Lodowka" && o.activeInHierarchy);
+		Assert.True (Do (g, 3, () => h.ide));
+		skrzynia.transform.position = h.czujnikTv.transform.position;
+		Assert.True (Do (g, 2, () => h.bedeRzuc));
+		Assert.Same (skrzynia, h.tvMy);
+		Assert.True (Do (g, 1.5f, () => skrzynia.GetComponent<wLocieKill> ().wLocie));
+		Assert.False (g.Printed ("xception"));
+	}
+
+	[Fact]
 	public void TheHelicopterComesDownToThePlayerAndFires ()
 	{
 		Gra g = new Gra ().Run ();
