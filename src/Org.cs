@@ -465,7 +465,7 @@ public class Org : MonoBehaviour
 		//1)Losmer muie Poloclaie
 		if(PolicTrzy && AchivSkryp.AchivMent[0] == false && AchivSkryp.wykonuje == false) {
 			AchivSkryp.AchivMent[0] = true;
-			AchivObj.SendMessage("AchivPlay",0);
+			AchivObj.SendMessage("AchivPlay",(object)0);
 		}
 		//2) Losmerowac Pol6ana
 		if(PolicPiec && AchivSkryp.AchivMent[1] == false && AchivSkryp.wykonuje == false) {

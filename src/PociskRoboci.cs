@@ -39,7 +39,7 @@ public class PociskRoboci : MonoBehaviour {
 		}else if(other.gameObject.tag == "Player"){
 			if (other.gameObject != null &&!zestrzellil) {
 				zestrzellil = true;
-				other.gameObject.SendMessage("Dostalem", gameObject);
+				other.gameObject.SendMessage("Dostalem");
 			}
 			Destroy(gameObject);
 		}

@@ -48,6 +48,16 @@ public class MissionsTests
 	}
 
 	[Fact]
+	public void ThreePolicemenInARowEarnTheFirstAchievement ()
+	{
+		Gra g = new Gra ().Run ();
+		g.Get<Org> ("Org").PolicTrzy = true;   // as HitCombo sets it at the third policeman
+		g.Do ("wait 0.9");
+		Assert.Contains ("3 policemen in a row", g.Show ("TEskt"));
+		Assert.False (g.Printed ("Failed to call"));
+	}
+
+	[Fact]
 	public void TheTutorialComesOnTheFirstRunOnly ()
 	{
 		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4", "wait 6");

@@ -225,12 +225,17 @@ namespace UnityEngine
 			return mi;
 		}
 
-		/// <summary>Calls a method by name on one behaviour, whatever its access; exceptions are logged as Unity does.</summary>
-		internal static object Call (Component c, string name, object arg = null)
+		/// <summary>Calls a method by name on one behaviour, whatever its access; exceptions are logged as Unity does.
+		/// A method that takes a value is refused when none is given, unless the caller (an animation event) gives its default.</summary>
+		internal static object Call (Component c, string name, object arg = null, bool byDefault = false)
 		{
 			MethodInfo mi = Method (c.GetType (), name);
 			if (mi == null || c.destroyed) return null;
 			ParameterInfo[] ps = mi.GetParameters ();
+			if (ps.Length == 1 && arg == null && !byDefault) {
+				Debug.LogError ("Failed to call function " + name + " of class " + c.GetType ().Name + "; Calling function " + name + " with no parameters but the function requires 1.");
+				return null;
+			}
 			try {
 				return mi.Invoke (c, ps.Length == 0 ? null : new object[] { Convert (arg, ps [0].ParameterType) });
 			} catch (TargetInvocationException e) {
@@ -248,14 +253,14 @@ namespace UnityEngine
 			try { return System.Convert.ChangeType (arg, t); } catch { return arg; }
 		}
 
-		internal static bool Send (GameObject g, string name, object arg)
+		internal static bool Send (GameObject g, string name, object arg, bool byDefault = false)
 		{
 			if (g == null || !g.activeInHierarchy) return false;
 			bool got = false;
 			foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour> ().ToList ()) {
 				if (Method (b.GetType (), name) == null) continue;
 				got = true;
-				object r = Call (b, name, arg);
+				object r = Call (b, name, arg, byDefault);
 				if (r is IEnumerator) StartCoroutine (b, (IEnumerator)r, name);
 			}
 			return got;

@@ -67,7 +67,7 @@ namespace UnityEngine
 			float t0 = st.time;
 			st.time += dt * st.speed;
 			foreach (AnimationEvent e in clip.events)
-				if (e.time > t0 && e.time <= st.time || t0 == 0 && e.time == 0) Engine.Send (gameObject, e.functionName, null);
+				if (e.time > t0 && e.time <= st.time || t0 == 0 && e.time == 0) Engine.Send (gameObject, e.functionName, null, true);
 			if (st.time < clip.length) return;
 			if (clip.wrapMode == WrapMode.Loop) st.time -= clip.length;
 			else if (playing == st.name) { st.time = 0; playing = null; }
