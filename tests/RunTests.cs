@@ -28,6 +28,17 @@ public class RunTests
 	}
 
 	[Fact]
+	public void DebrisPressingOnThePlayerLeavesHimInThePlane ()
+	{
+		Gra g = new Gra ().Run ();
+		GameObject s = Host.Object ("skrawek0");   // a piece of debris, as a smash throws them, touching him from the front
+		s.transform.position = g.Player.transform.position + new Vector3 (0, 0, 0.1f);
+		s.SetActive (true);
+		g.Do ("wait 0.3");
+		Assert.Equal (0f, g.Player.transform.position.z);
+	}
+
+	[Fact]
 	public void ASmashCountsTheFloorAndABlastBreaksThePropsWhoseCoinsTheRunCollects ()
 	{
 		Gra g = new Gra ().Run ().Do ("touch 240 400", "wait 1.5");

@@ -54,17 +54,20 @@ namespace UnityEngine
 		}
 		public void WakeUp () { }
 
+		// whether the body may move along axis i (0 x, 1 y, 2 z), and a motion with its frozen axes taken out
+		internal bool Moves (int i) { return !isKinematic && ((int)constraints & (2 << i)) == 0; }
+		internal Vector3 Free (Vector3 v)
+		{
+			for (int i = 0; i < 3; i++) if (!Moves (i)) v [i] = 0;
+			return v;
+		}
+
 		internal void Integrate (float dt)
 		{
 			if (isKinematic) return;
 			if (useGravity) velocity += Physics.gravity * dt;
-			velocity *= 1f / (1f + drag * dt);
-			Vector3 v = velocity;
-			if ((constraints & RigidbodyConstraints.FreezePositionX) != 0) v.x = 0;
-			if ((constraints & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0;
-			if ((constraints & RigidbodyConstraints.FreezePositionZ) != 0) v.z = 0;
-			velocity = v;
-			transform.position += v * dt;
+			velocity = Free (velocity / (1f + drag * dt));
+			transform.position += velocity * dt;
 			if (!freezeRotation && (constraints & RigidbodyConstraints.FreezeRotation) != RigidbodyConstraints.FreezeRotation && angularVelocity != Vector3.zero)
 				transform.rotation = Quaternion.AngleAxis (angularVelocity.magnitude * dt * Mathf.Rad2Deg, angularVelocity) * transform.rotation;
 		}
@@ -217,7 +220,8 @@ namespace UnityEngine
 				contacts = new[] { new ContactPoint { point = p, normal = normal, thisCollider = self, otherCollider = other } } };
 		}
 
-		// pushes the dynamic side(s) out along the axis of least overlap and stops their motion into each other; gives a's normal
+		// pushes the dynamic side(s) out along the axis of least overlap and stops their motion into each other; a side
+		// frozen along that axis holds its place; gives a's normal
 		static Vector3 Separate (Collider a, Collider b)
 		{
 			Bounds ba = a.bounds, bb = b.bounds;
@@ -227,10 +231,11 @@ namespace UnityEngine
 				if (o < best) { best = o; axis = i; sign = ba.center [i] < bb.center [i] ? -1 : 1; }
 			}
 			Vector3 n = Vector3.zero; n [axis] = sign;
-			bool da = Dynamic (a), db = Dynamic (b);
+			Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+			bool da = ra != null && ra.Moves (axis), db = rb != null && rb.Moves (axis);
 			float share = da && db ? 0.5f : 1;
-			if (da) Push (a.attachedRigidbody, n, best * share);
-			if (db) Push (b.attachedRigidbody, -n, best * share);
+			if (da) Push (ra, n, best * share);
+			if (db) Push (rb, -n, best * share);
 			return n;
 		}
 
