@@ -1,5 +1,5 @@
 // Stand-in for EasyTouch: a scene component that reads Input's touches each frame and reports them as
-// gestures (touch start/down/up, tap, swipe or drag), through static events and as On_... messages
+// gestures (touch start/down/up, swipe or drag), through static events and as On_... messages
 // sent to the other receiver object and to the object picked under the finger.
 using System.Collections.Generic;
 using UnityEngine;
@@ -9,8 +9,8 @@ public class EasyTouch : MonoBehaviour
 	public enum SwipeType { None, Left, Right, Up, Down, Other }
 
 	public delegate void GestureHandler(Gesture gesture);
-	public static event GestureHandler On_TouchStart, On_TouchDown, On_TouchUp, On_SimpleTap;
-	public static event GestureHandler On_SwipeStart, On_Swipe, On_SwipeEnd, On_DragStart, On_Drag, On_DragEnd;
+	public static event GestureHandler On_TouchStart, On_TouchDown, On_TouchUp;
+	public static event GestureHandler On_Swipe, On_SwipeEnd, On_DragStart, On_Drag;
 
 	public GameObject receiverObject;
 
@@ -21,7 +21,6 @@ public class EasyTouch : MonoBehaviour
 	class Finger
 	{
 		public Vector2 start, last;
-		public float startTime;
 		public bool moved;
 		public GameObject pick;
 	}
@@ -56,23 +55,22 @@ public class EasyTouch : MonoBehaviour
 			Touch t = Input.GetTouch(i);
 			seen.Add(t.fingerId);
 			if (t.phase == TouchPhase.Began && fingers.ContainsKey(t.fingerId))
-				End(t.fingerId, Make(t.fingerId, fingers[t.fingerId], fingers[t.fingerId].last, Vector2.zero), false);
+				End(t.fingerId, Make(fingers[t.fingerId], fingers[t.fingerId].last));
 			Finger f;
 			if (!fingers.TryGetValue(t.fingerId, out f))
 			{
 				f = new Finger();
 				f.start = t.position;
-				f.startTime = Time.realtimeSinceStartup;
 				f.pick = Pick(t.position);
 				fingers[t.fingerId] = f;
-				Raise(On_TouchStart, "On_TouchStart", Make(t.fingerId, f, t.position, t.deltaPosition));
+				Raise(On_TouchStart, "On_TouchStart", Make(f, t.position));
 				if (t.phase == TouchPhase.Began)
 					continue;
 			}
-			Gesture g = Make(t.fingerId, f, t.position, t.deltaPosition);
+			Gesture g = Make(f, t.position);
 			if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled)
 			{
-				End(t.fingerId, g, t.phase == TouchPhase.Ended);
+				End(t.fingerId, g);
 				continue;
 			}
 			if (!f.moved && g.swipeLength > stationaryTolerance)
@@ -80,8 +78,6 @@ public class EasyTouch : MonoBehaviour
 				f.moved = true;
 				if (f.pick != null)
 					Raise(On_DragStart, "On_DragStart", g);
-				else
-					Raise(On_SwipeStart, "On_SwipeStart", g);
 			}
 			Raise(On_TouchDown, "On_TouchDown", g);
 			if (f.moved)
@@ -95,36 +91,26 @@ public class EasyTouch : MonoBehaviour
 		// A finger that vanished without an Ended phase is ended here.
 		foreach (int id in new List<int>(fingers.Keys))
 			if (!seen.Contains(id))
-				End(id, Make(id, fingers[id], fingers[id].last, Vector2.zero), false);
+				End(id, Make(fingers[id], fingers[id].last));
 	}
 
-	void End(int id, Gesture g, bool tap)
+	void End(int id, Gesture g)
 	{
 		Finger f = fingers[id];
 		fingers.Remove(id);
-		if (f.moved)
-		{
-			if (f.pick != null)
-				Raise(On_DragEnd, "On_DragEnd", g);
-			else
-				Raise(On_SwipeEnd, "On_SwipeEnd", g);
-		}
-		else if (tap)
-			Raise(On_SimpleTap, "On_SimpleTap", g);
+		if (f.moved && f.pick == null)
+			Raise(On_SwipeEnd, "On_SwipeEnd", g);
 		Raise(On_TouchUp, "On_TouchUp", g);
 	}
 
-	Gesture Make(int id, Finger f, Vector2 pos, Vector2 delta)
+	Gesture Make(Finger f, Vector2 pos)
 	{
 		f.last = pos;
 		Gesture g = new Gesture();
-		g.fingerIndex = id;
 		g.position = pos;
 		g.startPosition = f.start;
-		g.deltaPosition = delta;
 		g.swipeVector = pos - f.start;
 		g.swipeLength = g.swipeVector.magnitude;
-		g.actionTime = Time.realtimeSinceStartup - f.startTime;
 		g.swipe = f.moved || g.swipeLength > stationaryTolerance ? Direction(g.swipeVector) : SwipeType.None;
 		g.pickObject = f.pick;
 		return g;

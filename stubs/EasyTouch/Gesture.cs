@@ -3,13 +3,10 @@ using UnityEngine;
 
 public class Gesture
 {
-	public int fingerIndex;
 	public Vector2 position;
 	public Vector2 startPosition;
-	public Vector2 deltaPosition;
 	public Vector2 swipeVector;
 	public float swipeLength;
-	public float actionTime;
 	public EasyTouch.SwipeType swipe;
 	public GameObject pickObject;
 

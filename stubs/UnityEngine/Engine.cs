@@ -9,11 +9,8 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		internal class Invocation { public MonoBehaviour owner; public string method; public float at, repeat; }
-
 		internal static List<GameObject> roots = new List<GameObject> ();
 		internal static List<Object> destroyQueue = new List<Object> ();
-		internal static List<Invocation> invokes = new List<Invocation> ();
 		static List<Coroutine> running = new List<Coroutine> ();
 		static List<KeyValuePair<float, Action>> timers = new List<KeyValuePair<float, Action>> ();
 		internal static bool loading;
@@ -29,7 +26,7 @@ namespace UnityEngine
 		public static void LoadScene (string name)
 		{
 			foreach (GameObject g in roots.ToArray ()) DestroyNow (g);
-			roots.Clear (); version++; invokes.Clear (); running.Clear (); timers.Clear (); destroyQueue.Clear ();
+			roots.Clear (); version++; running.Clear (); timers.Clear (); destroyQueue.Clear ();
 			Physics.contacts.Clear ();
 			LoadedLevel = name;
 			Time.timeSinceLevelLoad = 0;
@@ -73,10 +70,6 @@ namespace UnityEngine
 				a.Tick (Time.deltaTime);
 			foreach (Animator a in Active<Animator> ().Where (a => a.enabled).ToList ()) a.Tick (Time.deltaTime);
 			foreach (ParticleSystem p in Active<ParticleSystem> ().ToList ()) p.Tick (Time.deltaTime);
-			foreach (Invocation i in invokes.Where (i => i.at <= Time.time).ToList ()) {
-				if (i.repeat >= 0) i.at += Mathf.Max (i.repeat, 1e-3f); else invokes.Remove (i);
-				if (i.owner != null) Call (i.owner, i.method);
-			}
 			foreach (var t in timers.Where (t => t.Key <= Time.time).ToList ()) { timers.Remove (t); t.Value (); }
 			Resume (c => c.waitFor == null || (c.waitFor is WaitForSeconds && c.wakeAt <= Time.time)
 				|| (c.waitFor is Coroutine && ((Coroutine)c.waitFor).done));
@@ -204,7 +197,6 @@ namespace UnityEngine
 			if (b != null && b.awoke) {
 				if (wasActive && b.enabled) Call (b, "OnDisable");
 				foreach (Coroutine co in b.coroutines.ToArray ()) Stop (co);
-				invokes.RemoveAll (i => i.owner == b);
 				Call (b, "OnDestroy");
 			}
 			c.destroyed = true;

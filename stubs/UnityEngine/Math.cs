@@ -14,7 +14,6 @@ namespace UnityEngine
 		public float magnitude { get { return Mathf.Sqrt (x * x + y * y); } }
 		public float sqrMagnitude { get { return x * x + y * y; } }
 		public Vector2 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
-		public void Normalize () { this = normalized; }
 		public static float Distance (Vector2 a, Vector2 b) { return (a - b).magnitude; }
 		public static float Dot (Vector2 a, Vector2 b) { return a.x * b.x + a.y * b.y; }
 		public static float Angle (Vector2 a, Vector2 b) { return Vector3.Angle (a, b); }
@@ -54,7 +53,6 @@ namespace UnityEngine
 		public float magnitude { get { return Mathf.Sqrt (x * x + y * y + z * z); } }
 		public float sqrMagnitude { get { return x * x + y * y + z * z; } }
 		public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
-		public void Normalize () { this = normalized; }
 		public void Set (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public static float Distance (Vector3 a, Vector3 b) { return (a - b).magnitude; }
 		public static float Dot (Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
@@ -201,9 +199,7 @@ namespace UnityEngine
 		public static float Round (float f) { return (float)Math.Round (f); }
 		public static int RoundToInt (float f) { return (int)Math.Round (f); }
 		public static float Floor (float f) { return (float)Math.Floor (f); }
-		public static int FloorToInt (float f) { return (int)Math.Floor (f); }
 		public static float Ceil (float f) { return (float)Math.Ceiling (f); }
-		public static int CeilToInt (float f) { return (int)Math.Ceiling (f); }
 		public static float Clamp (float v, float a, float b) { return v < a ? a : v > b ? b : v; }
 		public static int Clamp (int v, int a, int b) { return v < a ? a : v > b ? b : v; }
 		public static float Clamp01 (float v) { return Clamp (v, 0, 1); }

@@ -12,7 +12,7 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float pitch = 1, volume = 1;
-		public bool loop, mute, playOnAwake = true;
+		public bool loop, mute;
 		public bool isPlaying { get; private set; }
 		public void Play () { isPlaying = true; }
 		public void Play (ulong delay) { isPlaying = true; }
@@ -79,7 +79,6 @@ namespace UnityEngine
 			get { AnimationState s; if (!states.TryGetValue (n, out s)) states [n] = s = new AnimationState { name = n }; return s; }
 		}
 		public bool isPlaying { get { return playing != null; } }
-		public bool IsPlaying (string n) { return playing == n; }
 		// the default clip: Play () plays it, and it plays by itself when its object becomes active (playAutomatically)
 		public AnimationClip clip;
 		public bool Play () { return clip != null && Play (clip.name); }
@@ -107,7 +106,6 @@ namespace UnityEngine
 		[NonSerialized] Dictionary<int, float> layers = new Dictionary<int, float> ();
 		public float speed = 1;
 		public string state;
-		public bool applyRootMotion;
 		public void SetBool (string n, bool v) { parameters [n] = v; }
 		public bool GetBool (string n) { object v; return parameters.TryGetValue (n, out v) && (bool)v; }
 		public void SetFloat (string n, float v) { parameters [n] = v; }
@@ -148,7 +146,7 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public bool isPlaying { get; private set; }
-		public bool loop = true, enableEmission = true, playOnAwake = true;
+		public bool loop = true, enableEmission = true;
 		public float emissionRate = 10, startSize = 1, startSpeed = 5, startLifetime = 5;
 		public Color startColor = Color.white;
 		public void Play () { isPlaying = true; }
@@ -172,11 +170,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class ParticleEmitter : Component
-	{
-		public bool emit = true;
-		public float minEmission, maxEmission;
-	}
+	public class ParticleEmitter : Component { }
 
 	public class Texture : Object { public int width = 1, height = 1; }
 	public class Texture2D : Texture { }
@@ -196,9 +190,7 @@ namespace UnityEngine
 		public bool isVisible { get; private set; }
 		Material[] mats = { new Material () };
 		public Material material { get { return mats [0]; } set { mats [0] = value; } }
-		public Material sharedMaterial { get { return mats [0]; } set { mats [0] = value; } }
 		public Material[] materials { get { return mats; } set { mats = value; } }
-		public bool castShadows, receiveShadows;
 
 		internal static void CheckVisibility ()
 		{
@@ -220,10 +212,8 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60, orthographicSize = 5, nearClipPlane = 0.3f, farClipPlane = 1000;
+		public float fieldOfView = 60, orthographicSize = 5;
 		public bool orthographic;
-		public Color backgroundColor;
-		public int cullingMask = -1;
 		public float depth;
 		public static Camera main {
 			get { return Engine.Active<Camera> ().FirstOrDefault (c => c.enabled && c.tag == "MainCamera" && !c.destroyed); }
@@ -242,7 +232,6 @@ namespace UnityEngine
 			Vector3 l = new Vector3 ((v.x - 0.5f) * 2 * h * aspect, (v.y - 0.5f) * 2 * h, v.z);
 			return transform.position + transform.rotation * l;
 		}
-		public Vector3 WorldToScreenPoint (Vector3 p) { Vector3 v = WorldToViewportPoint (p); return new Vector3 (v.x * Screen.width, v.y * Screen.height, v.z); }
 		public Vector3 ScreenToWorldPoint (Vector3 s) { return ViewportToWorldPoint (new Vector3 (s.x / Screen.width, s.y / Screen.height, s.z)); }
 		public Ray ScreenPointToRay (Vector3 s)
 		{

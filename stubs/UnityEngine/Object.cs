@@ -8,14 +8,12 @@ using System.Reflection;
 namespace UnityEngine
 {
 	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-	public enum HideFlags { None }
 
 	public class Object
 	{
 		internal bool destroyed;
 		string objName;
 		public virtual string name { get { return objName; } set { objName = value; } }
-		public HideFlags hideFlags;
 		public int GetInstanceID () { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode (this); }
 
 		public static bool operator == (Object a, Object b)
@@ -36,7 +34,6 @@ namespace UnityEngine
 			if (t > 0) Engine.After (t, () => Destroy (o, 0));
 			else Engine.destroyQueue.Add (o);
 		}
-		public static void DestroyImmediate (Object o) { Engine.DestroyNow (o); }
 		public static void DontDestroyOnLoad (Object o) { }
 
 		public static Object Instantiate (Object original) { return Engine.Clone (original, null, null); }
@@ -57,7 +54,6 @@ namespace UnityEngine
 		internal bool awoken;
 		public string tag = "Untagged";
 		public int layer;
-		public bool isStatic;
 
 		public GameObject () : this ("New Game Object") { }
 		public GameObject (string name, params Type[] comps)
@@ -91,7 +87,6 @@ namespace UnityEngine
 			Engine.version++;
 			Engine.ActivationChanged (this, value);
 		}
-		public bool CompareTag (string t) { return tag == t; }
 
 		public Component AddComponent (Type t)
 		{
@@ -135,9 +130,6 @@ namespace UnityEngine
 			}
 			return Engine.AllObjects ().FirstOrDefault (g => g.name == name && g.activeInHierarchy);
 		}
-		public static GameObject FindWithTag (string tag) { return FindGameObjectWithTag (tag); }
-		public static GameObject FindGameObjectWithTag (string tag) { return FindGameObjectsWithTag (tag).FirstOrDefault (); }
-		public static GameObject[] FindGameObjectsWithTag (string tag) { return Engine.AllObjects ().Where (g => g.tag == tag && g.activeInHierarchy).ToArray (); }
 
 		// the old shortcut properties
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody> (); } }
@@ -163,7 +155,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T> () { return gameObject.GetComponentInChildren<T> (); }
 		public T[] GetComponentsInChildren<T> () { return gameObject.GetComponentsInChildren<T> (); }
 		public T[] GetComponentsInChildren<T> (bool inactive) { return gameObject.GetComponentsInChildren<T> (inactive); }
-		public bool CompareTag (string t) { return gameObject.tag == t; }
 		public void SendMessage (string m) { gameObject.SendMessage (m); }
 		public void SendMessage (string m, object v) { gameObject.SendMessage (m, v); }
 		public void SendMessage (string m, SendMessageOptions o) { gameObject.SendMessage (m, o); }

@@ -18,8 +18,8 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public bool isKinematic, useGravity = true, freezeRotation, detectCollisions = true;
-		public float mass = 1, drag, angularDrag = 0.05f, sleepAngularVelocity, sleepVelocity, maxAngularVelocity = 7;
+		public bool isKinematic, useGravity = true, freezeRotation;
+		public float mass = 1, drag, angularDrag = 0.05f, sleepAngularVelocity;
 		public RigidbodyConstraints constraints;
 
 		public void AddForce (Vector3 f) { AddForce (f, ForceMode.Force); }
@@ -52,7 +52,6 @@ namespace UnityEngine
 			if (radius > 0 && dist > radius) return;
 			AddForce (d.normalized * force * (radius > 0 ? 1 - dist / radius : 1), m);
 		}
-		public void WakeUp () { }
 
 		internal void Integrate (float dt)
 		{

@@ -32,15 +32,11 @@ namespace UnityEngine
 		static List<Touch> touchList = new List<Touch> ();
 		static HashSet<KeyCode> held = new HashSet<KeyCode> (), pressed = new HashSet<KeyCode> ();
 		public static Vector3 acceleration;
-		public static bool multiTouchEnabled = true;
 
 		public static int touchCount { get { return touchList.Count; } }
 		public static Touch[] touches { get { return touchList.ToArray (); } }
 		public static Touch GetTouch (int i) { return touchList [i]; }
 		public static Vector3 mousePosition { get { return touchList.Count > 0 ? (Vector3)touchList [0].position : Vector3.zero; } }
-		public static bool GetMouseButton (int b) { return b == 0 && touchList.Count > 0 && touchList [0].phase != TouchPhase.Ended; }
-		public static bool GetMouseButtonDown (int b) { return b == 0 && touchList.Count > 0 && touchList [0].phase == TouchPhase.Began; }
-		public static bool GetMouseButtonUp (int b) { return b == 0 && touchList.Count > 0 && touchList [0].phase == TouchPhase.Ended; }
 		public static bool GetKey (KeyCode k) { return held.Contains (k); }
 		public static bool GetKeyDown (KeyCode k) { return pressed.Contains (k); }
 		public static bool GetKey (string k) { return GetKey (Key (k)); }
@@ -69,21 +65,15 @@ namespace UnityEngine
 		}
 	}
 
-	public enum SleepTimeout { NeverSleep = -1 }
-	public enum ScreenOrientation { Portrait = 1, LandscapeLeft = 3, AutoRotation = 5 }
-
 	public static class Screen
 	{
 		public static int width = 480, height = 800;
-		public static int sleepTimeout;
-		public static ScreenOrientation orientation = ScreenOrientation.Portrait;
 	}
 
 	public static class Debug
 	{
 		public static Action<string> Output = Console.WriteLine;
 		public static void Log (object m) { Output (Convert.ToString (m)); }
-		public static void LogWarning (object m) { Output ("Warning: " + m); }
 		public static void LogError (object m) { Output ("Error: " + m); }
 		public static void LogException (Exception e)
 		{
@@ -98,15 +88,11 @@ namespace UnityEngine
 		public static void DrawLine (Vector3 a, Vector3 b, Color c, float t) { }
 	}
 
-	public enum RuntimePlatform { Android = 11 }
-
 	public static class Application
 	{
 		public static int targetFrameRate = -1;
-		public static RuntimePlatform platform = RuntimePlatform.Android;
 		public static bool isQuitting;
 		public static int loadedLevel { get { return 0; } }
-		public static string loadedLevelName { get { return Engine.LoadedLevel; } }
 		public static void OpenURL (string url) { Debug.Log ("Application.OpenURL(" + url + ")"); }
 		public static void LoadLevel (string name) { Debug.Log ("Application.LoadLevel(" + name + ")"); Engine.levelToLoad = name; }
 		public static void LoadLevel (int i) { LoadLevel (Engine.LoadedLevel); }
@@ -139,8 +125,6 @@ namespace UnityEngine
 		public static float GetFloat (string k, float d = 0) { JsonElement e; return Data.TryGetValue (k, out e) && e.ValueKind == JsonValueKind.Number ? (float)e.GetDouble () : d; }
 		public static string GetString (string k, string d = "") { JsonElement e; return Data.TryGetValue (k, out e) && e.ValueKind == JsonValueKind.String ? e.GetString () : d; }
 		public static bool HasKey (string k) { return Data.ContainsKey (k); }
-		public static void DeleteKey (string k) { Data.Remove (k); }
-		public static void DeleteAll () { Data.Clear (); }
 		public static void Save () { File.WriteAllText (Path, JsonSerializer.Serialize (Data, new JsonSerializerOptions { WriteIndented = true })); }
 		/// <summary>Forgets what was read, so the next read comes from the file again (a new start).</summary>
 		public static void Reload () { data = null; }

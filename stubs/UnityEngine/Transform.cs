@@ -31,8 +31,6 @@ namespace UnityEngine
 			if (keepWorld) { position = pos; rotation = rot; }
 		}
 		public Transform root { get { return parentT == null ? this : parentT.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild (int i) { return children [i]; }
 		public IEnumerator GetEnumerator () { return children.ToList ().GetEnumerator (); }
 		public Transform Find (string path)
 		{
@@ -43,7 +41,6 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild (string path) { return Find (path); }
 
 		// world position, rotation and scale in one walk up the tree
 		void World (out Vector3 pos, out Quaternion rot, out Vector3 scale)
@@ -77,7 +74,6 @@ namespace UnityEngine
 			return new Vector3 (s.x == 0 ? 0 : v.x / s.x, s.y == 0 ? 0 : v.y / s.y, s.z == 0 ? 0 : v.z / s.z);
 		}
 		public Vector3 TransformDirection (Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection (Vector3 d) { return Quaternion.Inverse (rotation) * d; }
 
 		public void Translate (Vector3 d) { Translate (d, Space.Self); }
 		public void Translate (float x, float y, float z) { Translate (new Vector3 (x, y, z), Space.Self); }

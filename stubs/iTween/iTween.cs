@@ -5,7 +5,7 @@ using UnityEngine;
 public class iTween : MonoBehaviour
 {
 	public enum EaseType { linear, spring, easeInQuad, easeOutQuad, easeInOutQuad, easeInOutCubic, easeOutQuart, easeOutExpo, easeInOutExpo, easeOutElastic, easeInOutBack }
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { none, pingPong }
 
 	string method;
 	Hashtable args;
@@ -85,8 +85,6 @@ public class iTween : MonoBehaviour
 			if (delay > 0f) return;
 			dt = -delay;
 			Begin();
-			Send("onstart", null);
-			if (stopped) return;
 		}
 		elapsed += dt;
 		float t = time > 0f ? Mathf.Clamp01(elapsed / time) : 1f;
@@ -100,7 +98,7 @@ public class iTween : MonoBehaviour
 			return;
 		}
 		elapsed = 0f;
-		if (loop == LoopType.pingPong) forward = !forward;
+		forward = !forward;
 	}
 
 	// Reads the start values once the delay is over; a newer tween of the same kind replaces an older one.
@@ -179,16 +177,13 @@ public class iTween : MonoBehaviour
 		return v;
 	}
 
-	// Sends onstart/onupdate/oncomplete to its ...target (default this object) with its ...params if given.
+	// Sends onupdate/oncomplete to this object.
 	void Send(string key, object arg)
 	{
 		object name = args[key];
 		if (name == null) return;
-		GameObject target = args[key + "target"] as GameObject;
-		if (target == null) target = gameObject;
-		if (args.ContainsKey(key + "params")) arg = args[key + "params"];
-		if (arg == null) target.SendMessage(name.ToString(), SendMessageOptions.DontRequireReceiver);
-		else target.SendMessage(name.ToString(), arg, SendMessageOptions.DontRequireReceiver);
+		if (arg == null) gameObject.SendMessage(name.ToString(), SendMessageOptions.DontRequireReceiver);
+		else gameObject.SendMessage(name.ToString(), arg, SendMessageOptions.DontRequireReceiver);
 	}
 
 	static float Ease(EaseType e, float t)
