@@ -14,13 +14,13 @@ public static partial class Scena
 		org.Player = Gracz (Prefab ("PlayerKont"));
 		Gracz (Obj ("PlayerKont", null));
 		Obj ("spawnerStart", null).transform.position = new Vector3 (0, 2, 0);
-		Bryla ("Podloga", null, new Vector3 (0, -0.5f, 0), new Vector3 (60, 1, 4), false, typeof (tk2dSprite)).tag = "Sciana";
-		Bryla ("Checkpoint", null, new Vector3 (-0.8f, 0.5f, 0), Vector3.one, true, typeof (spawn)).layer = 2;
-		GameObject box = Bryla ("Skrzynka", null, new Vector3 (1.2f, 0.25f, 0), Vector3.one * 0.5f, false, typeof (Rigidbody), typeof (impactForce));
+		Kolider ("Podloga", null, new Vector3 (0, -0.5f, 0), new Vector3 (60, 1, 4), 0, false, typeof (tk2dSprite)).tag = "Sciana";
+		Kolider ("Checkpoint", null, new Vector3 (-0.8f, 0.5f, 0), Vector3.one, 2, true, typeof (spawn));
+		GameObject box = Kolider ("Skrzynka", null, new Vector3 (1.2f, 0.25f, 0), Vector3.one * 0.5f, 0, false, typeof (Rigidbody), typeof (impactForce));
 		box.layer = 12;
 		box.tag = "F";
 		box.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
-		PociskRoboci shot = Bryla ("PociskRoboci", null, new Vector3 (-12, 0.5f, 0), Vector3.one * 0.3f, true, typeof (PociskRoboci)).GetComponent<PociskRoboci> ();
+		PociskRoboci shot = Kolider ("PociskRoboci", null, new Vector3 (-12, 0.5f, 0), Vector3.one * 0.3f, 0, true, typeof (PociskRoboci)).GetComponent<PociskRoboci> ();
 		shot.prawy = true;
 		shot.speed = 3;
 
@@ -33,7 +33,7 @@ public static partial class Scena
 		cam.tag = "MainCamera";
 		org.Kam = cam.transform;
 		org.myAudioList = cam.GetComponent<AudioListener> ();
-		Bryla ("TouchPad", cam, new Vector3 (0, 44, 20), new Vector3 (100, 100, 0.1f), false, typeof (pozycjaPalca));	// above the buttons (screen y 200 up)
+		Kolider ("TouchPad", cam, new Vector3 (0, 44, 20), new Vector3 (100, 100, 0.1f), 0, false, typeof (pozycjaPalca));	// above the buttons (screen y 200 up)
 		Obj ("Cel", null);
 		Obj ("EasyTouch", null, typeof (EasyTouch));
 
@@ -68,13 +68,13 @@ public static partial class Scena
 		o.smothKam = holder.GetComponent<SmoothFollow> ();
 		o.kontSh = kontSh;
 		Animowany (holder, "camKont", 3);
-		GameObject soda1 = Bryla ("soda1", null, new Vector3 (-2.4f, 0.15f, 0), Vector3.one * 0.3f, false, typeof (Rigidbody), typeof (impactForce));
+		GameObject soda1 = Kolider ("soda1", null, new Vector3 (-2.4f, 0.15f, 0), Vector3.one * 0.3f, 0, false, typeof (Rigidbody), typeof (impactForce));
 		soda1.layer = 12;
 		soda1.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
-		GameObject kosz = Bryla ("kosz", null, new Vector3 (-1.6f, 1.7f, 0), new Vector3 (0.6f, 0.6f, 1), true, typeof (czujnikKosza));
+		GameObject kosz = Kolider ("kosz", null, new Vector3 (-1.6f, 1.7f, 0), new Vector3 (0.6f, 0.6f, 1), 0, true, typeof (czujnikKosza));
 		kosz.GetComponent<czujnikKosza> ().obsSkrypt = o.gameObject;
 		Animowany (Obj ("soda", kosz, typeof (sodaAnim)), "sodaAnim", 1, "BoomSzafa", 1).GetComponent<sodaAnim> ().obsAnim = o.gameObject;
-		GameObject szafa = Animowany (Bryla ("szafa", null, new Vector3 (-7, 1, 0), new Vector3 (1, 2, 1), false, typeof (szafaAnim), typeof (Rigidbody)), "szafaAnim", 1, "CarHit", 0.5f);
+		GameObject szafa = Animowany (Kolider ("szafa", null, new Vector3 (-7, 1, 0), new Vector3 (1, 2, 1), 0, false, typeof (szafaAnim), typeof (Rigidbody)), "szafaAnim", 1, "CarHit", 0.5f);
 		szafa.GetComponent<szafaAnim> ().obsAnim = o.gameObject;
 		carAnim car = Animowany (Obj ("car", null, typeof (carAnim)), "carAnim", 2, "BoomCar", 0.5f, "CarRozwalony", 0.6f, "HydrantHit", 1.5f).GetComponent<carAnim> ();
 		car.transform.position = new Vector3 (-9, 0.5f, 0);
@@ -95,7 +95,7 @@ public static partial class Scena
 		foreach (string n in new[] { "boom1", "boom2", "boom3", "boom4", "boom5", "boom7", "fontanna2" }) Obj (n, null).SetActive (false);
 		foreach (string n in new[] { "cel0", "cel1", "cel2", "cel3", "butlaGas", "kamienie" }) Obj (n, null).transform.position = new Vector3 (-8, 1, 0);
 		Obj ("CelLudek1", null).transform.position = new Vector3 (-1, 1, 0);
-		foreach (string n in new[] { "kubel", "tv" }) Bryla (n, null, new Vector3 (-6, 0.25f, 0), Vector3.one * 0.5f, false, typeof (Rigidbody)).GetComponent<Rigidbody> ().isKinematic = true;
+		foreach (string n in new[] { "kubel", "tv" }) Kolider (n, null, new Vector3 (-6, 0.25f, 0), Vector3.one * 0.5f, 0, false, typeof (Rigidbody)).GetComponent<Rigidbody> ().isKinematic = true;
 		szafa.GetComponent<Rigidbody> ().isKinematic = true;
 	}
 
@@ -112,8 +112,8 @@ public static partial class Scena
 	/// nearest the player), one that lands from the UFO far right; the fire left of the checkpoint.</summary>
 	static void BuildRoboty ()
 	{
-		Bryla ("plot", null, new Vector3 (5.3f, 0.2f, 0), new Vector3 (0.2f, 0.4f, 1), false);
-		Bryla ("plot", null, new Vector3 (6.7f, 0.2f, 0), new Vector3 (0.2f, 0.4f, 1), false);
+		Kolider ("plot", null, new Vector3 (5.3f, 0.2f, 0), new Vector3 (0.2f, 0.4f, 1), 0, false);
+		Kolider ("plot", null, new Vector3 (6.7f, 0.2f, 0), new Vector3 (0.2f, 0.4f, 1), 0, false);
 		GameObject moneta = Moneta ();
 		ogien fire = Comp<ogien> ("ogien", null);
 		fire.transform.position = new Vector3 (-2.5f, 0.45f, 0);
@@ -129,7 +129,7 @@ public static partial class Scena
 		fire.dym = Prefab ("dym", typeof (dym), typeof (ParticleSystem));
 		fire.dym.GetComponent<dym> ().myPartikle = fire.dym.GetComponent<ParticleSystem> ();
 
-		GameObject ludek = Bryla ("ludekZrobota", null, Vector3.zero, Vector3.one * 0.4f, true, typeof (ludek_zrobota), typeof (Animator));
+		GameObject ludek = Kolider ("ludekZrobota", null, Vector3.zero, Vector3.one * 0.4f, 0, true, typeof (ludek_zrobota), typeof (Animator));
 		ludek.GetComponent<ludek_zrobota> ().animations = ludek.GetComponent<Animator> ();
 		ludek.GetComponent<ludek_zrobota> ().moneta = moneta;
 		GameObject[] pociski = { Pocisk (true), Pocisk (false), Prefab ("Flash", typeof (destroyThisTimed)), Engine.MakeAsset (ludek) };
@@ -161,7 +161,7 @@ public static partial class Scena
 	/// the turning model whose animator's shooting state carries the "Strzal" curve, the barrels, and what it shoots and leaves.</summary>
 	static GameObject Robot (string name, GameObject parent, Vector3 at, GameObject[] pociski, params System.Type[] more)
 	{
-		GameObject g = Bryla (name, parent, at, new Vector3 (0.8f, 1.8f, 1), false, typeof (Rigidbody), typeof (robotEnemy));
+		GameObject g = Kolider (name, parent, at, new Vector3 (0.8f, 1.8f, 1), 0, false, typeof (Rigidbody), typeof (robotEnemy));
 		foreach (System.Type t in more) g.AddComponent (t);
 		g.tag = "En2";
 		g.GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotation;
@@ -187,7 +187,7 @@ public static partial class Scena
 	/// <summary>A robot's shot (PociskRoboci) flying right or left.</summary>
 	static GameObject Pocisk (bool prawy)
 	{
-		GameObject g = Bryla ("PociskRoboci" + (prawy ? "R" : "L"), null, Vector3.zero, Vector3.one * 0.3f, true, typeof (PociskRoboci));
+		GameObject g = Kolider ("PociskRoboci" + (prawy ? "R" : "L"), null, Vector3.zero, Vector3.one * 0.3f, 0, true, typeof (PociskRoboci));
 		g.GetComponent<PociskRoboci> ().prawy = prawy;
 		g.GetComponent<PociskRoboci> ().speed = 6;
 		return Engine.MakeAsset (g);
@@ -196,9 +196,7 @@ public static partial class Scena
 	/// <summary>A coin the player picks up (layer 14).</summary>
 	static GameObject Moneta ()
 	{
-		GameObject g = Bryla ("Moneta", null, Vector3.zero, Vector3.one * 0.4f, true);
-		g.layer = 14;
-		return Engine.MakeAsset (g);
+		return Engine.MakeAsset (Kolider ("Moneta", null, Vector3.zero, Vector3.one * 0.4f, 14, true));
 	}
 
 	/// <summary>The player: the controls, the body, the carrier with its grabber and aiming arrow, the hose, the gun.</summary>
@@ -237,28 +235,14 @@ public static partial class Scena
 		n.trans = n.transform;
 		n.cel = Obj ("grot", p.strzalka).transform;
 		n.cel.localPosition = Vector3.up;
-		p.chwytak = Bryla ("chwytak", g, Vector3.zero, new Vector3 (2.5f, 1, 1), true, typeof (Chwytak));
-		p.chwytak.layer = 2;
-		return g;
-	}
-
-	/// <summary>An object with a box collider of that size.</summary>
-	static GameObject Bryla (string name, GameObject parent, Vector3 at, Vector3 size, bool trigger, params System.Type[] comps)
-	{
-		GameObject g = Obj (name, parent, comps);
-		g.transform.localPosition = at;
-		BoxCollider c = g.AddComponent<BoxCollider> ();
-		c.size = size;
-		c.isTrigger = trigger;
+		p.chwytak = Kolider ("chwytak", g, Vector3.zero, new Vector3 (2.5f, 1, 1), 2, true, typeof (Chwytak));
 		return g;
 	}
 
 	/// <summary>An on-screen NGUI button at the bottom of the UI camera's view.</summary>
 	static UISprite Przycisk (string name, float x)
 	{
-		GameObject b = Bryla (name, null, new Vector3 (1000 + x, -0.75f, 0), new Vector3 (0.25f, 0.25f, 0.1f), false, typeof (UISprite));
-		b.layer = 5;
-		return b.GetComponent<UISprite> ();
+		return Kolider (name, null, new Vector3 (1000 + x, -0.75f, 0), new Vector3 (0.25f, 0.25f, 0.1f), 5, false, typeof (UISprite)).GetComponent<UISprite> ();
 	}
 
 	/// <summary>The frame-rate counters and the sample and test scripts, each on an object of its own.</summary>

@@ -112,13 +112,8 @@ public static partial class Scena
 			for (int k = 0; k < 3; k++) c.CzapPolic [k] = Obj ("CzapPolic" + k, h, typeof (Rigidbody));
 			h.SetActive (false);
 		}
-		// a beaten policeman's blast, which beats the enemies it reaches too
-		GameObject blast = Bomba ("bombaPol", typeof (bomba), 1);
 		foreach (GameObject d in org.DomyZestaw1)
-			foreach (GameObject p in d.GetComponent<dom> ().Polic) {
-				p.GetComponent<Pol> ().HitBonus = hitBonus;
-				p.GetComponent<Pol> ().bomba = blast;
-			}
+			foreach (GameObject p in d.GetComponent<dom> ().Polic) p.GetComponent<Pol> ().HitBonus = hitBonus;
 
 		// the helicopter: it follows the player down and fires a rocket from the side it warns of
 		helikopter heli = org.heliS.GetComponent<helikopter> ();
@@ -217,7 +212,6 @@ public static partial class Scena
 			MisjePasek mp = Comp<MisjePasek> ("PasekM" + i, misje);
 			mp.Id = i - 1;
 			mp.TytulLab = Comp<UILabel> ("TytulLab", mp.gameObject);
-			typeof (btnpauza).GetField ("PasekM" + i).SetValue (bp, mp.gameObject);
 		}
 		btnPlayP pp = play.GetComponent<btnPlayP> ();
 		pp.PauzaBtn = pauza;
@@ -246,10 +240,9 @@ public static partial class Scena
 		end.AndrObj = Host.Object ("AndrObsluga");
 		end.lewelExpVal = new float[100];
 		foreach (string s in new[] { "HFlrAchLebStats", "TScoreDlebStats", "LebDestruct", "LebCons", "TotalLebCons", "lebExp", "lebFloor", "tScoreStatLebel" })
-			typeof (End).GetField (s).SetValue (end, Comp<UILabel> (s, e));
+			Comp<UILabel> (s, e);
 		end.CaloscKont = Obj ("CaloscKont", e);
-		foreach (string s in new[] { "Record1", "Record2", "CoinKont", "FloorKont", "whiteKolo", "whiteOkrag" })
-			typeof (End).GetField (s).SetValue (end, Obj (s, end.CaloscKont));
+		foreach (string s in new[] { "Record1", "Record2", "CoinKont", "FloorKont", "whiteKolo", "whiteOkrag" }) Obj (s, end.CaloscKont);
 		end.DestrKont = Obj ("DestrKont", end.CaloscKont, typeof (AudioSource));
 		end.lewelPrel = Comp<UIFilledSprite> ("lewelPrel", e);
 		end.SpamPartikle = e.transform;
@@ -259,7 +252,6 @@ public static partial class Scena
 			mp.Id = i - 1;
 			mp.TytulLab = Comp<UILabel> ("TytulLab", mp.gameObject);
 			mp.MisjeTabSkr = Host.Object ("MisjeObj").GetComponent<MisjeTabl> ();
-			typeof (End).GetField ("pasek" + i).SetValue (end, mp.gameObject);
 		}
 		Obj ("btn5restart", e, typeof (btn5restart));
 	}

@@ -132,13 +132,13 @@ public static partial class Scena
 	static partial void BuildEnemies (Org org, GameObject gra);
 	static partial void BuildMissions (Org org, GameObject gra);
 
-	/// <summary>A box collider on a layer, as a trigger or solid.</summary>
-	static GameObject Kolider (string name, GameObject parent, Vector3 pos, Vector3 size, int layer, bool trigger)
+	/// <summary>An object with these components and a box collider of that size on a layer, as a trigger or solid.</summary>
+	static GameObject Kolider (string name, GameObject parent, Vector3 pos, Vector3 size, int layer, bool trigger, params Type[] comps)
 	{
-		GameObject g = Obj (name, parent, typeof (BoxCollider));
+		GameObject g = Obj (name, parent, comps);
 		g.transform.localPosition = pos;
 		g.layer = layer;
-		BoxCollider b = g.GetComponent<BoxCollider> ();
+		BoxCollider b = g.AddComponent<BoxCollider> ();
 		b.size = size;
 		b.isTrigger = trigger;
 		return g;
