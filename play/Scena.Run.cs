@@ -100,7 +100,8 @@ public static partial class Scena
 		dom s = d.GetComponent<dom> ();
 		s.dlugosc = Pietro;
 		s.objElem = Obj ("objElem" + i, domy).transform;
-		for (int x = -1; x <= 1; x += 2) Kolider ("sciana", d, new Vector3 (2.2f * x, -Pietro / 2, 0), new Vector3 (0.2f, Pietro, 1), 8, false);
+		// the walls on the default layer: the smasher goes off on, and the blasts switch off, the slabs' layers (8, 17) only
+		for (int x = -1; x <= 1; x += 2) Kolider ("sciana", d, new Vector3 (2.2f * x, -Pietro / 2, 0), new Vector3 (0.2f, Pietro, 1), 0, false);
 		for (int x = 0; x < 4; x++) Kolider ("podloga", d, new Vector3 (-1.5f + x, -Pietro + 0.05f, 0), new Vector3 (1, 0.1f, 1), 8, false);
 		Kolider ("liczydlo", d, new Vector3 (0, -Pietro - 0.3f, 0), new Vector3 (4, 0.1f, 1), 2, true).AddComponent<liczydlo> ();
 		PodlogaCzek c = Kolider ("PodlogaCzek", d, new Vector3 (0, -Pietro - 0.2f, 0), new Vector3 (4, 0.1f, 1), 2, true).AddComponent<PodlogaCzek> ();

@@ -80,9 +80,10 @@ public class BonusTests
 		for (int i = 0; i < 8 && !Org.MamMagnez; i++) g.Do ("touch 240 400", "wait 1.6");
 		Assert.True (Org.MamMagnez);
 		Assert.Equal (1f, Org.MonKolSiz);
+		GameObject magnes = Host.Object ("magnezoSpr");
 		g.Do ("wait 16.5");
 		Assert.False (Org.MamMagnez);
-		Assert.False (Host.Object ("magnezoSpr").activeSelf);
+		Assert.False (magnes.activeSelf);
 	}
 
 	[Theory]
@@ -127,8 +128,8 @@ public class BonusTests
 		Gra g = Kupiony (24);
 		Org org = g.Get<Org> ("Org");
 		You y = g.Player.GetComponent<You> ();
-		if (lod) g.Wnetrze (5);
-		else typeof (Org).GetField ("HalkPietro", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue (org, org.numerPietra + 1);
+		g.Wnetrze (lod ? 5 : 0, 10);   // no bath rooms: no burger on the way
+		if (!lod) typeof (Org).GetField ("HalkPietro", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue (org, org.numerPietra + 1);
 		Skok (g, d => lod ? (d.Lodowka ? d.ObjCosLod [0] : null) : (d.Halk ? d.HalkObj : null), () => y.kostekLodu || y.Halk);
 		Assert.True (lod ? y.kostekLodu : y.Halk && Org.Halk);
 		Assert.Equal (2.7f, y.speed, 3);
@@ -161,6 +162,22 @@ public class BonusTests
 		float floor = org.pietro;
 		g.Do ("touch 240 400", "wait 1.6");
 		Assert.True (org.pietro > floor);
+	}
+
+	[Fact]
+	public void TheCasinoBallRollsOffTheCornerOfAChip ()
+	{
+		Gra g = new Gra ().Run ();
+		Org org = g.Get<Org> ("Org");
+		org.basen = false;
+		org.KasynoPiOld = (int)org.numerPietra + 1;
+		for (int i = 0; i < 12 && !Org.wKasynie; i++) g.Do ("touch 240 400", "wait 1.6");
+		g.Do ("tap tut3", "wait 1.5");
+		Bounds b = Host.Object ("KulZeton0").GetComponent<Collider> ().bounds;
+		g.Player.transform.position = new Vector3 (b.max.x + 0.08f, b.max.y + 0.12f, 0);   // its centre past the chip's edge
+		g.Player.GetComponent<Rigidbody> ().velocity = Vector3.zero;
+		g.Do ("wait 0.5");
+		Assert.True (g.Player.transform.position.y < b.max.y);
 	}
 
 	[Fact]

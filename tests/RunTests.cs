@@ -40,6 +40,33 @@ public class RunTests
 	}
 
 	[Fact]
+	public void DebrisLyingOnThePlayersHeadRisesWithHisJump ()
+	{
+		Gra g = new Gra ().Run ();
+		GameObject s = Host.Object ("skrawek0");   // a piece of debris come to rest on his head, a little ahead of him
+		s.transform.position = g.Player.transform.position + new Vector3 (0.08f, 0.17f, 0);
+		s.SetActive (true);
+		float y = s.transform.position.y;
+		g.Do ("touch 240 400", "wait 0.1");
+		Assert.True (s.transform.position.y > y + 0.05f);
+		Assert.True (g.Player.GetComponent<You> ().BedzieBoom);
+	}
+
+	[Fact]
+	public void APoundsBlastByTheWallBreaksTheSlabAndLeavesTheWallStanding ()
+	{
+		Gra g = new Gra ().Run ();
+		Vector3 p = g.Player.transform.position + new Vector3 (1.8f - g.Player.transform.position.x, -0.2f, 0);
+		Org.BomZiem (p, Quaternion.identity);   // where the smasher lands by the right wall
+		g.Do ("wait 0.7");
+		foreach (GameObject o in Engine.AllObjects ())
+			if (o.transform.parent != null && o.transform.parent.gameObject.activeInHierarchy && Mathf.Abs (o.transform.position.y - p.y) < 2) {
+				if (o.name == "sciana") Assert.True (o.activeSelf);
+				if (o.name == "podloga" && Mathf.Abs (o.transform.position.y - p.y) < 0.3f && o.transform.position.x > 1) Assert.False (o.activeSelf);
+			}
+	}
+
+	[Fact]
 	public void ABlastBreaksThePropsWhoseCoinsTheRunCollects ()
 	{
 		Gra g = new Gra ().Run ();

@@ -219,31 +219,43 @@ namespace UnityEngine
 				contacts = new[] { new ContactPoint { point = p, normal = normal, thisCollider = self, otherCollider = other } } };
 		}
 
-		// pushes the dynamic side(s) out along the axis of least overlap (a sphere over what is lower than its centre: it rolls over it)
-		// and stops their motion into each other; a side frozen along that axis holds its place; gives a's normal
+		// pushes the dynamic side(s) out along the axis of least overlap (a sphere over what is lower than its centre: it rolls over it,
+		// and off the corner of what stands still when its centre is past it) and stops their motion into each other; a side frozen
+		// along the normal holds its place; gives a's normal
 		static Vector3 Separate (Collider a, Collider b)
 		{
 			Bounds ba = a.bounds, bb = b.bounds;
-			int axis = 0; float best = float.MaxValue, sign = 1;
-			bool over = a is SphereCollider && bb.max.y < ba.center.y || b is SphereCollider && ba.max.y < bb.center.y;
+			Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+			Vector3 n = Vector3.zero; float best = float.MaxValue;
+			bool sa = a is SphereCollider && bb.max.y < ba.center.y, over = sa || b is SphereCollider && ba.max.y < bb.center.y;
 			for (int i = over ? 1 : 0; i < (over ? 2 : 3); i++) {
 				float o = Mathf.Min (ba.max [i], bb.max [i]) - Mathf.Max (ba.min [i], bb.min [i]);
-				if (o < best) { best = o; axis = i; sign = ba.center [i] < bb.center [i] ? -1 : 1; }
+				if (o < best) { best = o; n = Vector3.zero; n [i] = ba.center [i] < bb.center [i] ? -1 : 1; }
 			}
-			Vector3 n = Vector3.zero; n [axis] = sign;
-			Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-			bool da = ra != null && ra.Moves (axis), db = rb != null && rb.Moves (axis);
+			Bounds s = sa ? ba : bb, u = sa ? bb : ba;
+			float edge = Mathf.Clamp (s.center.x, u.min.x, u.max.x);
+			if (over && edge != s.center.x && !Dynamic (sa ? b : a)) {
+				Vector3 d = new Vector3 (s.center.x - edge, s.center.y - u.max.y, 0);
+				best = Mathf.Max (0, s.extents.y - d.magnitude);
+				n = sa ? d.normalized : -d.normalized;
+			}
+			bool da = ra != null && ra.Free (n) != Vector3.zero, db = rb != null && rb.Free (n) != Vector3.zero;
+			// a body that rises into a free body resting over it lifts it: the two go on at one speed, by their masses
+			Rigidbody low = n.y > 0 ? rb : ra, high = n.y > 0 ? ra : rb;
+			bool lifts = da && db && Mathf.Abs (n.y) == 1 && low.velocity.y > 0 && low.velocity.y > high.velocity.y;
+			float v = lifts ? (low.mass * low.velocity.y + high.mass * high.velocity.y) / (low.mass + high.mass) : 0;
 			float share = da && db ? 0.5f : 1;
 			if (da) Push (ra, n, best * share);
 			if (db) Push (rb, -n, best * share);
+			if (lifts) { low.velocity = new Vector3 (low.velocity.x, v, low.velocity.z); high.velocity = new Vector3 (high.velocity.x, v, high.velocity.z); }
 			return n;
 		}
 
 		static void Push (Rigidbody r, Vector3 n, float depth)
 		{
-			r.transform.position += n * depth;
+			r.transform.position += r.Free (n * depth);
 			float into = Vector3.Dot (r.velocity, n);
-			if (into < 0) r.velocity -= n * into;
+			if (into < 0) r.velocity -= r.Free (n * into);
 		}
 
 		public static bool Raycast (Vector3 origin, Vector3 dir) { RaycastHit h; return Raycast (origin, dir, out h, float.MaxValue, DefaultRaycastLayers); }
