@@ -67,6 +67,24 @@ public class RunTests
 	}
 
 	[Fact]
+	public void WhatIsPressedIntoTheWallSlidesDownPastTheJoinOfItsStoreys ()
+	{
+		Gra g = new Gra ().Run ();
+		Transform dom = Host.Object ("dom0").transform;
+		foreach (Transform t in dom) if (t.name == "podloga" && t.position.x > 1) t.gameObject.SetActive (false);   // the slab by the wall broken
+		float seam = dom.position.y - Scena.Pietro;
+		GameObject s = Host.Object ("skrawek0");
+		s.transform.position = new Vector3 (2.05f, seam + 0.05f, 0);   // against the right wall, where its storeys join
+		s.SetActive (true);
+		Rigidbody r = s.GetComponent<Rigidbody> ();
+		for (int i = 0; i < 30; i++) {
+			r.velocity = new Vector3 (1, r.velocity.y, 0);
+			g.Do ("wait 0.0166");
+		}
+		Assert.True (s.transform.position.y < seam - 0.3f);
+	}
+
+	[Fact]
 	public void ABlastBreaksThePropsWhoseCoinsTheRunCollects ()
 	{
 		Gra g = new Gra ().Run ();

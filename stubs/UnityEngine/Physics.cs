@@ -154,6 +154,7 @@ namespace UnityEngine
 		public static Vector3 gravity = new Vector3 (0, -9.81f, 0);
 		public const int DefaultRaycastLayers = ~(1 << 2);
 		internal static Dictionary<Tuple<Collider, Collider>, bool> contacts = new Dictionary<Tuple<Collider, Collider>, bool> ();
+		static List<Tuple<Collider, Bounds>> held = new List<Tuple<Collider, Bounds>> ();   // what stands still and touches a body this step
 
 		static List<Collider> Live ()
 		{
@@ -181,6 +182,7 @@ namespace UnityEngine
 				}
 				open.Add (kb);
 			}
+			held = now.Where (k => !k.Value).SelectMany (k => new[] { k.Key.Item1, k.Key.Item2 }).Where (c => !Dynamic (c)).Distinct ().Select (c => Tuple.Create (c, c.bounds)).ToList ();
 			foreach (var kv in now) {
 				Collider a = kv.Key.Item1, b = kv.Key.Item2;
 				if (a == null || b == null || !a.gameObject.activeInHierarchy || !b.gameObject.activeInHierarchy) continue;
@@ -208,6 +210,13 @@ namespace UnityEngine
 			contacts = now;
 		}
 
+		// whether q sits on o's top (up) or under its bottom all along where the body meets o
+		static bool Joins (Bounds q, Bounds o, Bounds body, bool up)
+		{
+			return Mathf.Abs (up ? q.min.y - o.max.y : o.min.y - q.max.y) < 0.001f
+				&& q.min.x <= Mathf.Max (o.min.x, body.min.x) && q.max.x >= Mathf.Min (o.max.x, body.max.x);
+		}
+
 		static bool Dynamic (Collider c) { Rigidbody r = c.attachedRigidbody; return r != null && !r.isKinematic; }
 		static Vector3 Velocity (Collider c) { Rigidbody r = c.attachedRigidbody; return r == null ? Vector3.zero : r.velocity; }
 
@@ -231,6 +240,12 @@ namespace UnityEngine
 			for (int i = over ? 1 : 0; i < (over ? 2 : 3); i++) {
 				float o = Mathf.Min (ba.max [i], bb.max [i]) - Mathf.Max (ba.min [i], bb.min [i]);
 				if (o < best) { best = o; n = Vector3.zero; n [i] = ba.center [i] < bb.center [i] ? -1 : 1; }
+			}
+			// the top or bottom of what stands still where another such collider continues it (a wall's storeys) is no face: out sideways
+			Collider still = Dynamic (a) ? b : a;
+			if (n.y != 0 && !over && !Dynamic (still) && held.Any (q => q.Item1 != still && Joins (q.Item2, still == a ? ba : bb, still == a ? bb : ba, (still == a ? -n.y : n.y) > 0))) {
+				best = Mathf.Min (ba.max.x, bb.max.x) - Mathf.Max (ba.min.x, bb.min.x);
+				n = new Vector3 (ba.center.x < bb.center.x ? -1 : 1, 0, 0);
 			}
 			Bounds s = sa ? ba : bb, u = sa ? bb : ba;
 			float edge = Mathf.Clamp (s.center.x, u.min.x, u.max.x);
