@@ -235,16 +235,16 @@ namespace UnityEngine
 		{
 			Bounds ba = a.bounds, bb = b.bounds;
 			Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-			Vector3 n = Vector3.zero; float best = float.MaxValue;
+			Vector3 n = Vector3.zero, overlap = Vector3.Min (ba.max, bb.max) - Vector3.Max (ba.min, bb.min); float best = float.MaxValue;
 			bool sa = a is SphereCollider && bb.max.y < ba.center.y, over = sa || b is SphereCollider && ba.max.y < bb.center.y;
-			for (int i = over ? 1 : 0; i < (over ? 2 : 3); i++) {
-				float o = Mathf.Min (ba.max [i], bb.max [i]) - Mathf.Max (ba.min [i], bb.min [i]);
-				if (o < best) { best = o; n = Vector3.zero; n [i] = ba.center [i] < bb.center [i] ? -1 : 1; }
-			}
+			for (int i = over ? 1 : 0; i < (over ? 2 : 3); i++)
+				if (overlap [i] < best) { best = overlap [i]; n = Vector3.zero; n [i] = ba.center [i] < bb.center [i] ? -1 : 1; }
 			// the top or bottom of what stands still where another such collider continues it (a wall's storeys) is no face: out sideways
-			Collider still = Dynamic (a) ? b : a;
-			if (n.y != 0 && !over && !Dynamic (still) && held.Any (q => q.Item1 != still && Joins (q.Item2, still == a ? ba : bb, still == a ? bb : ba, (still == a ? -n.y : n.y) > 0))) {
-				best = Mathf.Min (ba.max.x, bb.max.x) - Mathf.Max (ba.min.x, bb.min.x);
+			bool aStill = !Dynamic (a);
+			Collider still = aStill ? a : b;
+			Bounds bs = aStill ? ba : bb, body = aStill ? bb : ba;
+			if (n.y != 0 && !over && !Dynamic (still) && held.Any (q => q.Item1 != still && Joins (q.Item2, bs, body, (aStill ? -n.y : n.y) > 0))) {
+				best = overlap.x;
 				n = new Vector3 (ba.center.x < bb.center.x ? -1 : 1, 0, 0);
 			}
 			Bounds s = sa ? ba : bb, u = sa ? bb : ba;
