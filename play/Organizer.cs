@@ -93,7 +93,8 @@ public static partial class Scena
 		foreach (string n in new[] { "drzwi1", "drzwi2", "roboWychodzace1", "roboWychodzace2", "kurz1", "kurz2" }) Obj (n, rozp).SetActive (n.StartsWith ("drzwi"));
 		rozp.SetActive (false);
 		foreach (string n in new[] { "boom1", "boom2", "boom3", "boom4", "boom5", "boom7", "fontanna2" }) Obj (n, null).SetActive (false);
-		foreach (string n in new[] { "cel0", "cel1", "cel2", "cel3", "butlaGas", "kamienie" }) Obj (n, null).transform.position = new Vector3 (-8, 1, 0);
+		// cel3 is where ufohit puts camHolder: at the camera's depth
+		foreach (string n in new[] { "cel0", "cel1", "cel2", "cel3", "butlaGas", "kamienie" }) Obj (n, null).transform.position = new Vector3 (-8, 1, n == "cel3" ? -10 : 0);
 		Obj ("CelLudek1", null).transform.position = new Vector3 (-1, 1, 0);
 		foreach (string n in new[] { "kubel", "tv" }) Kolider (n, null, new Vector3 (-6, 0.25f, 0), Vector3.one * 0.5f, 0, false, typeof (Rigidbody)).GetComponent<Rigidbody> ().isKinematic = true;
 		szafa.GetComponent<Rigidbody> ().isKinematic = true;

@@ -167,13 +167,27 @@ public static partial class Scena
 		return g;
 	}
 
-	/// <summary>The casino room: the ball gate at the top, bulbs by the walls that open the safe, chips that shield them, the safe's coins, the exit gate below.</summary>
+	/// <summary>The casino room: the ball gate at the top, bulbs by the walls that open the safe, chips that shield them, the safe's coins, the exit gate under the ball's floor.</summary>
 	static GameObject Kasyno ()
 	{
 		GameObject k = Prefab ("Kasyno", typeof (KasynoS), typeof (AKasyno));
 		KasynoS s = k.GetComponent<KasynoS> ();
 		s.wlacznikKulki = Kolider ("wlacznikKulki", k, new Vector3 (0, Stopy, 0), new Vector3 (4, 0.3f, 1), 2, true).AddComponent<wlacznikKulki> ();
 		s.wlacznikKulki.KasynoSkr = s;
+		// the ball's floor: a rubber mat wall to wall over the slab, on the layer every blast breaks as a slab and the ball gets no
+		// kick from (kulka); the opened safe takes it away (KasynoS.OtwSej) and the ball drops into the exit gate under it
+		GameObject mata = Obj ("Guma", k, typeof (Guma), typeof (CapsuleCollider));
+		mata.layer = 17;
+		mata.transform.localPosition = new Vector3 (0, -Pietro + 0.15f, 0);
+		mata.transform.localRotation = Quaternion.Euler (0, 0, 90);
+		Guma guma = mata.GetComponent<Guma> ();
+		guma.MyKol = mata.GetComponent<CapsuleCollider> ();
+		guma.MyKol.height = 4.2f;
+		guma.MyKol.radius = 0.05f;
+		(guma.Swiatelko = Obj ("Swiatelko", mata)).SetActive (false);
+		guma.Tarcza = Comp<tk2dSprite> ("Tarcza", mata);
+		s.GumaObj = new[] { mata };
+		s.GumaSkr = new[] { guma };
 		s.Zarowki = new GameObject[2];
 		for (int i = 0; i < 2; i++) {
 			GameObject z = Kolider ("zarowka" + i, k, new Vector3 (3.8f * i - 1.9f, -Pietro + 0.2f, 0), new Vector3 (0.2f, 0.2f, 1), 2, true);
@@ -181,8 +195,10 @@ public static partial class Scena
 			zs.KasynoKont = k;
 			zs.KasynoSkr = s;
 			zs.AudioPuhh = new AudioClip[3];
+			zs.Bulb = Obj ("Bulb", z);
 			zs.AnimS = Comp<tk2dAnimatedSprite> ("Anim", z);
 			zs.Anim = zs.AnimS.gameObject;
+			zs.Anim.SetActive (false);
 			s.Zarowki [i] = z;
 		}
 		s.KulZeton = new GameObject[2];
@@ -199,7 +215,7 @@ public static partial class Scena
 			sejf.Monetki [i] = sejf.MonetkiSkr [i].gameObject;
 			sejf.Monetki [i].SetActive (false);
 		}
-		s.WylacznikKulki = Kolider ("WylacznikUlki", k, new Vector3 (0, -Pietro - 0.6f, 0), new Vector3 (4, 0.1f, 1), 2, true).AddComponent<WylacznikUlki> ();
+		s.WylacznikKulki = Kolider ("WylacznikUlki", k, new Vector3 (0, -Pietro + 0.105f, 0), new Vector3 (4.2f, 0.01f, 1), 2, true).AddComponent<WylacznikUlki> ();
 		s.WylacznikKulki.KasynoSkr = s;
 		return k;
 	}

@@ -138,23 +138,31 @@ public class BonusTests
 		Assert.Equal (2f, y.speed, 3);
 	}
 
-	[Fact]
-	public void TheCasinoBallTiltedOntoTheChipsAndBulbsOpensTheSafeClearsTheCasinoAndLetsTheRunGoOn ()
+	/// <summary>A first run down to the casino, its ball's tutorial answered.</summary>
+	static Gra Kasyno ()
 	{
 		Gra g = new Gra ().Run ();
 		Org org = g.Get<Org> ("Org");
 		org.basen = false;
 		org.KasynoPiOld = (int)org.numerPietra + 1;
-		g.Do ("tilt -1");
 		for (int i = 0; i < 12 && !Org.wKasynie; i++) g.Do ("touch 240 400", "wait 1.6");
 		Assert.True (Host.Object ("tut3").activeSelf);
-		g.Do ("tap tut3", "wait 1.5");
+		return g.Do ("tap tut3");
+	}
+
+	[Fact]
+	public void TheCasinoBallTiltedOntoTheChipsAndBulbsOpensTheSafeClearsTheCasinoAndLetsTheRunGoOn ()
+	{
+		Gra g = Kasyno ().Do ("tilt -1", "wait 1.5");
+		Org org = g.Get<Org> ("Org");
 		KasynoS k = g.Get<KasynoS> ("Kasyno(Clone)");
-		Assert.True (Host.Object ("KulZeton0").GetComponent<kulSciana> ().life < 3 && k.ZarRozb == 0);
-		for (int i = 0; i < 4 && !k.rozbitySejf; i++) g.Do ("tilt 1", "wait 1.5", "tilt -1", "wait 1.5");
+		GameObject bulb = Host.Object ("Kasyno(Clone)/zarowka0/Bulb"), broken = Host.Object ("Kasyno(Clone)/zarowka0/Anim");
+		Assert.True (bulb.activeSelf && !broken.activeSelf && k.ZarRozb == 0);
+		for (int i = 0; i < 6 && !k.rozbitySejf; i++) g.Do ("tilt 1", "wait 2", "tilt -1", "wait 2");
 		Assert.True (Org.wKasynie && k.rozbitySejf);
+		Assert.True (!bulb.activeSelf && broken.activeSelf);
 		Assert.Equal (1, org.ZdobKasyno);
-		g.Do ("tilt 0", "wait 4");
+		g.Do ("tilt 0", "wait 6");
 		Assert.Equal (5f, End.CollectedCoins);
 		Assert.False (Org.wKasynie);
 		Assert.True (org.CasClear);
@@ -165,19 +173,12 @@ public class BonusTests
 	}
 
 	[Fact]
-	public void TheCasinoBallRollsOffTheCornerOfAChip ()
+	public void TheCasinoBallThatHitsAChipIsKickedBackAgainstTheTilt ()
 	{
-		Gra g = new Gra ().Run ();
-		Org org = g.Get<Org> ("Org");
-		org.basen = false;
-		org.KasynoPiOld = (int)org.numerPietra + 1;
-		for (int i = 0; i < 12 && !Org.wKasynie; i++) g.Do ("touch 240 400", "wait 1.6");
-		g.Do ("tap tut3", "wait 1.5");
-		Bounds b = Host.Object ("KulZeton0").GetComponent<Collider> ().bounds;
-		g.Player.transform.position = new Vector3 (b.max.x + 0.08f, b.max.y + 0.12f, 0);   // its centre past the chip's edge
-		g.Player.GetComponent<Rigidbody> ().velocity = Vector3.zero;
-		g.Do ("wait 0.5");
-		Assert.True (g.Player.transform.position.y < b.max.y);
+		Gra g = Kasyno ().Do ("tilt -1");
+		kulSciana chip = g.Get<kulSciana> ("KulZeton0");
+		for (int i = 0; i < 150 && chip.life == 3; i++) g.Do ("wait 0.02");
+		Assert.True (chip.life < 3 && g.Player.GetComponent<Rigidbody> ().velocity.x > 1);
 	}
 
 	[Fact]

@@ -101,6 +101,7 @@ public class OrganizerTests
 		Assert.True (Host.Object ("roboWychodzace1").activeSelf);
 		Assert.False (Host.Object ("roboWychodzace2").activeSelf);
 		Assert.Equal (20, g.Get<SmoothFollow> ("camHolder").damp);
+		Assert.Equal (-10f, At ("Main Camera").z, 1);
 	}
 
 	[Fact]

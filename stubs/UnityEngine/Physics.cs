@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's physics, plain: rigidbodies integrate velocity and gravity, collider bounds that meet send
-// the collision and trigger messages to both sides, Raycast tests collider bounds with a layer mask.
+// the collision and trigger messages to both sides (a collision's also to the object of the Rigidbody a child collider
+// belongs to), Raycast tests collider bounds with a layer mask.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -195,19 +196,30 @@ namespace UnityEngine
 					Vector3 normal = Separate (a, b);
 					Vector3 rel = Velocity (a) - Velocity (b);
 					string m = had ? "OnCollisionStay" : "OnCollisionEnter";
-					Engine.Send (a.gameObject, m, Hit (b, a, -rel, normal));
-					Engine.Send (b.gameObject, m, Hit (a, b, rel, -normal));
+					Tell (a, m, Hit (b, a, -rel, normal));
+					Tell (b, m, Hit (a, b, rel, -normal));
 				}
 			}
 			foreach (var kv in contacts.Where (k => !now.ContainsKey (k.Key)).ToList ()) {
 				Collider a = kv.Key.Item1, b = kv.Key.Item2;
 				string m = kv.Value ? "OnTriggerExit" : "OnCollisionExit";
-				if (a != null && b != null) {
-					Engine.Send (a.gameObject, m, kv.Value ? (object)b : Hit (b, a, Vector3.zero, Vector3.up));
-					Engine.Send (b.gameObject, m, kv.Value ? (object)a : Hit (a, b, Vector3.zero, Vector3.up));
+				if (a != null && b != null && kv.Value) {
+					Engine.Send (a.gameObject, m, b);
+					Engine.Send (b.gameObject, m, a);
+				} else if (a != null && b != null) {
+					Tell (a, m, Hit (b, a, Vector3.zero, Vector3.up));
+					Tell (b, m, Hit (a, b, Vector3.zero, Vector3.up));
 				}
 			}
 			contacts = now;
+		}
+
+		// a collision message goes to the collider's object and to the object of the Rigidbody it belongs to
+		static void Tell (Collider c, string m, Collision hit)
+		{
+			Engine.Send (c.gameObject, m, hit);
+			Rigidbody r = c.attachedRigidbody;
+			if (r != null && r.gameObject != c.gameObject) Engine.Send (r.gameObject, m, hit);
 		}
 
 		// whether q sits on o's top (up) or under its bottom all along where the body meets o
