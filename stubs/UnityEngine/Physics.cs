@@ -203,10 +203,11 @@ namespace UnityEngine
 			foreach (var kv in contacts.Where (k => !now.ContainsKey (k.Key)).ToList ()) {
 				Collider a = kv.Key.Item1, b = kv.Key.Item2;
 				string m = kv.Value ? "OnTriggerExit" : "OnCollisionExit";
-				if (a != null && b != null && kv.Value) {
+				if (a == null || b == null) continue;
+				if (kv.Value) {
 					Engine.Send (a.gameObject, m, b);
 					Engine.Send (b.gameObject, m, a);
-				} else if (a != null && b != null) {
+				} else {
 					Tell (a, m, Hit (b, a, Vector3.zero, Vector3.up));
 					Tell (b, m, Hit (a, b, Vector3.zero, Vector3.up));
 				}
