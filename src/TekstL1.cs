@@ -1,6 +1,6 @@
 /*
  * Swaps a UILabel's font and text for the selected language. It subscribes to the static
- * LangSkrC.zmienJezyk event in Awake and unsubscribes in OnDisable. On each enable it applies
+ * LangSkrC.zmienJezyk event in OnEnable and unsubscribes in OnDisable. On each enable it applies
  * LangSkrC.WybJezyk straight away, but only if LangSkrC.instance exists.
  */
 using UnityEngine;
@@ -24,11 +24,11 @@ public class TekstL1 : MonoBehaviour
         // The label is cached here, before OnEnable runs, so the first language update has a
         // target.
         TextLab = GetComponent<UILabel>();
-        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
     }
 
     private void OnEnable()
     {
+        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
         if (TextLab == null)
         {
             TextLab = GetComponent<UILabel>();
@@ -44,7 +44,7 @@ public class TekstL1 : MonoBehaviour
 
     private void OnDisable()
     {
-        // A new delegate with the same target and method equals the one added in Awake, so this
+        // A new delegate with the same target and method equals the one added in OnEnable, so this
         // removes that subscription.
         LangSkrC.zmienJezyk -= new LangSkrC.ZmianaJezyka(zmienJezyk);
     }

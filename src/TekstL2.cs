@@ -1,6 +1,6 @@
 /*
  * Swaps a UILabel's font and text for the selected language through the static LangSkrC.zmienJezyk
- * event. It subscribes in Awake, unsubscribes in OnDisable, and on enable applies
+ * event. It subscribes in OnEnable, unsubscribes in OnDisable, and on enable applies
  * LangSkrC.WybJezyk if LangSkrC.instance exists. It differs from TekstL1 only in the id 0 font.
  */
 using UnityEngine;
@@ -22,11 +22,11 @@ public class TekstL2 : MonoBehaviour
     private void Awake()
     {
         TextLab = GetComponent<UILabel>();
-        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
     }
 
     private void OnEnable()
     {
+        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
         // The null check re-fetches the label if OnEnable runs without Awake having set it.
         if (TextLab == null)
         {
@@ -42,7 +42,7 @@ public class TekstL2 : MonoBehaviour
     private void OnDisable()
     {
         // Removal matches by target and method, so this new delegate cancels the one added in
-        // Awake.
+        // OnEnable.
         LangSkrC.zmienJezyk -= new LangSkrC.ZmianaJezyka(zmienJezyk);
     }
 

@@ -1,6 +1,6 @@
 /*
  * Changes only a UILabel's font when the language changes, and leaves its text as set elsewhere.
- * It subscribes to LangSkrC.zmienJezyk in Awake, drops the subscription in OnDisable, and on
+ * It subscribes to LangSkrC.zmienJezyk in OnEnable, drops the subscription in OnDisable, and on
  * enable applies LangSkrC.WybJezyk when LangSkrC.instance exists.
  */
 using UnityEngine;
@@ -12,11 +12,11 @@ public class TekstLL2 : MonoBehaviour
     private void Awake()
     {
         TextLab = GetComponent<UILabel>();
-        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
     }
 
     private void OnEnable()
     {
+        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
         if (TextLab == null)
         {
             TextLab = GetComponent<UILabel>();
@@ -31,7 +31,7 @@ public class TekstLL2 : MonoBehaviour
 
     private void OnDisable()
     {
-        // Equal delegate, same target and method, so the Awake subscription is removed.
+        // Equal delegate, same target and method, so the OnEnable subscription is removed.
         LangSkrC.zmienJezyk -= new LangSkrC.ZmianaJezyka(zmienJezyk);
     }
 

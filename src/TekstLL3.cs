@@ -1,6 +1,6 @@
 /*
  * Changes only a UILabel's font on a language change and keeps its text. The event subscription is
- * made in Awake and removed in OnDisable. On enable, LangSkrC.WybJezyk is applied if
+ * made in OnEnable and removed in OnDisable. On enable, LangSkrC.WybJezyk is applied if
  * LangSkrC.instance exists. It differs from TekstLL2 only in using FontMaly for id 0.
  */
 using UnityEngine;
@@ -12,11 +12,11 @@ public class TekstLL3 : MonoBehaviour
     private void Awake()
     {
         TextLab = GetComponent<UILabel>();
-        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
     }
 
     private void OnEnable()
     {
+        LangSkrC.zmienJezyk += new LangSkrC.ZmianaJezyka(zmienJezyk);
         if (TextLab == null)
         {
             TextLab = GetComponent<UILabel>();
@@ -31,7 +31,7 @@ public class TekstLL3 : MonoBehaviour
 
     private void OnDisable()
     {
-        // Delegate equality by target and method makes this undo the Awake subscription.
+        // Delegate equality by target and method makes this undo the OnEnable subscription.
         LangSkrC.zmienJezyk -= new LangSkrC.ZmianaJezyka(zmienJezyk);
     }
 

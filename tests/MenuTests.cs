@@ -41,6 +41,17 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void LabelsFollowALanguageChosenAfterARunHidTheMenu ()
+	{
+		Gra g = new Gra ().Run ().Do ("tap btnPauza", "tap btnKoniecG", "wait 8");   // the menu hidden for the run and shown again
+		g.Get<ObslMenu> ("MenuG").Jezyk (4);   // as a language button does
+		Assert.Contains ("text \"Graj\" font FontPL", g.Show ("TekstL1"));
+		Assert.Contains ("text \"Sklep\" font FontPL", g.Show ("TekstL2"));
+		Assert.Contains ("font FontPL", g.Show ("TekstLL2"));
+		Assert.Contains ("font FontPL", g.Show ("TekstLL3"));
+	}
+
+	[Fact]
 	public void SoundAndMusicButtonsSwitchOffAndOnAndAreSaved ()
 	{
 		Gra g = new Gra ().Do ("wait 1");
