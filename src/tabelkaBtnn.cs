@@ -44,8 +44,9 @@ public class tabelkaBtnn : MonoBehaviour
             // The move runs on unscaled time, so it still plays when time scale is changed.
             hash.Add("ignoretimescale", true);
             iTween.MoveTo(gameObject, hash);
-            // MisjeObj appears 0.4 s into the 0.5 s slide, just before Kulko settles.
-            yield return new WaitForSeconds(0.4f);
+            // MisjeObj appears 0.4 s into the 0.5 s slide, just before Kulko settles; the wait counts
+            // unscaled time like the slide, so it ends even while time scale is 0.
+            for (float koniec = Time.realtimeSinceStartup + 0.4f; Time.realtimeSinceStartup < koniec; ) yield return null;
             MisjeObj.SetActive(true);
             // locPosY places the panel at a fixed local height each time it opens.
             MisjeObj.transform.locPosY(2.519597f);
@@ -66,7 +67,7 @@ public class tabelkaBtnn : MonoBehaviour
                 iTween.MoveTo(gameObject2, hash);
                 // On closing, the panel hides after only 0.2 s, partway through Kulko's return to
                 // local y 2.764913.
-                yield return new WaitForSeconds(0.2f);
+                for (float koniec = Time.realtimeSinceStartup + 0.2f; Time.realtimeSinceStartup < koniec; ) yield return null;
                 MisjeObj.SetActive(false);
                 wlaczone = false;
             }
@@ -87,7 +88,7 @@ public class tabelkaBtnn : MonoBehaviour
             hash.Add("easetype", "easeInOutCubic");
             hash.Add("ignoretimescale", true);
             iTween.MoveTo(gameObject, hash);
-            yield return new WaitForSeconds(0.2f);
+            for (float koniec = Time.realtimeSinceStartup + 0.2f; Time.realtimeSinceStartup < koniec; ) yield return null;
             MisjeObj.SetActive(false);
             wlaczone = false;
         }
