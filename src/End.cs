@@ -236,7 +236,7 @@ public class End : MonoBehaviour {
 	public virtual void   PlaySound1 ( float i  ){  
       GetComponent<AudioSource>().clip = audio1;
        coinSound = TempTotalCoins-coinPcz;
-	   float debugowanie= (i - coinPcz)/(coinSound/1.5f);
+	   float debugowanie= coinSound == 0 ? 0 : (i - coinPcz)/(coinSound/1.5f);
 	   GetComponent<AudioSource>().pitch = debugowanie;
 	   GetComponent<AudioSource>().Play();
 	}
@@ -376,7 +376,7 @@ public class End : MonoBehaviour {
         GameObject prtik1 = (GameObject)Instantiate(partikle1, SpamPartikle.position, SpamPartikle.rotation);
         prtik1.transform.parent = SpamPartikle;
         GetComponent<AudioSource>().clip = ExpAudio;
-        GetComponent<AudioSource>().pitch = 0.8f + (OrgS.YourLevel / 20);
+        GetComponent<AudioSource>().pitch = 0.8f + (OrgS.YourLevel / 20f);
         GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(0.5f);
         whiteKolo.SetActive(false);

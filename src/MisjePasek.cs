@@ -144,7 +144,7 @@ yield return new WaitForSeconds(0.2f);
 Odsw();
 WybranaMisja = AchivSkr.WylosowaneMis[Id];
 Org.AsourceB.GetComponent<AudioSource>().clip = AudioWhip;
-Org.AsourceB.GetComponent<AudioSource>().pitch = (1+Id/3);
+Org.AsourceB.GetComponent<AudioSource>().pitch = (1+(float)Id/3);
 Org.AsourceB.GetComponent<AudioSource>().Play();
 
 // Compares the new mission with the other two slots; each Id is paired with the two indices other

@@ -38,9 +38,9 @@ public class PlanTla : MonoBehaviour
     public virtual void Update()
     {
         // The layer position is its start plus the camera's offset from its start, divided by
-        // przsuniecie. With przsuniecie 2 and the camera moving from x 0 to 10, x becomes start +
-        // 5.
+        // przsuniecie (przsuniecieY for y). With przsuniecie 2 and the camera moving from x 0 to 10,
+        // x becomes start + 5.
         myTrans.PosX(pozycjaPoczatkowaX - (camPoczatkowaX / przsuniecie - (cameraTrams.position.x / przsuniecie)));
-        myTrans.PosY(pozycjaPoczatkoway - (camPoczatkoway / przsuniecie - (cameraTrams.position.y / przsuniecie)));
+        myTrans.PosY(pozycjaPoczatkoway - (camPoczatkoway / przsuniecieY - (cameraTrams.position.y / przsuniecieY)));
     }
 }

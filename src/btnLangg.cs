@@ -8,6 +8,7 @@ public class btnLangg : MonoBehaviour {
 		LangSkrC.zmienJezyk			+=	zmienJezyk;
 	}
 	void Start () {
+		LangSkrC.zmienJezyk			-=	zmienJezyk;
 		Destroy(gameObject);
 	}
 	
