@@ -93,6 +93,7 @@ public class impactForce: MonoBehaviour {
 			this.imapktSila = this.impactForceV;
 			if (!this.wyslanySaund) {
 				this.wyslanySaund = true;
+				base.StartCoroutine(this.saund());
 				Organizer.pac = true;
 				Organizer.pacValue = this.impactForceV;
 			}
@@ -111,6 +112,7 @@ public class impactForce: MonoBehaviour {
 			this.imapktSila = this.impactForceV;
 			if (!this.wyslanySaund) {
 				this.wyslanySaund = true;
+				base.StartCoroutine(this.saund());
 				Organizer.pac = true;
 				Organizer.pacValue = this.impactForceV;
 			}
@@ -128,6 +130,7 @@ public class impactForce: MonoBehaviour {
 			this.imapktSila = this.impactForceV;
 			if (!this.wyslanySaund) {
 				this.wyslanySaund = true;
+				base.StartCoroutine(this.saund());
 				Organizer.pac = true;
 				Organizer.pacValue = this.impactForceV;
 			}

@@ -113,4 +113,15 @@ public class OrganizerTests
 		Assert.True (g.Get<ogien> ("ogien").koniec);
 		Assert.Equal (-2.5f, At ("Moneta(Clone)").x, 1);
 	}
+
+	[Fact]
+	public void ABoxThrownThroughARobotThudsOnItAndAgainWhereItLands ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 400 420", "touch 300 100", "wait 0.8");
+		Assert.Null (Host.Object ("robotEnemy"));
+		float hit = g.Get<AudioSource> ("AudioSource3").volume;
+		g.Do ("wait 0.6");
+		Assert.Equal (0.25f, At ("Skrzynka").y, 2);
+		Assert.NotEqual (hit, g.Get<AudioSource> ("AudioSource3").volume);
+	}
 }
