@@ -51,9 +51,10 @@ public class KasynoS : MonoBehaviour {
 		if(IloscDoRozw==0 && !OrgSkr.CasClear && rozbitySejf)
 		{
 			OrgSkr.CasClear= true;
-		}else if(IloscDoRozw==0 && !OrgSkr.CasClear && rozbitySejf && timeS < 6)
-		{
-			OrgSkr.CasinoFast= true;
+			if(timeS < 6)
+			{
+				OrgSkr.CasinoFast= true;
+			}
 		}
 		if(timeS > 30)
 		{
@@ -63,7 +64,7 @@ public class KasynoS : MonoBehaviour {
 
 	public virtual IEnumerator CzasLicze()
 	{
-		if(WSrodku && !a)
+		while(WSrodku && !a)
 		{
 			timeS++;
 			a=true;
@@ -75,6 +76,7 @@ public class KasynoS : MonoBehaviour {
 	public virtual void Resetowane()
 	{
 		a=false;
+		timeS=0;
 		WSrodku= false;
 		Wychodze=false;
 		IloscDoRozw= IloscWszystki;

@@ -46,6 +46,7 @@ public class wlacznikKulki : MonoBehaviour
             {
                 velocityMy = Org.instance.PlayerWgrze.GetComponent<Rigidbody>().velocity;
             }
+            KasynoSkr.WSrodku = true;
             StartCoroutine(KasynoSkr.CzasLicze());
             ZaminiajPlayera();
         }

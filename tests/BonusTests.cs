@@ -166,10 +166,27 @@ public class BonusTests
 		Assert.Equal (5f, End.CollectedCoins);
 		Assert.False (Org.wKasynie);
 		Assert.True (org.CasClear);
+		Assert.False (org.CasinoFast || org.CasinoLong);
 		Assert.True (g.Player.GetComponent<You> ().enabled);
 		float floor = org.pietro;
 		g.Do ("touch 240 400", "wait 1.6");
 		Assert.True (org.pietro > floor);
+	}
+
+	[Fact]
+	public void ACasinoClearedAfterHalfAMinuteInsideCountsAsALongVisit ()
+	{
+		Gra g = Kasyno ();
+		Org org = g.Get<Org> ("Org");
+		KasynoS k = g.Get<KasynoS> ("Kasyno(Clone)");
+		for (int i = 0; i < 15; i++) g.Do ("tilt 0.3", "wait 1", "tilt -0.3", "wait 1");   // the ball rocks between the chips
+		Assert.True (Org.wKasynie && k.ZarRozb == 0);
+		g.Do ("tilt -1", "wait 1.5");
+		for (int i = 0; i < 6 && !k.rozbitySejf; i++) g.Do ("tilt 1", "wait 2", "tilt -1", "wait 2");
+		g.Do ("tilt 0", "wait 6");
+		Assert.False (Org.wKasynie);
+		Assert.True (org.CasClear && org.CasinoLong);
+		Assert.False (org.CasinoFast);
 	}
 
 	[Fact]
