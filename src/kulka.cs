@@ -31,6 +31,8 @@ public class kulka : MonoBehaviour {
             yield return new WaitForSeconds(2);
             if(Velocity.velocity.magnitude < 0.02f){
                 Instantiate(Bomba,transform.position, transform.rotation);
+            } else {
+                boom = false;
             }
         }
     }
@@ -40,11 +42,11 @@ public class kulka : MonoBehaviour {
         if (!GetComponent<Collider>().enabled) {
             if (other.gameObject.layer == 19 && !GetComponent<Collider>().enabled || other.gameObject.layer == 8) {
                 kol++;
-                Vector3 pos = other.contacts[0].point - transform.position;
+                Vector3 pos = other.contacts[0].point;
                 Vector3 addedForce = (transform.position - other.contacts[0].point).normalized * forceToAdd;
                 GetComponent<Rigidbody>().AddForceAtPosition(addedForce, pos, ForceMode.Impulse);
             } else if (other.gameObject.layer == 31) {
-                Vector3 pos = other.contacts[0].point - transform.position;
+                Vector3 pos = other.contacts[0].point;
                 Vector3 addedForce = (transform.position - other.contacts[0].point).normalized * (forceToAdd * 2);
                 GetComponent<Rigidbody>().AddForceAtPosition(addedForce, pos, ForceMode.Impulse);
             }

@@ -15,7 +15,7 @@ public class kulka2 : MonoBehaviour {
     public virtual void OnCollisionEnter(Collision other) {
         if (other.gameObject.layer == 31 || other.gameObject.layer == 13) {
             Life--;
-            Vector3 pos = other.contacts[0].point - transform.position;
+            Vector3 pos = other.contacts[0].point;
             Vector3 addedForce = (transform.position - other.contacts[0].point).normalized * forceToAdd;
             GetComponent<Rigidbody>().AddForceAtPosition(addedForce, pos, ForceMode.Impulse);
             print(other.contacts[0].point);
