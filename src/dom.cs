@@ -179,7 +179,7 @@ public class dom : MonoBehaviour
             for (int i = 0; i <= MonPack.Length - 1; i++)
             {
                 MonPackSkr[i] = (moneyPack)MonPack[i].GetComponent(typeof(moneyPack));
-                LiczbaMonet = MonPackSkr[i].Obiekty.Length;
+                LiczbaMonet += MonPackSkr[i].Obiekty.Length;
                 LiczbaMonetTemp = LiczbaMonet;
                 MonPack[i].SetActive(false);
             }
@@ -300,37 +300,37 @@ public class dom : MonoBehaviour
                         OrgSkr.iloscRybWbas = 20;
                         OrgSkr.iloscRybDuz = 0;
                     }
-                    else if (OrgSkr.numerPietra > 100 && OrgSkr.numerPietra < 200)
+                    else if (OrgSkr.numerPietra >= 100 && OrgSkr.numerPietra < 200)
                     {
                         OrgSkr.iloscRybWbas = 40;
                         OrgSkr.iloscRybDuz = 0;
                     }
-                    else if (OrgSkr.numerPietra > 200 && OrgSkr.numerPietra < 300)
+                    else if (OrgSkr.numerPietra >= 200 && OrgSkr.numerPietra < 300)
                     {
                         OrgSkr.iloscRybWbas = 50;
                         OrgSkr.iloscRybDuz = 0;
                     }
-                        else if (OrgSkr.numerPietra > 300 && OrgSkr.numerPietra < 400)
+                        else if (OrgSkr.numerPietra >= 300 && OrgSkr.numerPietra < 400)
                         {
                         OrgSkr.iloscRybWbas = 70;
                         OrgSkr.iloscRybDuz = 0;
                     }
-                        else if (OrgSkr.numerPietra > 400 && OrgSkr.numerPietra < 500)
+                        else if (OrgSkr.numerPietra >= 400 && OrgSkr.numerPietra < 500)
                         {
                         OrgSkr.iloscRybWbas = 80;
                         OrgSkr.iloscRybDuz = 0;
                     }
-                      else if (OrgSkr.numerPietra > 600 && OrgSkr.numerPietra < 700)
+                      else if (OrgSkr.numerPietra >= 500 && OrgSkr.numerPietra < 700)
                           {
                         OrgSkr.iloscRybWbas = 100;
                         OrgSkr.iloscRybDuz = 0;
                     }
-                        else if (OrgSkr.numerPietra > 700 && OrgSkr.numerPietra < 800)
+                        else if (OrgSkr.numerPietra >= 700 && OrgSkr.numerPietra < 800)
                         {
                         OrgSkr.iloscRybWbas = 120;
                         OrgSkr.iloscRybDuz = 0;
                     }
-                        else if (OrgSkr.numerPietra > 800)
+                        else if (OrgSkr.numerPietra >= 800)
                         {
                         OrgSkr.iloscRybWbas = 150;
                         OrgSkr.iloscRybDuz = 0;
@@ -567,7 +567,7 @@ public class dom : MonoBehaviour
                 rekordText.text = (IdPietro + 1).ToString();
                 rekordText.Commit();
 					
-                if (PrzedKasynoObj.activeSelf)
+                if (PrzedKasynoObj != null && PrzedKasynoObj.activeSelf)
                 {
                     PrzedKasynoObj.SetActive(false);
                 }
@@ -631,7 +631,7 @@ public class dom : MonoBehaviour
                 {
                     RakietaZObj.SetActive(false);
                 }
-                if (RakietaFObj.activeSelf)
+                if (RakietaFObj != null && RakietaFObj.activeSelf)
                 {
                     RakietaFObj.SetActive(false);
                 }
@@ -823,7 +823,7 @@ public class dom : MonoBehaviour
             {
 			
 				
-                if (MebleObj != null)
+                if (WannaObj != null)
                 {
 				
                     Wanna = false;			
