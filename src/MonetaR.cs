@@ -35,7 +35,8 @@ public class MonetaR : MonoBehaviour
 	}
 
 	public void Przekaznik2(){
-		StartCoroutine(Kurtyna());
+		if (!zebrany)
+			StartCoroutine(Kurtyna());
 	}
 
 

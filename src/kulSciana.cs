@@ -44,6 +44,7 @@ public class kulSciana : MonoBehaviour
     public GameObject text1;
     public tk2dTextMesh TextS;
     public float liczba;
+    public bool rozbity;
 
     public  KasynoS KasynoSkr;
 
@@ -336,9 +337,15 @@ public class kulSciana : MonoBehaviour
 
     public virtual void Dostalem()
     {
-       
+        // Only the first call breaks the target; a second hit or trigger before it is gone at the end
+        // of the frame finds it broken.
+        if (rozbity)
+        {
+            return;
+        }
+        rozbity = true;
 
-        // Each call lowers the KasynoS count of targets still to break by one.
+        // Lowers the KasynoS count of targets still to break by one.
         KasynoSkr.IloscDoRozw--;
 
         Life0();
