@@ -187,6 +187,9 @@ public class PlayerMoj : MonoBehaviour
 		ObslugaAnimacji();
 		StartCoroutine(Audio());
 		StartCoroutine(PijeSobie());
+		if(Input.GetKeyDown("x")){
+			Instantiate(Pocisk1, lufa.position, lufa2.rotation);
+		}
 
 		Organizer.XYPlayer = trans.position;
 	}
@@ -371,9 +374,6 @@ public class PlayerMoj : MonoBehaviour
 			}
 			Obrancanie();
 			ObslugaBroni();
-			if(Input.GetKeyDown("x")){
-				Instantiate(Pocisk1, lufa.position, lufa2.rotation);
-			}
 	}
 	public void ObslugaAnimacji()
 	{
@@ -472,8 +472,10 @@ public class PlayerMoj : MonoBehaviour
 	}
 	public void Zgniatacz(){
 		if(!mOnGround){
-			if(gameObject.GetComponent<Rigidbody>().velocity.y < -0.05f && !zgniatacz.activeSelf){
-				zgniatacz.SetActive(true);
+			if(gameObject.GetComponent<Rigidbody>().velocity.y < -0.05f){
+				if(!zgniatacz.activeSelf){
+					zgniatacz.SetActive(true);
+				}
 			}else{
 				zgniatacz.SetActive(false);
 			}
@@ -646,10 +648,10 @@ public class PlayerMoj : MonoBehaviour
 			maxSpeed = maxSpeedSprinting;
 		}
 		if(xVel > maxSpeed){
-			GetComponent<Rigidbody>().RigVelX(velocity.x * (maxSpeed/xVel));
+			velocity.x = velocity.x * (maxSpeed/xVel);
 		}
 		if((xVel < speedToStopAt)&&(mStoppingForce == 1)){
-			GetComponent<Rigidbody>().RigVelX(0);
+			velocity.x = 0;
 		}
 		GetComponent<Rigidbody>().velocity = velocity;
 		mStoppingForce = 1;
@@ -703,7 +705,7 @@ public class PlayerMoj : MonoBehaviour
 				if(rand == 2 && !mowie)
 				{
 					kungFuId ++;
-					if(kungFuId == 0)
+					if(kungFuId == 1)
 					{
 						mowie = true;
 
@@ -711,17 +713,24 @@ public class PlayerMoj : MonoBehaviour
 						GetComponent<AudioSource>().loop = false;
 						GetComponent<AudioSource>().Play();
 					}
-					if(kungFuId == 1)
+					if(kungFuId == 2)
 					{
 						mowie = true;
 						GetComponent<AudioSource>().clip = kunfu2;
 						GetComponent<AudioSource>().loop = false;
 						GetComponent<AudioSource>().Play();
 					}
-					if(kungFuId == 2)
+					if(kungFuId == 3)
 					{
 						mowie = true;
 						GetComponent<AudioSource>().clip = kunfu3;
+						GetComponent<AudioSource>().loop = false;
+						GetComponent<AudioSource>().Play();
+					}
+					if(kungFuId == 4)
+					{
+						mowie = true;
+						GetComponent<AudioSource>().clip = kunfu4;
 						GetComponent<AudioSource>().loop = false;
 						GetComponent<AudioSource>().Play();
 					}

@@ -129,7 +129,8 @@ public class strzalka : MonoBehaviour
                 }
 
                 skala += 1f * Time.deltaTime;
-                moc = 0.7f;
+                // moc fills from 0 to 1 over about one second, as the full phase below counts it down.
+                moc = Mathf.Lerp(0f, 1f, skala);
             }
             else
             {

@@ -1,7 +1,8 @@
 /*
  * Ramps liczba toward 1 or -1 by 0.1 per frame while integerr is positive or negative, and eases
  * it back to 0 once integerr is 0. The flags a and b mark the current direction and reset liczba
- * to 0 when it flips. bb and cc capture the starting value for the return once.
+ * to 0 when it flips. bb and cc capture the starting value for the return once; each step toward 1 or
+ * -1 clears them, so the next return captures its own.
  */
 using System;
 using UnityEngine;
@@ -51,6 +52,7 @@ public class test : MonoBehaviour
             // Starting from 0, about ten frames bring liczba to 1, where the liczba < 1 check
             // stops further growth.
             liczba += 0.1f;
+            bb = false;
         }
 
         if (integerr < 0f && integerr != 0f && liczba > (- 1f))
@@ -65,6 +67,7 @@ public class test : MonoBehaviour
             }
 
             liczba -= 0.1f;
+            cc = false;
             MonoBehaviour.print("idejmwanie" + liczba);
         }
 

@@ -98,6 +98,7 @@ public class uiCameraSkry : MonoBehaviour
                     cc = false;
                 }
                 liczba = liczba + 0.1f;
+                bb = false;
             }
         }
         if (przekaznikX < 0 && przekaznikX != 0)
@@ -113,6 +114,7 @@ public class uiCameraSkry : MonoBehaviour
                     cc = false;
                 }
                 liczba = liczba - 0.1f;
+                cc = false;
             }
         }
         if (przekaznikX == 0)

@@ -13,7 +13,7 @@ public class OrganizerTests
 	[Fact]
 	public void PlayerWalksJumpsPicksUpAimsAndThrows ()
 	{
-		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 180 100", "wait 0.4");
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 0.3", "touch 180 100", "wait 0.4");
 		Assert.InRange (At ("PlayerKont").x, 0.1f, 1f);
 		g.Do ("touch 420 100", "wait 0.2");
 		Assert.True (At ("PlayerKont").y > 1.2f);
@@ -21,9 +21,48 @@ public class OrganizerTests
 		Assert.Equal ("nosidlo", Host.Object ("Skrzynka").transform.parent.name);
 		g.Do ("touch 400 600");
 		Assert.True (At ("Cel").x > At ("PlayerKont").x && At ("Cel").y > 2);
-		g.Do ("touch 300 100", "wait 0.4");
+		g.Do ("touch 300 100 0.7", "wait 0.4");	// the throw's power is the meter's, 0.7 after 0.7 s
 		Assert.Null (Host.Object ("Skrzynka").transform.parent);
 		Assert.True (At ("Skrzynka").x > At ("PlayerKont").x + 1 && At ("Skrzynka").y > 2);
+	}
+
+	[Theory]
+	[InlineData ("0.4", 0.4f)]	// the meter fills from 0 to 1 in a second
+	[InlineData ("1.6", 0.4f)]	// then counts down from 1
+	public void HeldFireChargesTheThrowOnTheMeter (string held, float moc)
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 0.3", "touch 300 100", "wait 0.2", "touch 300 100 " + held, "wait 0.1");
+		PlayerMoj p = g.Get<PlayerMoj> ("PlayerKont");
+		Assert.Null (Host.Object ("Skrzynka").transform.parent);
+		Assert.Equal (moc, p.moc, 0.1f);
+		Assert.Equal (p.moc, p.strzalka.transform.Find ("prel").localScale.y);
+	}
+
+	[Fact]
+	public void FallingPlayerKeepsItsSmasherOn ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 0.06");
+		PlayerMoj p = g.Get<PlayerMoj> ("PlayerKont");
+		for (int i = 0; i < 6; i++) {
+			Assert.True (p.GetComponent<Rigidbody> ().velocity.y < -0.05f && p.zgniatacz.activeSelf);
+			g.Do ("wait 0.02");
+		}
+	}
+
+	[Fact]
+	public void TestScriptEasesBackToZeroEachTime ()
+	{
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 0.5");
+		test t = g.Get<test> ("test");
+		for (int i = 0; i < 2; i++) {
+			t.integerr = 0;
+			g.Do ("wait 0.1");
+			Assert.Equal (0.8f, t.liczba, 0.1f);
+			g.Do ("wait 0.5");
+			Assert.Equal (0f, t.liczba);
+			t.integerr = 1;
+			g.Do ("wait 0.3");
+		}
 	}
 
 	[Fact]
@@ -81,7 +120,7 @@ public class OrganizerTests
 	[Fact]
 	public void ThrownBoxBeatsARobotAndTheNextOneSeesShootsAndKillsThePlayer ()
 	{
-		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 400 390", "touch 300 100", "touch 180 100", "wait 1.8");
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 0.3", "touch 300 100", "wait 0.2", "touch 400 390", "touch 300 100 0.7", "touch 180 100", "wait 1.8");
 		Assert.Null (Host.Object ("robotEnemy"));
 		Assert.Equal (6, At ("Moneta(Clone)").x, 0);
 		Assert.True (g.Printed ("Strzaaaal"));
