@@ -13,7 +13,6 @@ public class IKctrl: MonoBehaviour {
 
 	public virtual void Update()
 	{
-		this.OnAnimatorIK(0);
 	}
 
 	public virtual void OnAnimatorIK(int layerIndex)

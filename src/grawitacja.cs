@@ -14,7 +14,7 @@ public class grawitacja : MonoBehaviour
 	
 	}
 	
-	void Update () 
+	void FixedUpdate () 
 	{
 	
 		GetComponent<Rigidbody>().AddForce(Physics.gravity * gravityMultiplier, ForceMode.Acceleration);

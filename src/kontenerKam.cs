@@ -80,7 +80,7 @@ public class kontenerKam : MonoBehaviour {
     }
 
     public virtual void ProstY () {
-        trans.localPosition = Vector3.zero;
+        trans.locPosY(0);
     }
 
     public virtual void NaKoniec () {
