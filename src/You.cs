@@ -153,6 +153,7 @@ public class You : MonoBehaviour {
 	public GameObject HalkJa;
 
 	public bool Halk;
+	int halkRaz; // which pickup's timer may end the form
 
 	public bool Pomniejsz;
 	public GameObject sh2;
@@ -801,12 +802,12 @@ public class You : MonoBehaviour {
 		float pace = Mathf.Abs(velocity.x);
 		float maxSpeed = maxSpeedWalking;
 		if (pace > maxSpeed) {
-			GetComponent<Rigidbody>().RigVelX(velocity.x * (maxSpeed / pace));
+			velocity.x = velocity.x * (maxSpeed / pace);
 		}
 
 		// If we are going slower than the player can walk we should stop them
 		if (pace < speedToStopAt && mStoppingForce == 1) {
-			GetComponent<Rigidbody>().RigVelX(0);
+			velocity.x = 0;
 		}
 
 		// Apply the velocity to the player
@@ -1225,8 +1226,11 @@ public class You : MonoBehaviour {
 	}
 
 	public virtual IEnumerator HalkKurtynaOut(){
+		int raz = ++halkRaz;
 		yield return new WaitForSeconds(15);
-		HalkOut();
+		if(raz == halkRaz){
+			HalkOut();
+		}
 	}
 
 	public virtual void HalkOut(){
