@@ -156,7 +156,7 @@ public class OrganizerTests
 	[Fact]
 	public void ABoxThrownThroughARobotThudsOnItAndAgainWhereItLands ()
 	{
-		Gra g = new Gra (null, Scena.Organizer).Do ("wait 1", "touch 300 100", "wait 0.2", "touch 400 420", "touch 300 100", "wait 0.8");
+		Gra g = new Gra (null, Scena.Organizer).Do ("wait 0.3", "touch 300 100", "wait 0.2", "touch 400 410", "touch 300 100 0.7", "wait 0.8");
 		Assert.Null (Host.Object ("robotEnemy"));
 		float hit = g.Get<AudioSource> ("AudioSource3").volume;
 		g.Do ("wait 0.6");
