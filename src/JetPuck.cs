@@ -359,6 +359,7 @@ public class JetPuck : MonoBehaviour {
 		dotyk= false;
 		if(ogien.activeSelf)
 		{
+			StopCoroutine("Strzelaj");
 			Dym.GetComponent<ParticleSystem>().enableEmission = false;
 			ogien.SetActive(false);
 			GetComponent<AudioSource>().Stop();
@@ -369,7 +370,7 @@ public class JetPuck : MonoBehaviour {
 		dotyk= true;
 		if(!ogien.activeSelf)
 		{
-			StartCoroutine(Strzelaj());
+			StartCoroutine("Strzelaj");
 			Dym.GetComponent<ParticleSystem>().enableEmission = true;
 			ogien.SetActive(true);
 			GetComponent<AudioSource>().Play();

@@ -20,13 +20,13 @@ public class KontPol : MonoBehaviour {
 
     public virtual IEnumerator Move () {
         if (EnemyS.mRight) {
-            if (trans.localRotation.y != 180) {
+            if (trans.localEulerAngles.y != 180) {
                 rotBool = true;
                 trans.LocRotY(180f);
             }
         }
         if (!EnemyS.mRight) {
-            if (trans.localRotation.y != 0) {
+            if (trans.localEulerAngles.y != 0) {
                 rotBool = false;
                 trans.LocRotY(0f);
             }

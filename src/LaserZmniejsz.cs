@@ -109,7 +109,7 @@ public class LaserZmniejsz : MonoBehaviour
 
         // With odliczanie at 0.3, skala takes about 3.3 s to climb from 0 to 1. It falls again
         // only in frames where blokada2 is set, which happens once the glow has faded out.
-        if (skala >= 1)
+        if (skala >= 1 && !wTyl)
         {
 
             wTyl = true;

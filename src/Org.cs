@@ -1344,7 +1344,7 @@ public class Org : MonoBehaviour
 	
 	public static void SoundPokol(AudioClip x) {
 		
-		if(instance.soundIID < 3) {
+		if(instance.soundIID < 2) {
 			instance.soundIID++;
 		}
 		else {instance.soundIID = 0;}
@@ -2028,7 +2028,7 @@ public class Org : MonoBehaviour
 			instance.BobmASkr[instance.Bid] = newOb.GetComponent(typeof(BombaA)) as BombaA;
 			instance.Bid++;
 		}
-		if(instance.Bid >= 3) {
+		else {
 			if(instance.Biid < 2) {
 				instance.Biid++;
 			}

@@ -82,6 +82,8 @@ public class Widok : MonoBehaviour
             {
                 if (wrogowie[i] == null)
                     kont++;
+                else if (target == other.gameObject.transform)
+                    target = wrogowie[i];
             }
             if (kont == 5)
                 target = null;           

@@ -26,7 +26,7 @@ public class bombaMetal : MonoBehaviour {
 		}
 	}
 	public	void OnTriggerEnter(Collider other){
-		if(other.gameObject.layer == 21){
+		if(other.gameObject.layer == 21 && !odpalony){
 			StartCoroutine(Dostalem());
 		}
 	}
@@ -37,8 +37,8 @@ public class bombaMetal : MonoBehaviour {
             Save.SaveBoolArray("MisjeDoOsiag", Achiv.instance.MisjeDoOsiag);
         }
     }
-    public void Mision28() {
-        Org.instance.Mision17++;
+    public void Mision28(bool policzona) {
+        if (!policzona) Org.instance.Mision17++;
         if (Org.instance.Mision17 >= 8) {
             Achiv.instance.MisjeDoOsiag[28] = true;
             Save.SaveBoolArray("MisjeDoOsiag", Achiv.instance.MisjeDoOsiag);
@@ -59,7 +59,7 @@ public class bombaMetal : MonoBehaviour {
         for (int z = 0; z <= Achiv.instance.WylosowaneMis.Length - 1; z++) {
             if (Achiv.instance.WylosowaneMis[z] == 28 && !Achiv.instance.MisjeDoOsiag[28]) {
                 if (!zrobiony2) {
-                    Mision28();
+                    Mision28(zrobiony);
                     zrobiony2 = true;
                 }
             }

@@ -66,7 +66,7 @@ public class dzialkoTest : MonoBehaviour
 	public virtual void Obracaj(Vector2 vec1, Vector2 vec2)
 	{
 		ObliczKat(vec1, vec2);
-		Lufa.transform.localEulerAngles = Vector3.Lerp(Lufa.transform.localEulerAngles, new Vector3(Lufa.transform.localEulerAngles.x, Lufa.transform.localEulerAngles.y, kat), 20f * Time.deltaTime);
+		Lufa.transform.localRotation = Quaternion.Slerp(Lufa.transform.localRotation, Quaternion.Euler(Lufa.transform.localEulerAngles.x, Lufa.transform.localEulerAngles.y, kat), 20f * Time.deltaTime);
 		StartCoroutine(Strzelaj());
 	}
 
@@ -98,12 +98,12 @@ public class dzialkoTest : MonoBehaviour
 					PoolSkr[Id] = (PociskUfo)gameObject.GetComponent(typeof(PociskUfo));
 					Id++;
 				}
-				else
+				if (Id >= 10)
 				{
 					Pelny = true;
 				}
 			}
-			if (Pelny)
+			else
 			{
 				// Idd starts at 0 and is advanced before use, so reuse begins at index 1 and
 				// cycles 1 to 9, then 0.
@@ -139,6 +139,10 @@ public class dzialkoTest : MonoBehaviour
 		if (Vector3.Cross(obj, arg).z > 0f)
 		{
 			kat = 360f - num;
+		}
+		else
+		{
+			kat = num;
 		}
 	}
 }

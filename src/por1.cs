@@ -55,7 +55,7 @@ public class por1 : MonoBehaviour {
 			
 		}
 		
-		if(!dawaj && skala <= 1){
+		if(!dawaj && skala <= 2){
 			skala = skala + speed * Time.deltaTime;
 			
 			skalaF = Mathf.Lerp(skalaP1,skalaP2,skala);

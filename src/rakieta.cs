@@ -144,7 +144,10 @@ public class rakieta : MonoBehaviour
 				}
 			}
 			zabity = true;
-			StartCoroutine(Dostalem());
+			if (Org.instance.YouSkr == null)
+			{
+				StartCoroutine(Dostalem());
+			}
 			kol.enabled = false;
 		}
 		else if (other.gameObject.layer == 8 || other.gameObject.layer == 17)

@@ -180,21 +180,21 @@ public class robotEnemy : MonoBehaviour
 			StartCoroutine(OddanieStrzalu());
 		}
 		// skala and skala2 grow by 0.2 per second, so each ramp takes 5 s. For example, 2.5 s of
-		// interest gives lookWeight Lerp(0, 0.8, 0.5) = 0.4. Each ramp resets the other one's
-		// progress.
+		// interest gives lookWeight Lerp(0, 0.8, 0.5) = 0.4. Each ramp sets the other one's
+		// progress to match, so the weight goes on from where it is.
 		if (zainteresowany)
 		{
 			if ((double)lookWeight < 0.8)
 			{
 				skala += Time.deltaTime * 0.2f;
-				skala2 = 0f;
+				skala2 = 1f - skala;
 				lookWeight = Mathf.Lerp(0f, 0.8f, skala);
 			}
 		}
 		else if ((double)lookWeight > 0.0)
 		{
 			skala2 += Time.deltaTime * 0.2f;
-			skala = 0f;
+			skala = 1f - skala2;
 			lookWeight = Mathf.Lerp(0.8f, 0f, skala2);
 		}
 	}

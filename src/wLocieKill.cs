@@ -29,7 +29,7 @@ public class wLocieKill : MonoBehaviour
             Vector3 pozRand = new Vector3(Org.PozYou.x, Org.PozYou.y + Random.Range(-0.21f,0.91f), Org.PozYou.z);
             Vector3 kierunek = pozRand - transform.position;
             kierunek = kierunek.normalized;
-            GetComponent<Rigidbody>().AddRelativeForce(kierunek * 10f, ForceMode.Impulse);
+            GetComponent<Rigidbody>().AddForce(kierunek * 10f, ForceMode.Impulse);
             yield return new WaitForSeconds(0.6f);
             wLocie = false;
         }

@@ -66,7 +66,7 @@ public class BonusTests
 			}
 			float dx = cel == null ? 0 : cel.transform.position.x - p.x;
 			if (cel == null || cel.transform.position.y < p.y - 0.3f) g.Do ("touch 240 400", "wait 1");
-			else if (y.mOnGround && Mathf.Abs (dx) < 0.7f && Mathf.Abs (dx) > 0.4f && (dx > 0) == y.lewo) g.Do ("touch 240 400");
+			else if (y.mOnGround && Mathf.Abs (dx) < 1f && Mathf.Abs (dx) > 0.7f && (dx > 0) == y.lewo) g.Do ("touch 240 400");
 			g.Do ("wait 0.05");
 		}
 	}
@@ -200,6 +200,30 @@ public class BonusTests
 	}
 
 	[Fact]
+	public void TheSaucersGunTurnsTheShortWayToEachSwipeSoundsEachShotAndReusesItsTenShots ()
+	{
+		Gra g = Gra.Pokoje (12, 1, 26).Do ("wait 6", "tap tut1", "wait 4", "tap tut2");
+		dzialkoTest d = g.Get<dzialkoTest> ("DzilkoObj");
+		// from pointing right, a swipe down turns it down through down-right, a swipe up back up through right
+		g.Do ("swipe down");
+		Assert.InRange (d.Lufa.localEulerAngles.z, 270f, 360f);
+		g.Do ("swipe up");
+		Assert.Equal (90f, d.kat);
+		Assert.InRange (d.Lufa.localEulerAngles.z, 0f, 90f);
+		AudioSource[] zrodla = { Org.Asource1, Org.Asource2, Org.Asource3 };
+		for (int i = 0; i < 4; i++) {
+			foreach (AudioSource a in zrodla) a.clip = null;
+			int naboje = d.Naboje;
+			g.Do ("touch 240 400 0.05", "wait 0.3");
+			Assert.Equal (naboje - 1, d.Naboje);
+			Assert.Contains (zrodla, a => a.clip == d.SoundLas);
+		}
+		g.Do ("touch 240 400 3");
+		Assert.True (d.Naboje < 190);
+		Assert.Equal (10, System.Linq.Enumerable.Count (Engine.AllObjects (), o => o.name == "PociskUfo(Clone)"));
+	}
+
+	[Fact]
 	public void TheJetpackFliesOnAFullTankOfExtraFuelShootsTheFloorsAwayAndGivesTheHeroBack ()
 	{
 		Gra g = Kupiony (27, 19);
@@ -212,13 +236,27 @@ public class BonusTests
 		UISlider pasek = g.Get<UISlider> ("PanelSrodekG/ProgressJet(Clone)");
 		g.Do ("swipe up", "swipe up");
 		Assert.True (pasek.sliderValue < 1);
-		for (int i = 0; i < 20 && g.Player == null; i++) g.Do ("swipe up", "swipe up", "swipe up", "swipe up", "swipe up", "wait 0.4");
+		for (int i = 0; i < 40 && g.Player == null; i++) g.Do ("swipe up", "swipe up", "swipe up", "swipe up", "swipe up", "wait 0.4");
 		Assert.NotNull (g.Player);
 		Assert.True (j == null && pasek == null);
 		Assert.True (org.pietro > floor);
 		Assert.False (g.Printed ("xception") || g.Printed ("has no receiver"));
 		g.Do ("tap btnPauza", "tap btnKoniecG", "wait 1");
 		Assert.False (org.ExtraJetPuck || org.StorePlayerObj [19]);
+	}
+
+	[Fact]
+	public void TheJetpackShootsAndBurnsFuelOnlyOncePerSwipeHoweverFastTheSwipesCome ()
+	{
+		Gra g = Kupiony (27, 19);
+		g.Wnetrze (13);
+		for (int i = 0; i < 10 && g.Player != null; i++) g.Do ("touch 240 400", "wait 1.6");
+		JetPuck j = g.Get<JetPuck> ("JetPuck(Clone)");
+		g.Do ("swipe up", "wait 0.5");
+		float paliwo = j.Fuel;
+		for (int i = 0; i < 6; i++) g.Do ("swipe up");
+		g.Do ("wait 0.5");
+		Assert.InRange (paliwo - j.Fuel, 0.029f, 0.031f);
 	}
 
 	[Fact]

@@ -80,6 +80,17 @@ public class EnemiesTests
 	}
 
 	[Fact]
+	public void TheLaserTurretFiresOnceAChargeAndRestsAfterIt ()
+	{
+		Gra g = Pietra (6);
+		Assert.True (Do (g, 4, () => Host.Object ("kula(Clone)") != null));
+		LaserZmniejsz z = (LaserZmniejsz)System.Linq.Enumerable.First (Object.FindObjectsOfType (typeof (LaserZmniejsz)), l => ((LaserZmniejsz)l).strzala);
+		g.Do ("wait 1");
+		// its glow has faded out; the counter falls before the next charge
+		Assert.False (Do (g, 2.5f, () => z.FireB));
+	}
+
+	[Fact]
 	public void HomerSeesThePlayerAndGetsUpTheRemotesBeamShocksHimDead ()
 	{
 		Gra g = Pietra (11);
@@ -125,6 +136,21 @@ public class EnemiesTests
 		Assert.Same (skrzynia, h.tvMy);
 		Assert.True (Do (g, 1.5f, () => skrzynia.GetComponent<wLocieKill> ().wLocie));
 		Assert.False (g.Printed ("xception"));
+	}
+
+	[Fact]
+	public void APropLyingUpsideDownIsThrownAtThePlayerToo ()
+	{
+		Gra g = Pietra (11);
+		Homer h = Object.FindObjectOfType<Homer> ();
+		GameObject skrzynia = System.Linq.Enumerable.First (Engine.AllObjects (), o => o.name == "Lodowka" && o.activeInHierarchy);
+		Assert.True (Do (g, 3, () => h.ide));
+		skrzynia.transform.position = h.czujnikTv.transform.position;
+		skrzynia.transform.rotation = Quaternion.Euler (0, 0, 180);
+		Assert.True (Do (g, 2, () => h.bedeRzuc));
+		Assert.True (Do (g, 1.5f, () => skrzynia.GetComponent<wLocieKill> ().wLocie));
+		g.Do ("wait 0.05");
+		Assert.True (skrzynia.GetComponent<Rigidbody> ().velocity.x * (Org.PozYou.x - skrzynia.transform.position.x) > 0);
 	}
 
 	[Fact]

@@ -33,6 +33,7 @@ namespace UnityEngine
 			object r = Engine.Call (this, method, arg);
 			return r is IEnumerator ? Engine.StartCoroutine (this, (IEnumerator)r, method) : null;
 		}
+		public void StopCoroutine (string method) { foreach (Coroutine c in coroutines.ToArray ()) if (c.methodName == method) Engine.Stop (c); }
 
 		public static void print (object message) { Debug.Log (message); }
 	}
