@@ -74,6 +74,8 @@ public class BombsTests
 	public void TheMetalFloorHoldsTheLandingTillItsBarrelIsKnockedEnoughAndThenBlowsItOpen ()
 	{
 		Gra g = new Gra ().Run ();
+		Achiv.instance.WylosowaneMis [0] = 17;   // both metal bomb missions drawn
+		Achiv.instance.WylosowaneMis [1] = 28;
 		// the metal room drawn for the next floor stacked (the draw allows it from floor 150 on)
 		Org org = g.Wnetrze (9).Get<Org> ("Org");
 		org.MetalNalicz = 0;
@@ -81,6 +83,7 @@ public class BombsTests
 		bombaMetal b = Host.Object ("dom18").GetComponent<dom> ().MetaloweObj.GetComponentInChildren<bombaMetal> ();
 		for (int i = 0; i < 60 && !b.odpalony; i++) g.Do (i % 8 == 0 ? "touch 240 400" : "wait 0.1");
 		Assert.True (b.odpalony);
+		Assert.Equal (1, org.Mision17);   // counted once for the two missions
 		Assert.Equal (6f, org.pietro);
 		Assert.True (Plyty (18).All (s => s.activeSelf));
 		g.Do ("wait 3.1");

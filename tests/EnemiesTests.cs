@@ -132,25 +132,13 @@ public class EnemiesTests
 		GameObject skrzynia = System.Linq.Enumerable.First (Engine.AllObjects (), o => o.name == "Lodowka" && o.activeInHierarchy);
 		Assert.True (Do (g, 3, () => h.ide));
 		skrzynia.transform.position = h.czujnikTv.transform.position;
+		skrzynia.transform.rotation = Quaternion.Euler (0, 0, 180);   // lying upside down
 		Assert.True (Do (g, 2, () => h.bedeRzuc));
 		Assert.Same (skrzynia, h.tvMy);
 		Assert.True (Do (g, 1.5f, () => skrzynia.GetComponent<wLocieKill> ().wLocie));
-		Assert.False (g.Printed ("xception"));
-	}
-
-	[Fact]
-	public void APropLyingUpsideDownIsThrownAtThePlayerToo ()
-	{
-		Gra g = Pietra (11);
-		Homer h = Object.FindObjectOfType<Homer> ();
-		GameObject skrzynia = System.Linq.Enumerable.First (Engine.AllObjects (), o => o.name == "Lodowka" && o.activeInHierarchy);
-		Assert.True (Do (g, 3, () => h.ide));
-		skrzynia.transform.position = h.czujnikTv.transform.position;
-		skrzynia.transform.rotation = Quaternion.Euler (0, 0, 180);
-		Assert.True (Do (g, 2, () => h.bedeRzuc));
-		Assert.True (Do (g, 1.5f, () => skrzynia.GetComponent<wLocieKill> ().wLocie));
 		g.Do ("wait 0.05");
-		Assert.True (skrzynia.GetComponent<Rigidbody> ().velocity.x * (Org.PozYou.x - skrzynia.transform.position.x) > 0);
+		Assert.True (skrzynia.GetComponent<Rigidbody> ().velocity.x * (Org.PozYou.x - skrzynia.transform.position.x) > 0);   // thrown at the player
+		Assert.False (g.Printed ("xception"));
 	}
 
 	[Fact]

@@ -57,22 +57,6 @@ public class MissionsTests
 	}
 
 	[Fact]
-	public void AMetalBombCountsOnceWhenBothMetalBombMissionsAreDrawn ()
-	{
-		Gra g = new Gra ().Run ();
-		Achiv.instance.WylosowaneMis [0] = 17;
-		Achiv.instance.WylosowaneMis [1] = 28;
-		// the metal room drawn for the next floor stacked; its barrel knocked till it goes off
-		Org org = g.Wnetrze (9).Get<Org> ("Org");
-		org.MetalNalicz = 0;
-		for (int i = 0; i < 80 && org.pietro < 6; i++) g.Do (i % 8 == 0 ? "touch 240 400" : "wait 0.1");
-		bombaMetal b = Host.Object ("dom18").GetComponent<dom> ().MetaloweObj.GetComponentInChildren<bombaMetal> ();
-		for (int i = 0; i < 60 && !b.odpalony; i++) g.Do (i % 8 == 0 ? "touch 240 400" : "wait 0.1");
-		Assert.True (b.odpalony);
-		Assert.Equal (1, org.Mision17);
-	}
-
-	[Fact]
 	public void TheTutorialComesOnTheFirstRunOnly ()
 	{
 		Gra g = new Gra ().Do ("wait 1", "tap btnOkLeng", "tap btnClickMenu4", "wait 6");
