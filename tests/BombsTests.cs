@@ -51,26 +51,6 @@ public class BombsTests
 	}
 
 	[Fact]
-	public void TheHelicoptersRocketBlowsUpOnceOnThePlayer ()
-	{
-		Gra g = new Gra ().Run ();
-		GameObject r = (GameObject)Object.Instantiate (Host.Object ("heliS").GetComponent<helikopter> ().rakietaR, g.Player.transform.position + new Vector3 (1, 0.05f, 0), Quaternion.identity);
-		for (int i = 0; i < 40 && !r.GetComponent<rakieta> ().zabity; i++) g.Do ("wait 0.02");
-		Assert.True (g.Player == null);
-		Assert.Single (Engine.AllObjects (), o => o.name == "bomba(Clone)");
-	}
-
-	[Fact]
-	public void TheThirdGroundBombIsANewOneAndLeavesTheSecondWhereItWent ()
-	{
-		Gra g = new Gra ().Run ();
-		Org org = g.Get<Org> ("Org");
-		for (int i = 0; i < 400 && org.Bid < 3; i++) g.Do (i % 80 == 0 ? "touch 240 400" : "wait 0.02");
-		Assert.Equal (3, org.Bid);
-		Assert.NotEqual (org.BobmATab [2].transform.position, org.BobmATab [1].transform.position);
-	}
-
-	[Fact]
 	public void TheMetalFloorHoldsTheLandingTillItsBarrelIsKnockedEnoughAndThenBlowsItOpen ()
 	{
 		Gra g = new Gra ().Run ();

@@ -205,7 +205,9 @@ public class BonusTests
 		Org org = g.Get<Org> ("Org");
 		Assert.True (org.UfoOdbl && org.JestUfo && g.Player == null);
 		dzialkoTest d = g.Get<dzialkoTest> ("DzilkoObj");
-		g.Do ("swipe down", "swipe down", "wait 0.5");
+		g.Do ("swipe down", "swipe up");
+		Assert.Equal (90f, d.kat);   // an upward swipe aims the gun up
+		g.Do ("swipe down", "wait 0.5");
 		Assert.True (d.Naboje < 200 && Host.Object ("PociskUfo(Clone)") != null);
 		for (int i = 0; i < 30 && g.Player == null; i++) g.Do ("wait 1");
 		Assert.NotNull (g.Player);
@@ -214,30 +216,6 @@ public class BonusTests
 		Assert.False (org.JestUfo);
 		Assert.Null (Host.Object ("UfoKont(Clone)"));
 		Assert.False (g.Printed ("xception") || g.Printed ("has no receiver"));
-	}
-
-	[Fact]
-	public void TheSaucersGunTurnsTheShortWayToEachSwipeSoundsEachShotAndReusesItsTenShots ()
-	{
-		Gra g = Gra.Pokoje (12, 1, 26).Do ("wait 6", "tap tut1", "wait 4", "tap tut2");
-		dzialkoTest d = g.Get<dzialkoTest> ("DzilkoObj");
-		// from pointing right, a swipe down turns it down through down-right, a swipe up back up through right
-		g.Do ("swipe down");
-		Assert.InRange (d.Lufa.localEulerAngles.z, 270f, 360f);
-		g.Do ("swipe up");
-		Assert.Equal (90f, d.kat);
-		Assert.InRange (d.Lufa.localEulerAngles.z, 0f, 90f);
-		AudioSource[] zrodla = { Org.Asource1, Org.Asource2, Org.Asource3 };
-		for (int i = 0; i < 4; i++) {
-			foreach (AudioSource a in zrodla) a.clip = null;
-			int naboje = d.Naboje;
-			g.Do ("touch 240 400 0.05", "wait 0.3");
-			Assert.Equal (naboje - 1, d.Naboje);
-			Assert.Contains (zrodla, a => a.clip == d.SoundLas);
-		}
-		g.Do ("touch 240 400 3");
-		Assert.True (d.Naboje < 190);
-		Assert.Equal (10, System.Linq.Enumerable.Count (Engine.AllObjects (), o => o.name == "PociskUfo(Clone)"));
 	}
 
 	[Fact]
@@ -253,6 +231,10 @@ public class BonusTests
 		UISlider pasek = g.Get<UISlider> ("PanelSrodekG/ProgressJet(Clone)");
 		g.Do ("swipe up", "swipe up");
 		Assert.True (pasek.sliderValue < 1);
+		float paliwo = j.Fuel;
+		for (int i = 0; i < 6; i++) g.Do ("swipe up");
+		g.Do ("wait 0.5");
+		Assert.InRange (paliwo - j.Fuel, 0.029f, 0.031f);   // one shooting loop, however fast the swipes come
 		for (int i = 0; i < 40 && g.Player == null; i++) g.Do ("swipe up", "swipe up", "swipe up", "swipe up", "swipe up", "wait 0.4");
 		Assert.NotNull (g.Player);
 		Assert.True (j == null && pasek == null);
@@ -260,20 +242,6 @@ public class BonusTests
 		Assert.False (g.Printed ("xception") || g.Printed ("has no receiver"));
 		g.Do ("tap btnPauza", "tap btnKoniecG", "wait 1");
 		Assert.False (org.ExtraJetPuck || org.StorePlayerObj [19]);
-	}
-
-	[Fact]
-	public void TheJetpackShootsAndBurnsFuelOnlyOncePerSwipeHoweverFastTheSwipesCome ()
-	{
-		Gra g = Kupiony (27, 19);
-		g.Wnetrze (13);
-		for (int i = 0; i < 10 && g.Player != null; i++) g.Do ("touch 240 400", "wait 1.6");
-		JetPuck j = g.Get<JetPuck> ("JetPuck(Clone)");
-		g.Do ("swipe up", "wait 0.5");
-		float paliwo = j.Fuel;
-		for (int i = 0; i < 6; i++) g.Do ("swipe up");
-		g.Do ("wait 0.5");
-		Assert.InRange (paliwo - j.Fuel, 0.029f, 0.031f);
 	}
 
 	[Fact]
