@@ -17,10 +17,10 @@ public class GetTwiterLike : MonoBehaviour
 
 	void OnClick()
 	{
-	StartCoroutine(TTT());
+	StartCoroutine(OnKlikE());
 	}
 	
-	IEnumerator TTT()
+	IEnumerator OnKlikE()
 	{
 	     Prime31.EtceteraAndroid.showWebView("https://twitter.com/Example_Studio");
 	yield return new WaitForSeconds(1.5f);

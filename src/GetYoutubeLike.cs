@@ -15,11 +15,11 @@ public class GetYoutubeLike : MonoBehaviour
 	
 void OnClick()
 	{
-	StartCoroutine(WWSSS());
+	StartCoroutine(OnKlikE());
 	}
 	
 	
-	IEnumerator WWSSS()
+	IEnumerator OnKlikE()
 	{
 	     Prime31.EtceteraAndroid.showWebView("https://www.youtube.com/user/examplestudio");
 	yield return new WaitForSeconds(1.5f);
