@@ -28,7 +28,7 @@ public class BtnStore : MonoBehaviour {
 		
 		public void getStore ()
 	{
-		AndroidJavaObject @static = new AndroidJavaObject("com.evberia.thief.Utils", new object[0]);
-		@static.CallStatic("getstore", new object[0]);
+		AndroidJavaObject skrypt = new AndroidJavaObject("com.evberia.thief.Utils", new object[0]);
+		skrypt.CallStatic("getstore", new object[0]);
 	}
 }
