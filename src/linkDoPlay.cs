@@ -27,9 +27,9 @@ public class linkDoPlay : MonoBehaviour
 
 	}
 
-	public virtual void Dostalem(GameObject x)
+	public virtual void Dostalem(GameObject enemy)
 	{
-	PlayerSkr.Dostalem(x);
+	PlayerSkr.Dostalem(enemy);
 	}
 
 }
