@@ -60,7 +60,7 @@ public class btnPlayP : MonoBehaviour {
 		
 		public void getPlayGame ()
 	{
-		AndroidJavaObject @static = new AndroidJavaObject("com.evberia.thief.Utils", new object[0]);
-		@static.CallStatic("playgame", new object[0]);
+		AndroidJavaObject skrypt = new AndroidJavaObject("com.evberia.thief.Utils", new object[0]);
+		skrypt.CallStatic("playgame", new object[0]);
 	}
 }

@@ -70,7 +70,7 @@ public class btnpauza : MonoBehaviour {
 		/// </summary>
 		public void getpause ()
 	{
-		AndroidJavaObject @static = new AndroidJavaObject("com.evberia.thief.Utils", new object[0]);
-		@static.CallStatic("getpause", new object[0]);
+		AndroidJavaObject skrypt = new AndroidJavaObject("com.evberia.thief.Utils", new object[0]);
+		skrypt.CallStatic("getpause", new object[0]);
 	}
 }
