@@ -29,13 +29,13 @@ public class bonusP : MonoBehaviour {
 	}
 	public	void LateUpdate(){
 		if(obliczaj){
-			Vector3 x = worldCamera.WorldToViewportPoint(TargetS);
-			x         = guiCamera.ViewportToWorldPoint(x);
-			trans.PosY(x.y );
-			trans.PosX(x.x );
+			Vector3 punkt = worldCamera.WorldToViewportPoint(TargetS);
+			punkt     = guiCamera.ViewportToWorldPoint(punkt);
+			trans.PosY(punkt.y );
+			trans.PosX(punkt.x );
 		}
 	}
-    public IEnumerator D(float tt) {
+    public IEnumerator D(float wysokosc) {
         bool zrobione = false;
         for (int z = 0; z <= Achiv.instance.WylosowaneMis.Length - 1; z++) {
             if (Achiv.instance.WylosowaneMis[z] == 2 && !Achiv.instance.MisjeDoOsiag[2]) {
@@ -51,9 +51,9 @@ public class bonusP : MonoBehaviour {
 		numerLLeng.text									= Org.EcxNal.ToString();
 		sourceA.GetComponent<AudioSource>().Play();
 		Org.destrScore	+=	20f;
-		Instantiate(partikle,new Vector3(0f,tt,0f),trans.rotation);
+		Instantiate(partikle,new Vector3(0f,wysokosc,0f),trans.rotation);
 		TargetS.x	=	0.2f;
-		TargetS.y	=	tt;
+		TargetS.y	=	wysokosc;
 		obliczaj										=	true;
 		LengObj.SetActive								(false);
 		if(Org.instance.ObslMenuS.WybranyJezyk == 0){
