@@ -35,14 +35,14 @@ public class HitCombo: MonoBehaviour {
 	public virtual void LateUpdate()
 	{
 		if (this.obliczaj) {
-			Vector3 _offset = this.worldCamera.WorldToViewportPoint(this.TargetS);
-			_offset = this.guiCamera.ViewportToWorldPoint(_offset);
-			ExtensionMethods.PosY(this.trans, _offset.y);
-			ExtensionMethods.PosX(this.trans, _offset.x);
+			Vector3 punkt = this.worldCamera.WorldToViewportPoint(this.TargetS);
+			punkt = this.guiCamera.ViewportToWorldPoint(punkt);
+			ExtensionMethods.PosY(this.trans, punkt.y);
+			ExtensionMethods.PosX(this.trans, punkt.x);
 		}
 	}
 
-	public virtual IEnumerator D(Vector3 tt)
+	public virtual IEnumerator D(Vector3 pozycja)
 	{
 		this.sourceA.GetComponent<AudioSource>().clip = this.AlarmSource;
 		this.sourceA.GetComponent<AudioSource>().pitch = 0.5f + (float)Org.hiyPolic / 2.5f;
@@ -63,10 +63,10 @@ public class HitCombo: MonoBehaviour {
 		Org.destrScore += 20f;
 		this.CzapPolic[this.OrgS.czapPolicId].SetActive(true);
 		this.wybrCzapka = this.OrgS.czapPolicId;
-		this.CzapPolic[this.OrgS.czapPolicId].transform.position = tt;
+		this.CzapPolic[this.OrgS.czapPolicId].transform.position = pozycja;
 		(this.CzapPolic[this.OrgS.czapPolicId].GetComponent(typeof(Rigidbody)) as Rigidbody).velocity = Vector3.zero;
 		(this.CzapPolic[this.OrgS.czapPolicId].GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(new Vector3(0f, 2f, 0f), ForceMode.Impulse);
-		this.TargetS = tt;
+		this.TargetS = pozycja;
 		this.obliczaj = true;
 		base.GetComponent<Animation>().Play();
 		this.LengObj.SetActive(false);
@@ -80,7 +80,7 @@ public class HitCombo: MonoBehaviour {
 			this.obj3.SetActive(false);
 			this.LengObj.SetActive(true);
 			this.LengObj.transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
-			iTween.ScaleTo(LengObj, iTween.Hash(new object[] {"y", (object)1.4f, "x",(object)1.4f, "z",(object)1.4f, "time",(object)1.5f, "islocal",true, "easetype", "easeOutElastic", "ignoretimescale", true}));
+			iTween.ScaleTo(LengObj, iTween.Hash(new object[] {"y", 1.4f, "x",1.4f, "z",1.4f, "time",1.5f, "islocal",true, "easetype", "easeOutElastic", "ignoretimescale", true}));
 		}
 		yield return new WaitForSeconds(5f);
 		this.obliczaj = false;
