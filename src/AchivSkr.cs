@@ -47,10 +47,10 @@ public class AchivSkr : MonoBehaviour
 		if (obliczaj)
 		{
 			TargetS = new Vector3(Org.PozYou.x, Org.PozYou.y + 0.3f, 0f);
-			Vector3 a = worldCamera.WorldToViewportPoint(TargetS);
-			a = guiCamera.ViewportToWorldPoint(a);
-			trans.PosY(a.y);
-			trans.PosX(a.x);
+			Vector3 punkt = worldCamera.WorldToViewportPoint(TargetS);
+			punkt = guiCamera.ViewportToWorldPoint(punkt);
+			trans.PosY(punkt.y);
+			trans.PosX(punkt.x);
 		}
 	}
 
@@ -79,7 +79,6 @@ public class AchivSkr : MonoBehaviour
 		Pasek2.transform.locPosY(257.8047f);
 		Obrecz.transform.localScale = new Vector3(0.1f, 0.1f, 1f);
 		Ikonka.transform.localScale = new Vector3(0.1f, 0.1f, 1f);
-		GameObject target = Pasek1;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("x", 0);
 		hashtable.Add("y", 0);
@@ -87,8 +86,7 @@ public class AchivSkr : MonoBehaviour
 		hashtable.Add("islocal", true);
 		hashtable.Add("easetype", "easeOutQuad");
 		hashtable.Add("ignoretimescale", true);
-		iTween.MoveTo(target, hashtable);
-		GameObject target2 = Pasek2;
+		iTween.MoveTo(Pasek1, hashtable);
 		hashtable = new Hashtable();
 		hashtable.Add("x", 0);
 		hashtable.Add("y", 0);
@@ -96,8 +94,7 @@ public class AchivSkr : MonoBehaviour
 		hashtable.Add("islocal", true);
 		hashtable.Add("easetype", "easeOutQuad");
 		hashtable.Add("ignoretimescale", true);
-		iTween.MoveTo(target2, hashtable);
-		GameObject target3 = Obrecz;
+		iTween.MoveTo(Pasek2, hashtable);
 		hashtable = new Hashtable();
 		hashtable.Add("x", 1);
 		hashtable.Add("y", 1);
@@ -106,8 +103,7 @@ public class AchivSkr : MonoBehaviour
 		hashtable.Add("easetype", "spring");
 		hashtable.Add("ignoretimescale", true);
 		hashtable.Add("oncomplete", "dalej");
-		iTween.ScaleTo(target3, hashtable);
-		GameObject target4 = Ikonka;
+		iTween.ScaleTo(Obrecz, hashtable);
 		hashtable = new Hashtable();
 		hashtable.Add("x", 1);
 		hashtable.Add("y", 1);
@@ -115,8 +111,7 @@ public class AchivSkr : MonoBehaviour
 		hashtable.Add("islocal", true);
 		hashtable.Add("easetype", "easeOutElastic");
 		hashtable.Add("ignoretimescale", true);
-		iTween.ScaleTo(target4, hashtable);
-		GameObject baseGO = gameObject;
+		iTween.ScaleTo(Ikonka, hashtable);
 		hashtable = new Hashtable();
 		hashtable.Add("from", 0);
 		hashtable.Add("to", 8);
@@ -124,8 +119,7 @@ public class AchivSkr : MonoBehaviour
 		hashtable.Add("onupdate", "value1");
 		hashtable.Add("oncomplete", "Dalej1");
 		hashtable.Add("ignoretimescale", true);
-		iTween.ValueTo(baseGO, hashtable);
-		GameObject baseGO2 = gameObject;
+		iTween.ValueTo(gameObject, hashtable);
 		hashtable = new Hashtable();
 		hashtable.Add("from", 0);
 		hashtable.Add("to", 8);
@@ -133,7 +127,7 @@ public class AchivSkr : MonoBehaviour
 		hashtable.Add("onupdate", "value1");
 		hashtable.Add("oncomplete", "Dalej2");
 		hashtable.Add("ignoretimescale", true);
-		iTween.ValueTo(baseGO2, hashtable);
+		iTween.ValueTo(gameObject, hashtable);
 	}
 
 
@@ -161,7 +155,6 @@ public class AchivSkr : MonoBehaviour
 
 	public virtual void EndStart()
 	{
-		GameObject target = Pasek2;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("x", 891.9177f);
 		hashtable.Add("y", 257.8047f);
@@ -169,7 +162,7 @@ public class AchivSkr : MonoBehaviour
 		hashtable.Add("islocal", true);
 		hashtable.Add("easetype", "easeOutQuad");
 		hashtable.Add("ignoretimescale", true);
-		iTween.MoveTo(target, hashtable);
+		iTween.MoveTo(Pasek2, hashtable);
 		Obrecz.SetActive(false);
 		Ikonka.SetActive(false);
 		obliczaj = false;
