@@ -20,14 +20,13 @@ public class textPunkt : MonoBehaviour
 
     public virtual void Anima()
     {
-        GameObject target = gameObject;
         Hashtable hash = new Hashtable();
         hash.Add("from", 1);
         hash.Add("to", 0);
         hash.Add("time", 1);
         // iTween calls value1 with the current value on every update of the tween.
         hash.Add("onupdate", "value1");
-        iTween.ValueTo(target, hash);
+        iTween.ValueTo(gameObject, hash);
     }
 
     public virtual void value1(float x)
