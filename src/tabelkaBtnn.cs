@@ -35,7 +35,6 @@ public class tabelkaBtnn : MonoBehaviour
             // Stopping any running tween on Kulko first keeps the new move from competing with an
             // earlier one that is still playing.
             iTween.Stop(Kulko);
-            GameObject gameObject = Kulko;
             hash = new Hashtable();
             hash.Add("y", 4);
             hash.Add("time", 0.5f);
@@ -43,7 +42,7 @@ public class tabelkaBtnn : MonoBehaviour
             hash.Add("easetype", "easeInOutCubic");
             // The move runs on unscaled time, so it still plays when time scale is changed.
             hash.Add("ignoretimescale", true);
-            iTween.MoveTo(gameObject, hash);
+            iTween.MoveTo(Kulko, hash);
             // MisjeObj appears 0.4 s into the 0.5 s slide, just before Kulko settles; the wait counts
             // unscaled time like the slide, so it ends even while time scale is 0.
             for (float koniec = Time.realtimeSinceStartup + 0.4f; Time.realtimeSinceStartup < koniec; ) yield return null;
@@ -57,14 +56,13 @@ public class tabelkaBtnn : MonoBehaviour
             if (MisjeObj.activeSelf)
             {
                 iTween.Stop(Kulko);
-                GameObject gameObject2 = Kulko;
-                hash = new Hashtable();
+                    hash = new Hashtable();
                 hash.Add("y", 2.764913f);
                 hash.Add("time", 0.5f);
                 hash.Add("islocal", true);
                 hash.Add("easetype", "easeInOutCubic");
                 hash.Add("ignoretimescale", true);
-                iTween.MoveTo(gameObject2, hash);
+                iTween.MoveTo(Kulko, hash);
                 // On closing, the panel hides after only 0.2 s, partway through Kulko's return to
                 // local y 2.764913.
                 for (float koniec = Time.realtimeSinceStartup + 0.2f; Time.realtimeSinceStartup < koniec; ) yield return null;
@@ -80,14 +78,13 @@ public class tabelkaBtnn : MonoBehaviour
         if (MisjeObj.activeSelf)
         {
             iTween.Stop(Kulko);
-            GameObject gameObject = Kulko;
             Hashtable hash = new Hashtable();
             hash.Add("y", 2.764913f);
             hash.Add("time", 0.5f);
             hash.Add("islocal", true);
             hash.Add("easetype", "easeInOutCubic");
             hash.Add("ignoretimescale", true);
-            iTween.MoveTo(gameObject, hash);
+            iTween.MoveTo(Kulko, hash);
             for (float koniec = Time.realtimeSinceStartup + 0.2f; Time.realtimeSinceStartup < koniec; ) yield return null;
             MisjeObj.SetActive(false);
             wlaczone = false;
