@@ -12,8 +12,8 @@ public class SerceAnim : MonoBehaviour
 	public tk2dTextMesh fontS;
 	public GameObject fontObj;
 	public bool test;
-	private float float1;
-	private float float2;
+	private float skalaBlack;
+	private float skalaHart;
 	private float float3;
 	public GameObject partikel;
 	public AudioClip Sound1;
@@ -46,8 +46,8 @@ public class SerceAnim : MonoBehaviour
 
 	public virtual void value1(float i)
 	{
-		float1 = i;
-		hartBlack.scale = new Vector3(float1, float1, 1f);
+		skalaBlack = i;
+		hartBlack.scale = new Vector3(skalaBlack, skalaBlack, 1f);
 	}
 
 	public virtual void Dalej1()
@@ -62,8 +62,8 @@ public class SerceAnim : MonoBehaviour
 
 	public virtual void value2(float i)
 	{
-		float2 = i;
-		hart.scale = new Vector3(float2, float2, 1f);
+		skalaHart = i;
+		hart.scale = new Vector3(skalaHart, skalaHart, 1f);
 	}
 
 	public virtual System.Collections.IEnumerator Dalej2()
