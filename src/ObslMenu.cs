@@ -86,12 +86,11 @@ public class ObslMenu : MonoBehaviour
 		this.WybranyJezyk = Load.LoadInt("WybranyJezyk");
 		if (!this.JezykPierwszyR)
 		{
-			GameObject obj = null;
-			obj = (UnityEngine.Object.Instantiate(this.jezykPanel, this.PanelJ.position, this.PanelJ.rotation) as GameObject);
-			if (obj != null)
+			GameObject panel = (UnityEngine.Object.Instantiate(this.jezykPanel, this.PanelJ.position, this.PanelJ.rotation) as GameObject);
+			if (panel != null)
 			{
-				obj.transform.parent = this.PanelJ;
-				obj.transform.localScale = new Vector3(1f, 1f, 1f);
+				panel.transform.parent = this.PanelJ;
+				panel.transform.localScale = new Vector3(1f, 1f, 1f);
 			}
 		}
 		else
@@ -770,10 +769,10 @@ public class ObslMenu : MonoBehaviour
 
 	public virtual void PrzeliczanieCZasu()
 	{
-		float num = Mathf.Floor(this.TotalTime / 3600f);
-		float num2 = Mathf.Floor((this.TotalTime - num * 3600f) / 60f);
-		this.timeLebHour.text = num.ToString();
-		this.timeLebMin.text = num2.ToString();
+		float godziny = Mathf.Floor(this.TotalTime / 3600f);
+		float minuty = Mathf.Floor((this.TotalTime - godziny * 3600f) / 60f);
+		this.timeLebHour.text = godziny.ToString();
+		this.timeLebMin.text = minuty.ToString();
 	}
 
 	public virtual void Mision9()
