@@ -68,11 +68,11 @@ public class End : MonoBehaviour {
 	}
 	  
 	void OnEnable (){
-	    float temp =0;
+	    float prog =0;
         AchivSkr = (Achiv)GameObject.Find("Achivmenty").GetComponent(typeof(Achiv));
 	 for (int i=0; i<= lewelExpVal.Length-1 ; i++) {
-	 		lewelExpVal[i]= temp;
-	 		temp+= 2000;
+	 		lewelExpVal[i]= prog;
+	 		prog+= 2000;
 	  }
         TotalLebCons.text = OrgS.TotalCoins.ToString();
         Record1.SetActive(false);
@@ -135,12 +135,9 @@ public class End : MonoBehaviour {
             tScoreStatLebel.text = totalScore.ToString();
             if (PlayGameServices.isSignedIn())
             {
-                long totalScore1 = (long)totalScore;
-                long HigfFlrAch1 = (long)HigfFlrAch;
-                long rekordScore1 = (long)rekordScore;
-                PlayGameServices.submitScore("YOUR_TOTAL_SCORE_LEADERBOARD_ID", totalScore1, string.Empty);
-                PlayGameServices.submitScore("YOUR_HIGHEST_FLOOR_LEADERBOARD_ID", HigfFlrAch1, string.Empty);
-                PlayGameServices.submitScore("YOUR_RECORD_SCORE_LEADERBOARD_ID", rekordScore1, string.Empty);
+                PlayGameServices.submitScore("YOUR_TOTAL_SCORE_LEADERBOARD_ID", (long)totalScore, string.Empty);
+                PlayGameServices.submitScore("YOUR_HIGHEST_FLOOR_LEADERBOARD_ID", (long)HigfFlrAch, string.Empty);
+                PlayGameServices.submitScore("YOUR_RECORD_SCORE_LEADERBOARD_ID", (long)rekordScore, string.Empty);
                 AchibSkypt.ZapiszAchivAndroid();
             }
             
@@ -223,21 +220,19 @@ public class End : MonoBehaviour {
         yield return new WaitForSeconds(2);
     }
 	public virtual void   value1 ( float i  ){ 
-	    float newx2 = Mathf.Ceil(i);
-	    if ( x !=newx2 ){
-	    	x= newx2;
+	    float zaokraglone = Mathf.Ceil(i);
+	    if ( x !=zaokraglone ){
+	    	x= zaokraglone;
 	 		TotalLebCons.text = x.ToString ();
 	    	PlaySound1( x );
-	        float coinex = x - coinPcz;
-            LebCons.text = coinex.ToString();
+            LebCons.text = (x - coinPcz).ToString();
 	 	} 
       
 	}
 	public virtual void   PlaySound1 ( float i  ){  
       GetComponent<AudioSource>().clip = audio1;
        coinSound = TempTotalCoins-coinPcz;
-	   float debugowanie= coinSound == 0 ? 0 : (i - coinPcz)/(coinSound/1.5f);
-	   GetComponent<AudioSource>().pitch = debugowanie;
+	   GetComponent<AudioSource>().pitch = coinSound == 0 ? 0 : (i - coinPcz)/(coinSound/1.5f);
 	   GetComponent<AudioSource>().Play();
 	}
 	public virtual IEnumerator  Dalej1 (){
@@ -301,18 +296,18 @@ public class End : MonoBehaviour {
         if (OrgS.YourLevel < 90)
         {
             print("TUTAJ!!!!!!!!!1");
-            float newx2 = Mathf.Ceil(i);
-            if (x != newx2)
+            float zaokraglone = Mathf.Ceil(i);
+            if (x != zaokraglone)
             {
-                x = newx2;
+                x = zaokraglone;
                 ObliczPunktySkale(x);
             }
         }
     }
 	public virtual void   value3 ( float i  ){
-	    float newx2 = Mathf.Ceil(i);
-	    if ( z !=newx2 ){
-	    	z= newx2;
+	    float zaokraglone = Mathf.Ceil(i);
+	    if ( z !=zaokraglone ){
+	    	z= zaokraglone;
 	 		LebDestruct.text = z.ToString ();
 	    } 
 	}
