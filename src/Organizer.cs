@@ -230,16 +230,16 @@ public class Organizer : MonoBehaviour
     }
     public virtual void GaszenieAudio()
     {
-        // The int overload of Random.Range excludes its max, so num1 is 1 or 2 with equal chance
+        // The int overload of Random.Range excludes its max, so ktoryKlip is 1 or 2 with equal chance
         // and exactly one branch runs.
-        float num1 = Random.Range(1, 3);
-        if (num1 == 1)
+        float ktoryKlip = Random.Range(1, 3);
+        if (ktoryKlip == 1)
         {
             AudioSource1.GetComponent<AudioSource>().clip = AudioGaszenie1;
             AudioSource1.GetComponent<AudioSource>().pitch = Random.Range(0.91f, 1.22f);
             AudioSource1.GetComponent<AudioSource>().Play();
         }
-        if (num1 == 2)
+        if (ktoryKlip == 2)
         {
             AudioSource1.GetComponent<AudioSource>().clip = AudioGaszenie2;
             AudioSource1.GetComponent<AudioSource>().pitch = Random.Range(0.87f, 1.32f);
@@ -259,14 +259,14 @@ public class Organizer : MonoBehaviour
     public virtual void SzkloPeka()
     {
         // Same 1-or-2 pick as GaszenieAudio, here choosing between the two glass clips.
-        float num1 = Random.Range(1, 3);
-        if (num1 == 1)
+        float ktoryKlip = Random.Range(1, 3);
+        if (ktoryKlip == 1)
         {
             AudioSource2.GetComponent<AudioSource>().clip = SoundSzklo;
             AudioSource2.GetComponent<AudioSource>().pitch = Random.Range(0.87f, 1.32f);
             AudioSource2.GetComponent<AudioSource>().Play();
         }
-        if (num1 == 2)
+        if (ktoryKlip == 2)
         {
             AudioSource2.GetComponent<AudioSource>().clip = SoundSzklo2;
             AudioSource2.GetComponent<AudioSource>().pitch = Random.Range(0.87f, 1.32f);
