@@ -1322,8 +1322,8 @@ public class Org : MonoBehaviour
 	}
 	
 	public void SoundChrupp() {
-		int rrr = Random.Range(1, 3);
-		if(rrr == 1) {
+		int ktoryChrup = Random.Range(1, 3);
+		if(ktoryChrup == 1) {
 			
 			Asource3.volume = 1;
 			Asource3.clip = sound1Chrup;
@@ -1331,7 +1331,7 @@ public class Org : MonoBehaviour
 			Asource3.Play();
 			
 		}
-		else if(rrr == 2) {
+		else if(ktoryChrup == 2) {
 			Asource4.volume = 1;
 			Asource4.clip = sound2Chrup;
 			Asource4.pitch = Random.Range(0.98f,1.43f);
@@ -1376,7 +1376,7 @@ public class Org : MonoBehaviour
 	}
 	
 	void SpamowanieDomu() {
-		float xx = 0;
+		float nrDomu = 0;
 		
 		if(Dom_Old1[0] == 1) {
 			StartCoroutine(WylaczenieZestaw1(Dom_Old1[1]));
@@ -1396,19 +1396,19 @@ public class Org : MonoBehaviour
 				}
 				if(WnetrzaId != 9 && WnetrzaId != 10) {
 					do {
-					xx = Random.Range(0,8);
+					nrDomu = Random.Range(0,8);
 					}
-					while (xx == 0 || xx == Dom_Old1[1] ||
-						xx == Dom_Old2[1] || xx == Dom_Old3[1] ||
-						xx == Dom_Old4[1] || xx == Dom_Old5[1] || xx == Dom_Old6[1]);
+					while (nrDomu == 0 || nrDomu == Dom_Old1[1] ||
+						nrDomu == Dom_Old2[1] || nrDomu == Dom_Old3[1] ||
+						nrDomu == Dom_Old4[1] || nrDomu == Dom_Old5[1] || nrDomu == Dom_Old6[1]);
 				}
 				else if(WnetrzaId == 9 && MetalNalicz < 1) {
-					xx = 18;
+					nrDomu = 18;
 					MetalNalicz = 12;
 				}
 				else if(WnetrzaId == 10 && MetalNalicz < 1) {
 					MetalNalicz = 12;
-					xx = 17;
+					nrDomu = 17;
 				}
 				else if(WnetrzaId == 9 || WnetrzaId == 10) {
 					if(IloscPozWnetrz <= 0) {
@@ -1416,24 +1416,24 @@ public class Org : MonoBehaviour
 					LosojWnetrzePoziom();
 				}
 					do {
-					xx = Random.Range(0,8);
+					nrDomu = Random.Range(0,8);
 					}
-					while (xx == 0 || xx == Dom_Old1[1] ||
-						xx == Dom_Old2[1] || xx == Dom_Old3[1] ||
-						xx == Dom_Old4[1] || xx == Dom_Old5[1] || xx == Dom_Old6[1]);
+					while (nrDomu == 0 || nrDomu == Dom_Old1[1] ||
+						nrDomu == Dom_Old2[1] || nrDomu == Dom_Old3[1] ||
+						nrDomu == Dom_Old4[1] || nrDomu == Dom_Old5[1] || nrDomu == Dom_Old6[1]);
 				}
 			}
 			
 			else if(DomkiZestaw == 2) {
 				do {
-					xx = Random.Range(8,15);
+					nrDomu = Random.Range(8,15);
 				}
-				while (xx == 0 || xx == Dom_Old1[1] ||
-					xx == Dom_Old2[1] || xx == Dom_Old3[1] ||
-					xx == Dom_Old4[1] || xx == Dom_Old5[1] || xx == Dom_Old6[1]);
+				while (nrDomu == 0 || nrDomu == Dom_Old1[1] ||
+					nrDomu == Dom_Old2[1] || nrDomu == Dom_Old3[1] ||
+					nrDomu == Dom_Old4[1] || nrDomu == Dom_Old5[1] || nrDomu == Dom_Old6[1]);
 			}
 			else if(DomkiZestaw == 3) {
-				xx = 15;
+				nrDomu = 15;
 				DomkiZestaw = 1;
 			}
 			
@@ -1449,7 +1449,7 @@ public class Org : MonoBehaviour
 				KasynoId = 0;
 			}
 			
-			xx = 16;
+			nrDomu = 16;
 			Kasyno = true;
 		}
 		//kasyno
@@ -1462,10 +1462,10 @@ public class Org : MonoBehaviour
 		Dom_Old3[1] = Dom_Old4[1];
 		Dom_Old4[1] = Dom_Old5[1];
 		Dom_Old5[1] = Dom_Old6[1];
-		Dom_Old6[1] = (int)xx;
+		Dom_Old6[1] = (int)nrDomu;
 		
 		
-		SpamDomZestaw1((int)xx);
+		SpamDomZestaw1((int)nrDomu);
 		
 		StrEndles = true;
 		
