@@ -35,10 +35,10 @@ public class patrzalka : MonoBehaviour
         {
             kierunek = -dlugosc;
         }
-        Vector3 tttt = transform.TransformDirection(new Vector3(kierunek, 0, 0));
-        Debug.DrawRay(transform.position, tttt, Color.green, 1F);
+        Vector3 wektorReja = transform.TransformDirection(new Vector3(kierunek, 0, 0));
+        Debug.DrawRay(transform.position, wektorReja, Color.green, 1F);
 
-        if (Physics.Raycast(transform.position, tttt, dlugosc, maska.value))
+        if (Physics.Raycast(transform.position, wektorReja, dlugosc, maska.value))
         {
             enemySkrypt.widzeCel = true;
             klijduje = true;

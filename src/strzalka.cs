@@ -94,14 +94,14 @@ public class strzalka : MonoBehaviour
                 }
             }
 
-            Vector3 vector = new Vector3(trans.position.x, trans.position.y, 0f) - SplayerK.pozycjaKropki;
+            Vector3 kierunek = new Vector3(trans.position.x, trans.position.y, 0f) - SplayerK.pozycjaKropki;
             // With z forced to 360 the look direction points mostly along +z, so the x and y
             // offsets only tilt it.
-            vector.z = 360f;
-            Quaternion quaternion = Quaternion.LookRotation(vector, new Vector3(0f, 0f, 1f));
+            kierunek.z = 360f;
+            Quaternion obrotCelu = Quaternion.LookRotation(kierunek, new Vector3(0f, 0f, 1f));
             // Rate 40 times frame time: at 60 fps each frame covers about two thirds of the
             // remaining turn.
-            obieckikPusty.rotation = Quaternion.Slerp(obieckikPusty.rotation, quaternion, Time.deltaTime * 40f);
+            obieckikPusty.rotation = Quaternion.Slerp(obieckikPusty.rotation, obrotCelu, Time.deltaTime * 40f);
             trans.localEulerAngles = Vector3.Slerp(trans.localEulerAngles, obieckikPusty.localEulerAngles, Time.deltaTime * 40f);
             trans.localEulerAngles = new Vector3(obieckikPusty.localEulerAngles.x, obieckikPusty.localEulerAngles.y, obieckikPusty.localEulerAngles.z);
         }
