@@ -172,8 +172,8 @@ public class PlayerMoj : MonoBehaviour
 	{
 		KamHolderSkrypt = (SmoothFollow) GameObject.Find("camHolder").GetComponent(typeof(SmoothFollow));
 	
-		trans = (Transform)gameObject.transform;
-		trans.position = (Vector3)Organizer.SpawnPosition.position;
+		trans = gameObject.transform;
+		trans.position = Organizer.SpawnPosition.position;
 		RecalcBounds();
 		animator.SetLayerWeight(1, 1);
 		animator.SetLayerWeight(2, 0.6f);
@@ -215,21 +215,20 @@ public class PlayerMoj : MonoBehaviour
 		if(animator.GetFloat("Stopki") > 0.2f && !dzwiekBlokada && mOnGround && !mowie)
 		{
 			dzwiekBlokada = true;
-			float rand = Random.Range(0.87f, 0.98f);
-			GetComponent<AudioSource>().pitch = rand;
+			GetComponent<AudioSource>().pitch = Random.Range(0.87f, 0.98f);
 			GetComponent<AudioSource>().volume = 1;
-			int rand2 = Random.Range(1,4);
-			print(rand2 + "randooom");
-			if(rand2 == 1)
+			int ktoryKrok = Random.Range(1,4);
+			print(ktoryKrok + "randooom");
+			if(ktoryKrok == 1)
 			{
 				GetComponent<AudioSource>().clip = AudioWalk1;
 				GetComponent<AudioSource>().Play();
 			}
-			else if(rand2 == 2){
+			else if(ktoryKrok == 2){
 				GetComponent<AudioSource>().clip = AudioWalk2;
 				GetComponent<AudioSource>().Play();
 			}
-			else if(rand2 == 3){
+			else if(ktoryKrok == 3){
 				GetComponent<AudioSource>().clip = AudioWalk3;
 				GetComponent<AudioSource>().Play();
 			}
@@ -252,64 +251,64 @@ public class PlayerMoj : MonoBehaviour
 			if(mowie == false)
 			{
 				mowie = true;
-				int rando = Random.Range(1,2);
-				if(rando == 1)
+				int ktorySkok = Random.Range(1,2);
+				if(ktorySkok == 1)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump1;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 2)
+				else if(ktorySkok == 2)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump2;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 3)
+				else if(ktorySkok == 3)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump3;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 4)
+				else if(ktorySkok == 4)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump4;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 5)
+				else if(ktorySkok == 5)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump5;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 6)
+				else if(ktorySkok == 6)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump6;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 7)
+				else if(ktorySkok == 7)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump7;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 8)
+				else if(ktorySkok == 8)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
 					GetComponent<AudioSource>().clip = Jump8;
 					GetComponent<AudioSource>().Play();
 				}
-				else if(rando == 9)
+				else if(ktorySkok == 9)
 				{
 					GetComponent<AudioSource>().loop = false;
 					GetComponent<AudioSource>().pitch = 1;
@@ -336,8 +335,8 @@ public class PlayerMoj : MonoBehaviour
 				Destroy(this.gameObject);
 			}
 			Instantiate(krew, transform.position, transform.rotation);
-			GameObject neww = (GameObject)Instantiate(EmptyObj, transform.position, transform.rotation);
-			KamHolderSkrypt.targetTrans = neww.transform;
+			GameObject pusty = (GameObject)Instantiate(EmptyObj, transform.position, transform.rotation);
+			KamHolderSkrypt.targetTrans = pusty.transform;
 			if(!nosze)
 			{
 				Destroy(this.gameObject);
