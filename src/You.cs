@@ -316,7 +316,7 @@ public class You : MonoBehaviour {
 		}
 
 		if(Org.wKasynie == true && Org.instance.Wwodzie == false){
-			((Collider)((BoxCollider)gameObject.GetComponent(typeof(BoxCollider)))).enabled = false;
+			((BoxCollider)gameObject.GetComponent(typeof(BoxCollider))).enabled = false;
 			KulkaObj.SetActive(true);
 			Org.wKasynie = true;
 			GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ | RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY;
@@ -659,16 +659,16 @@ public class You : MonoBehaviour {
 		float Poch = 0;
 		if(RakietaGotowa == true){
 			trans.Translate(RocketSpeedH * Time.deltaTime, RocketSpeedV * Time.deltaTime,0);
-			float Tilt3 = Input.acceleration.x;
+			float przechyl = Input.acceleration.x;
 
 			if(trans.position.x < -1.8f){
 				RocketSpeedH = 10;
 			}else if(trans.position.x > 1.5f){
 				RocketSpeedH = -10;
 			}else if(trans.position.x > -1.8f && trans.position.x < 1.5f){
-				RocketSpeedH = Tilt3 * 12;
+				RocketSpeedH = przechyl * 12;
 			}
-			Poch = Mathf.Abs(Tilt3 * 80);
+			Poch = Mathf.Abs(przechyl * 80);
 			if(RocketSpeedV > 0){
 				if(RakHolderObjTrans.localEulerAngles.z != 180){
 					RakHolderObjTrans.localEulerAngles = Vector3.Lerp(RakHolderObjTrans.localEulerAngles, new Vector3(0,0,180), 4 * Time.deltaTime);
@@ -1019,9 +1019,9 @@ public class You : MonoBehaviour {
 			if(OrgSkrypt.Duszek != null){
 				StaryE = OrgSkrypt.Duszek;
 			}
-			GameObject EmpyObj3 = Instantiate(Empty, trans.position, trans.rotation) as GameObject;
-			cam.targetTrans = EmpyObj3.transform;
-			OrgSkrypt.Duszek = EmpyObj3;
+			GameObject duszek = Instantiate(Empty, trans.position, trans.rotation) as GameObject;
+			cam.targetTrans = duszek.transform;
+			OrgSkrypt.Duszek = duszek;
 			if(StaryE != null){
 				UnityEngine.Object.Destroy(StaryE);
 			}
@@ -1064,9 +1064,9 @@ public class You : MonoBehaviour {
 		(kol).size = new Vector3(0.24f, 0.24f, 0.24f);
 		(kol).center = new Vector3(0, 0, 0);
 		RecalcBounds();
-		GameObject EmpyObj2 = Instantiate(GrubDed, trans.position, trans.rotation) as GameObject;
-		EmpyObj2.GetComponent<Rigidbody>().AddForce(0, 0.4f,0, ForceMode.Impulse);
-		EmpyObj2.GetComponent<Rigidbody>().AddRelativeTorque(0,0,1, ForceMode.Impulse);
+		GameObject martwyGrubas = Instantiate(GrubDed, trans.position, trans.rotation) as GameObject;
+		martwyGrubas.GetComponent<Rigidbody>().AddForce(0, 0.4f,0, ForceMode.Impulse);
+		martwyGrubas.GetComponent<Rigidbody>().AddRelativeTorque(0,0,1, ForceMode.Impulse);
 		speed +=0.7f;
 	}
 
