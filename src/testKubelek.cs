@@ -22,7 +22,6 @@ public class testKubelek : MonoBehaviour
         if (bl && bl2 == false)
         {
             bl2 = true;
-            GameObject target = gameObject;
             Hashtable hash = new Hashtable();
             hash.Add("y", 3);
             hash.Add("time", 1.5f);
@@ -31,7 +30,7 @@ public class testKubelek : MonoBehaviour
             // over 1.5 s.
             hash.Add("easetype", "easeOutElastic");
             hash.Add("ignoretimescale", true);
-            iTween.MoveTo(target, hash);
+            iTween.MoveTo(gameObject, hash);
         }
     }
 }
