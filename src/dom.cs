@@ -195,7 +195,7 @@ public class dom : MonoBehaviour
 		
         if (HalkObj != null)
         {
-            HalkSkrSpr = (tk2dSprite)HalkObj.GetComponent<tk2dSprite>();
+            HalkSkrSpr = HalkObj.GetComponent<tk2dSprite>();
         }
 	}
 
@@ -214,7 +214,7 @@ public class dom : MonoBehaviour
     public virtual IEnumerator Reset()
     {
 
-        float R = 0f;
+        float pozX = 0f;
 		
         if (resetGlob)
         {
@@ -257,11 +257,11 @@ public class dom : MonoBehaviour
             {
                 PolStrzObj.SetActive(true);
 				
-                R = UnityEngine.Random.Range(-1.4f, 1.2f);
+                pozX = UnityEngine.Random.Range(-1.4f, 1.2f);
 				
-                PolStrzObj.transform.locPosX(R);
+                PolStrzObj.transform.locPosX(pozX);
 				
-                if (R > 0)
+                if (pozX > 0)
                 {
                     PolStrzObj.transform.locRotEulY(-180);
                 }
@@ -284,7 +284,7 @@ public class dom : MonoBehaviour
                 }
                 else
                 {
-                    OrgSkr.ObslMenuS.MaterialUpdt.mainTexture = (Texture)(Texture2D)Resources.Load("atlasUpd", typeof(Texture2D));
+                    OrgSkr.ObslMenuS.MaterialUpdt.mainTexture = (Texture2D)Resources.Load("atlasUpd", typeof(Texture2D));
 
                     if (OrgSkr.BasId < 8)
                     {
@@ -596,9 +596,9 @@ public class dom : MonoBehaviour
             {
                 if (NormPokoj)
                 {
-                    OrgSkr.ObslMenuS.MaterialJetPuck.mainTexture = (Texture)(Texture2D)Resources.Load("atlJetPuck", typeof(Texture2D));
+                    OrgSkr.ObslMenuS.MaterialJetPuck.mainTexture = (Texture2D)Resources.Load("atlJetPuck", typeof(Texture2D));
 					
-                    OrgSkr.ObslMenuS.MaterialJetPuckInt.mainTexture = (Texture)(Texture2D)Resources.Load("AtJetPuckint", typeof(Texture2D));
+                    OrgSkr.ObslMenuS.MaterialJetPuckInt.mainTexture = (Texture2D)Resources.Load("AtJetPuckint", typeof(Texture2D));
 					
                     JetPRoom = (GameObject)Resources.Load("JetPuck/JetRoom", typeof(GameObject));
 
