@@ -163,8 +163,7 @@ public class Cos : MonoBehaviour {
 		float impactTotal = impact + impact2;
 		float RealImpact = impactTotal *1f;
 		RealImpact *= Mathf.Sign(RealImpact);
-		float finalImpact = RealImpact - this.SilaWytrzymImpaktu;
-		this.imapktSila = finalImpact;
+		this.imapktSila = RealImpact - this.SilaWytrzymImpaktu;
 	}
 
 	public virtual IEnumerator OnCollisionEnter(Collision other){

@@ -198,8 +198,7 @@ public class Cos_new : MonoBehaviour {
 		float impactTotal = impact + impact2;
 		float RealImpact = impactTotal *1;
 		RealImpact *= Mathf.Sign(RealImpact);
-		float finalImpact = RealImpact - this.SilaWytrzymImpaktu;
-		this.imapktSila = finalImpact;
+		this.imapktSila = RealImpact - this.SilaWytrzymImpaktu;
 	}
 
 	public virtual IEnumerator OnCollisionEnter(Collision other){

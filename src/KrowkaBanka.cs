@@ -131,8 +131,7 @@ public class KrowkaBanka : MonoBehaviour {
         float impactMag = (BMag + AMag);
         float impactForce = impactMag * 1f;
         impactForce *= Mathf.Sign(impactForce);
-        float force = impactForce - SilaWytrzymImpaktu;
-        imapktSila = force;
+        imapktSila = impactForce - SilaWytrzymImpaktu;
     }
     public int petlaA;
     public virtual IEnumerator OnCollisionEnter (Collision other  ) {
@@ -240,14 +239,14 @@ public class KrowkaBanka : MonoBehaviour {
 
         NewVelocity = Vector3.zero;
         if(audioBreak != null){
-            int a = Random.Range(1,4);
-            if(a == 1){
+            int wars = Random.Range(1,4);
+            if(wars == 1){
                 Org.Asource1.GetComponent<AudioSource>().clip = audioBreak;
                 Org.Asource1.GetComponent<AudioSource>().Play();
-            }else if(a == 2){
+            }else if(wars == 2){
                 Org.Asource2.GetComponent<AudioSource>().clip = audioBreak;
                 Org.Asource2.GetComponent<AudioSource>().Play();
-            }else if(a == 3){
+            }else if(wars == 3){
                 Org.Asource3.GetComponent<AudioSource>().clip = audioBreak;
                 Org.Asource3.GetComponent<AudioSource>().Play();
             }
