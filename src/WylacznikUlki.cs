@@ -38,11 +38,11 @@ public class WylacznikUlki : MonoBehaviour
             ASourceB.GetComponent<AudioSource>().Play();
             if (Org.Dopalacz == false)
             {
-                linkDoPlay x = (linkDoPlay)other.gameObject.GetComponent(typeof(linkDoPlay));           
-                if(x != null)
+                linkDoPlay link = (linkDoPlay)other.gameObject.GetComponent(typeof(linkDoPlay));           
+                if(link != null)
                 {
-                    Player = x.PlayerObj;
-                    PalyerS = x.PlayerSkr;
+                    Player = link.PlayerObj;
+                    PalyerS = link.PlayerSkr;
                 StartCoroutine(ZaminiajPlayera());
                 }
            }
@@ -69,8 +69,7 @@ public class WylacznikUlki : MonoBehaviour
             Player.transform.locRotEulZ(0);
 
             PalyerS.KontLudekObg.SetActive(true);
-            GameObject bojowy = PalyerS.KamHolder0;
-            iTween.MoveTo(bojowy, iTween.Hash("y", 0, "islocal", true, "time", 2, "easetype", "easeInOutCubic"));
+            iTween.MoveTo(PalyerS.KamHolder0, iTween.Hash("y", 0, "islocal", true, "time", 2, "easetype", "easeInOutCubic"));
             yield return new WaitForSeconds(0.05f);
             PalyerS.enabled = true;
         }

@@ -19,16 +19,16 @@ public class sejfKont : MonoBehaviour
 
 	public virtual void Rozbij(Vector3 poz)
 	{
-		for (int a = 0; a <= monetki.Length - 1; a++)
+		for (int i = 0; i <= monetki.Length - 1; i++)
 		{
-			monetki[a].transform.position = new Vector3(poz.x, poz.y, monetki[a].transform.position.z);
-			monetki[a].SetActive(true);
-			moneta2S[a].blok = false;
-			moneta2S[a].a = false;
-			moneta2S[a].speedo = 5f;
-			moneta2S[a].skala1 = 0f;
-			moneta2S[a].speed2 = 2f;
-			StartCoroutine(moneta2S[a].Move());
+			monetki[i].transform.position = new Vector3(poz.x, poz.y, monetki[i].transform.position.z);
+			monetki[i].SetActive(true);
+			moneta2S[i].blok = false;
+			moneta2S[i].a = false;
+			moneta2S[i].speedo = 5f;
+			moneta2S[i].skala1 = 0f;
+			moneta2S[i].speed2 = 2f;
+			StartCoroutine(moneta2S[i].Move());
 		}
 	}
 }

@@ -98,8 +98,7 @@ public class wlacznikKulki : MonoBehaviour
 
             Player.GetComponent<Rigidbody>().velocity = velocityMy;
 
-            GameObject bojowy = PalyerS.KamHolder0;
-            iTween.MoveTo(bojowy, iTween.Hash("y", 1.5f, "islocal", true, "time", 2, "easetype", "easeInOutCubic"));
+            iTween.MoveTo(PalyerS.KamHolder0, iTween.Hash("y", 1.5f, "islocal", true, "time", 2, "easetype", "easeInOutCubic"));
 
             if (PalyerS.mOnRight == true && bylDop == false)
                 Player.GetComponent<Rigidbody>().RigVelX(4f);

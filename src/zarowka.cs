@@ -78,10 +78,10 @@ public class zarowka : MonoBehaviour {
             {
                 AKasyno.idAudio = 0;
             }
-            float num = Random.Range(0.8f, 1.24f);
-            int num2 = Random.Range(0, 3);
-            Saudio[AKasyno.idAudio].pitch = num;
-            Saudio[AKasyno.idAudio].clip = AudioPuhh[num2];
+            float ton = Random.Range(0.8f, 1.24f);
+            int nrDzwieku = Random.Range(0, 3);
+            Saudio[AKasyno.idAudio].pitch = ton;
+            Saudio[AKasyno.idAudio].clip = AudioPuhh[nrDzwieku];
             Saudio[AKasyno.idAudio].Play();
     }
 }
