@@ -12,7 +12,7 @@ public class glowaBabCzujka : MonoBehaviour
 	public void OnTriggerEnter(Collider other)
 	{
 	
-		 bool nc = false;
+		 bool zrobiony = false;
 		 	
 			if (other.gameObject.layer == 10){
      
@@ -33,10 +33,10 @@ public class glowaBabCzujka : MonoBehaviour
           
           for(int i = Achiv.instance.WylosowaneMis.Length -1; i >= 0; i--)
         	{
-        		if(Achiv.instance.WylosowaneMis[i] == 24 && !Achiv.instance.MisjeDoOsiag[24] && !nc)
+        		if(Achiv.instance.WylosowaneMis[i] == 24 && !Achiv.instance.MisjeDoOsiag[24] && !zrobiony)
         		{
         		Mision24();
-        		nc = true;	
+        		zrobiony = true;	
         	    }
         	}
       }  

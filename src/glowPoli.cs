@@ -12,7 +12,7 @@ public class glowPoli : MonoBehaviour
 	{
 	
 	
-		 	 bool nc = false;
+		 	 bool zrobiony = false;
 			if (other.gameObject.layer == 10){
      
       matka.Dostalem();
@@ -24,10 +24,10 @@ public class glowPoli : MonoBehaviour
           
           	for(int i = Achiv.instance.WylosowaneMis.Length -1; i >= 0; i--)
         	{
-        		if(Achiv.instance.WylosowaneMis[i] == 30 && !Achiv.instance.MisjeDoOsiag[30] && !nc)
+        		if(Achiv.instance.WylosowaneMis[i] == 30 && !Achiv.instance.MisjeDoOsiag[30] && !zrobiony)
         		{
         		Mision30();
-        		nc = true;	
+        		zrobiony = true;	
         	    }
         	}
           

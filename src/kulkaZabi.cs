@@ -17,7 +17,7 @@ public class kulkaZabi : MonoBehaviour {
 	}
 
     public virtual void OnTriggerEnter ( Collider other  ) {
-        bool dks = false;
+        bool zrobiony = false;
 
         if (other.gameObject.layer == 13) {
 
@@ -25,7 +25,7 @@ public class kulkaZabi : MonoBehaviour {
             if (Org.instance.YouSkr != null) {
                 Org.instance.YouSkr.Dostalem(gameObject);
                 for (int i = 0; i <= Achiv.instance.WylosowaneMis.Length - 1; i++) {
-                    if (Achiv.instance.WylosowaneMis[i] == 33 && !Achiv.instance.MisjeDoOsiag[33] && !dks) {
+                    if (Achiv.instance.WylosowaneMis[i] == 33 && !Achiv.instance.MisjeDoOsiag[33] && !zrobiony) {
                         sprawdzaj = true;
                         Mision33();
                
