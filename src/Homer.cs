@@ -182,11 +182,11 @@ public class Homer : MonoBehaviour {
 		this.tVZaslpeka.SetActive(false);
 		this.tvMy.GetComponent<Rigidbody>().isKinematic = false;
 		this.tvMy.GetComponent<Collider>().isTrigger = false;
-		wLocieKill wLocieKill = (wLocieKill)(this.tvMy.GetComponent(typeof(wLocieKill)));
+		wLocieKill wLocieS = (wLocieKill)(this.tvMy.GetComponent(typeof(wLocieKill)));
 		this.tvMy.transform.parent = null;
-		wLocieKill.wLocie = true;
-		wLocieKill.Power = false;
-		wLocieKill.enabled = true;
+		wLocieS.wLocie = true;
+		wLocieS.Power = false;
+		wLocieS.enabled = true;
 	}
 
 	public virtual IEnumerator Koniec()

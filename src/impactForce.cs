@@ -59,11 +59,11 @@ public class impactForce: MonoBehaviour {
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		if (other.gameObject.GetComponent<Rigidbody>() != null && other.gameObject.tag == "F") {
-			impactForce ih = (impactForce)(other.gameObject.GetComponent(typeof(impactForce)));
-			Vector3 ss = ih.NewVelocity;
-			this.impactVelocityX = this.NewVelocity.x - ss.x;
+			impactForce drugi = (impactForce)(other.gameObject.GetComponent(typeof(impactForce)));
+			Vector3 drugiVelocity = drugi.NewVelocity;
+			this.impactVelocityX = this.NewVelocity.x - drugiVelocity.x;
 			this.impactVelocityX = this.impactVelocityX * Mathf.Sign(this.impactVelocityX);
-			this.impactVelocityY = this.NewVelocity.y - ss.y;
+			this.impactVelocityY = this.NewVelocity.y - drugiVelocity.y;
 			this.impactVelocityY = this.impactVelocityY * Mathf.Sign(this.impactVelocityY);
 			this.impactVelocity = this.impactVelocityX + this.impactVelocityY;
 			this.impactForceV = this.impactVelocity * base.GetComponent<Rigidbody>().mass * other.gameObject.GetComponent<Rigidbody>().mass;

@@ -33,8 +33,7 @@ public class ogien : MonoBehaviour
 
         if (other.gameObject.tag == "Sciana")
         {
-            tk2dSprite tila = other.gameObject.GetComponent<tk2dSprite>();
-            tila.color = new Color(0.5f, 0.5f, 0.5f, 1f);
+            other.gameObject.GetComponent<tk2dSprite>().color = new Color(0.5f, 0.5f, 0.5f, 1f);
         }
 
 
@@ -57,7 +56,7 @@ public class ogien : MonoBehaviour
             Organizer.gaszeniePlomieni = true;
             Instantiate(this.moneta, wyrzutani.transform.position, wyrzutani.transform.rotation);
             Organizer.LudekPeka = true;
-            Destroy(GetComponent(typeof(CapsuleCollider)) as CapsuleCollider);
+            Destroy(GetComponent(typeof(CapsuleCollider)));
             koniec = true;
             Pogien.emissionRate = 0f;
             Pogien.startLifetime = 0.5f;

@@ -16,9 +16,9 @@ public class przkeaznik : MonoBehaviour {
 	
 	}
 	
-	public virtual void WWannie (GameObject x){
-		wannaS.Player = x.GetComponent<You>();
-		wannaS.PlayTr = x.transform;
+	public virtual void WWannie (GameObject gracz){
+		wannaS.Player = gracz.GetComponent<You>();
+		wannaS.PlayTr = gracz.transform;
 		wannaS.teraz = true;
 		gameObject.SetActive(false);
 	}
