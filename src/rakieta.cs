@@ -73,22 +73,22 @@ public class rakieta : MonoBehaviour
 		{
 			skala -= timeS * Time.deltaTime;
 		}
-		if ((double)skala >= 1.0)
+		if (skala >= 1.0)
 		{
 			blokada = true;
 		}
-		else if ((double)skala <= 0.0)
+		else if (skala <= 0.0)
 		{
 			blokada = false;
 		}
 		// Lerp clamps skala to the range 0 to 1 and maps it onto -ampli to ampli degrees. With
 		// ampli 20, skala 0.25 gives -10°.
 		trans.locRotEulZ(Mathf.Lerp(0f - ampli, ampli, skala));
-		if ((double)trans.position.x > 10.0 && !ifL)
+		if (trans.position.x > 10.0 && !ifL)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if ((double)trans.position.x < -10.0 && ifL)
+		else if (trans.position.x < -10.0 && ifL)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -39,14 +39,14 @@ public class redLight : MonoBehaviour
 	{
 		// b and c stop the per-frame coroutines from stacking a second wait at the same extreme.
 		// While one copy waits, skala stays put because it sits outside the ramp condition.
-		if ((double)skala >= 1.0 && !b)
+		if (skala >= 1.0 && !b)
 		{
 			b = true;
 			yield return new WaitForSeconds(0.2f);
 			b = false;
 			wGore = true;
 		}
-		else if ((double)skala <= 0.0 && !c)
+		else if (skala <= 0.0 && !c)
 		{
 			c = true;
 			yield return new WaitForSeconds(0.1f);
@@ -60,11 +60,11 @@ public class redLight : MonoBehaviour
 			c = false;
 			wGore = false;
 		}
-		if (!wGore && (double)skala < 1.0)
+		if (!wGore && skala < 1.0)
 		{
 			skala += 3f * Time.deltaTime;
 		}
-		else if (wGore && (double)skala > 0.0)
+		else if (wGore && skala > 0.0)
 		{
 			skala -= 3f * Time.deltaTime;
 		}

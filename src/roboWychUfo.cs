@@ -44,11 +44,11 @@ public class roboWychUfo : MonoBehaviour
 	{
 		strzal = anim.GetFloat("Strzela");
 		tekstura = anim.GetFloat("Tekstura");
-		if ((double)strzal > 0.5)
+		if (strzal > 0.5)
 		{
 			Wystrzal();
 		}
-		if ((double)tekstura > 0.5)
+		if (tekstura > 0.5)
 		{
 			ZmianaTekstury();
 		}

@@ -174,7 +174,7 @@ public class robotEnemy : MonoBehaviour
 		// The animation curve "Strzal" marks the firing frame. At 0.5 or above, a shot starts, and
 		// the boomStrzal guard in OddanieStrzalu keeps it to one per 0.3 s.
 		Wystrzel = animator.GetFloat("Strzal");
-		if ((double)Wystrzel >= 0.5)
+		if (Wystrzel >= 0.5)
 		{
 			Wystrzel = 0f;
 			StartCoroutine(OddanieStrzalu());
@@ -184,14 +184,14 @@ public class robotEnemy : MonoBehaviour
 		// progress to match, so the weight goes on from where it is.
 		if (zainteresowany)
 		{
-			if ((double)lookWeight < 0.8)
+			if (lookWeight < 0.8)
 			{
 				skala += Time.deltaTime * 0.2f;
 				skala2 = 1f - skala;
 				lookWeight = Mathf.Lerp(0f, 0.8f, skala);
 			}
 		}
-		else if ((double)lookWeight > 0.0)
+		else if (lookWeight > 0.0)
 		{
 			skala2 += Time.deltaTime * 0.2f;
 			skala = 1f - skala2;
