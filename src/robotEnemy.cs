@@ -133,8 +133,7 @@ public class robotEnemy : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OdliczanieDoOdpoczynku()
 	{
-		float Rand = UnityEngine.Random.Range(1.2f, 5.3f);
-		yield return new WaitForSeconds(Rand);
+		yield return new WaitForSeconds(UnityEngine.Random.Range(1.2f, 5.3f));
 		if (!widzeCel)
 		{
 			ide = true;
@@ -144,8 +143,7 @@ public class robotEnemy : MonoBehaviour
 
 	public virtual IEnumerator poczkeaj()
 	{
-		float Rand = UnityEngine.Random.Range(5.2f, 14.3f);
-		yield return new WaitForSeconds(Rand);
+		yield return new WaitForSeconds(UnityEngine.Random.Range(5.2f, 14.3f));
 		ide = false;
 		poczkeaj2();
 	}
@@ -211,14 +209,14 @@ public class robotEnemy : MonoBehaviour
 			Organizer.fireRobot = true;
 			if (ideWprawo)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate(FlashR, LufaR.position, LufaR.rotation) as GameObject;
-				gameObject.transform.parent = LufaR;
+				GameObject blysk = UnityEngine.Object.Instantiate(FlashR, LufaR.position, LufaR.rotation) as GameObject;
+				blysk.transform.parent = LufaR;
 				UnityEngine.Object.Instantiate(BuletR, LufaR.position, LufaR.rotation);
 			}
 			else
 			{
-				GameObject gameObject2 = UnityEngine.Object.Instantiate(FlashL, LufaL.position, LufaL.rotation) as GameObject;
-				gameObject2.transform.parent = LufaL;
+				GameObject blysk = UnityEngine.Object.Instantiate(FlashL, LufaL.position, LufaL.rotation) as GameObject;
+				blysk.transform.parent = LufaL;
 				UnityEngine.Object.Instantiate(BuletL, LufaL.position, LufaL.rotation);
 			}
 			print("Strzaaaal");
@@ -275,13 +273,13 @@ public class robotEnemy : MonoBehaviour
 	/// </summary>
 	public virtual void NaBoki()
 	{
-		float x = mCharacterWidth * 0.6f;
-		Vector3 direction = base.transform.TransformDirection(new Vector3(x, 0f, 0f));
-		Vector3 direction2 = base.transform.TransformDirection(new Vector3(0f - x, 0f, 0f));
-		Vector3 vector = new Vector3(getBottomCenter.x, getBottomCenter.y + 0.01f, getBottomCenter.z);
-		Debug.DrawRay(vector, direction, Color.green, x);
-		Debug.DrawRay(vector, direction2, Color.blue, x);
-		if (Physics.Raycast(vector, direction, x))
+		float checkWidth = mCharacterWidth * 0.6f;
+		Vector3 right = base.transform.TransformDirection(new Vector3(checkWidth, 0f, 0f));
+		Vector3 left = base.transform.TransformDirection(new Vector3(0f - checkWidth, 0f, 0f));
+		Vector3 origin = new Vector3(getBottomCenter.x, getBottomCenter.y + 0.01f, getBottomCenter.z);
+		Debug.DrawRay(origin, right, Color.green, checkWidth);
+		Debug.DrawRay(origin, left, Color.blue, checkWidth);
+		if (Physics.Raycast(origin, right, checkWidth))
 		{
 			prawo = true;
 		}
@@ -289,7 +287,7 @@ public class robotEnemy : MonoBehaviour
 		{
 			prawo = false;
 		}
-		if (Physics.Raycast(vector, direction2, x))
+		if (Physics.Raycast(origin, left, checkWidth))
 		{
 			lewo = true;
 		}
@@ -381,11 +379,11 @@ public class robotEnemy : MonoBehaviour
 	/// </summary>
 	public virtual void UpdateGroundInfo()
 	{
-		float num2 = mCharacterHeight / 10f;
-		print("extraHeight" + num2);
+		float extraHeight = mCharacterHeight / 10f;
+		print("extraHeight" + extraHeight);
 		Vector3 origin = getBottomCenter;
-		Debug.DrawRay(origin, new Vector3(0f, 0f - num2, 0f), Color.green, 0.01f);
-		if (Physics.Raycast(origin, new Vector3(0f, 0f - num2, 0f), num2))
+		Debug.DrawRay(origin, new Vector3(0f, 0f - extraHeight, 0f), Color.green, 0.01f);
+		if (Physics.Raycast(origin, new Vector3(0f, 0f - extraHeight, 0f), extraHeight))
 		{
 			mOnGround = true;
 		}
