@@ -65,24 +65,24 @@ public class Enemy : MonoBehaviour
 
    void NaBoki ()
    {
-	float aaa = mCharacterWidth*0.6f;
+	float checkWidth = mCharacterWidth*0.6f;
 	
 		Vector3 right =
-	trans.TransformDirection(new Vector3(aaa,0,0));
+	trans.TransformDirection(new Vector3(checkWidth,0,0));
 	
 		Vector3 left =
-	trans.TransformDirection(new Vector3(-aaa,0,0));
+	trans.TransformDirection(new Vector3(-checkWidth,0,0));
 
-	Debug.DrawRay(trans.position,right,Color.green,aaa);
-	Debug.DrawRay(trans.position,left,Color.blue,aaa);
+	Debug.DrawRay(trans.position,right,Color.green,checkWidth);
+	Debug.DrawRay(trans.position,left,Color.blue,checkWidth);
 	
 	
-			if(Physics.Raycast(trans.position,right,aaa)){
+			if(Physics.Raycast(trans.position,right,checkWidth)){
 		prawo = true;
 	}else{prawo = false;}
 	
 	
-	if(Physics.Raycast(trans.position,left,aaa)){
+	if(Physics.Raycast(trans.position,left,checkWidth)){
 		lewo = true;
 	}else{lewo = false;}
 
@@ -161,12 +161,12 @@ public class Enemy : MonoBehaviour
 	{
 			RaycastHit hit = new RaycastHit();
 	
-		float skinWidth = (float)0.04;
+		float skinWidth = 0.04f;
 	
-		float extraHeight  = (float)mCharacterHeight/10;
+		float extraHeight  = mCharacterHeight/10;
 		 print("extraHeight"+ extraHeight);
 		 
-		float ss = (float)(((float)mCharacterWidth)*((float)0.5));
+		float ss = mCharacterWidth*0.5f;
 		
 		Vector3 bottomCenter = getBottomCenter;
 		Vector3 bottomRay = Vector3.down;
