@@ -59,13 +59,12 @@ public class JetPuck : MonoBehaviour {
 		Org.instance.EasyTouchSkr.receiverObject = gameObject;
 		Org.instance.KamSkr.targetTrans = trans;
 
-		GameObject zac= Org.instance.kam00;
 		Hashtable argskam= new Hashtable();
 		argskam.Add("y", 2);
 		argskam.Add("islocal", true);
 		argskam.Add("time", 5);
 		argskam.Add("easetype", "easeInOutQuad");
-		iTween.MoveTo( zac, argskam );
+		iTween.MoveTo( Org.instance.kam00, argskam );
 
 		StartCoroutine(Petla());
 		RecalcBounds();
@@ -87,13 +86,12 @@ public class JetPuck : MonoBehaviour {
 		PrelObjWczyt.transform.parent = Panel;
 		PrelObjWczyt.transform.localScale = new Vector3(1,1,1);
 		PrelObjWczyt.transform.localPosition = new Vector3(-78,0 ,0);
-		GameObject zac2= PrelObjWczyt;
 		argskam= new Hashtable();
 		argskam.Add("y", -84);
 		argskam.Add("islocal", true);
 		argskam.Add("time", 1);
 		argskam.Add("easetype", "easeInOutQuad");
-		iTween.MoveTo( zac2, argskam );
+		iTween.MoveTo( PrelObjWczyt, argskam );
 		PrelPasek= PrelObjWczyt.GetComponent<UISlider>();
 		Org.SoundPokol(ChlipAudio);
 
@@ -386,7 +384,7 @@ public class JetPuck : MonoBehaviour {
 	public virtual void SpamujYou()
 	{
 		wlaczony =false;
-		GameObject Dym = (GameObject) Instantiate(para,new Vector3(trans.position.x, trans.position.y, -0.5f), trans.rotation);
+		Instantiate(para,new Vector3(trans.position.x, trans.position.y, -0.5f), trans.rotation);
 		GameObject YouObj = (GameObject) Instantiate(Org.instance.Player,new Vector3(transform.position.x, transform.position.y, 0), transform.rotation);
 		Org.instance.PlayerWgrze= YouObj;
 		Org.instance.PlayerInG = YouObj.transform;
