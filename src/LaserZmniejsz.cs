@@ -218,7 +218,7 @@ public class LaserZmniejsz : MonoBehaviour
 
                 // The projectile is placed at laserPocz in x and y, with z forced to 0, and takes
                 // laserPocz's rotation.
-                GameObject kulaInst = (GameObject)Instantiate(kula, new Vector3(laserPocz.position.x, laserPocz.position.y, 0), laserPocz.rotation);
+                Instantiate(kula, new Vector3(laserPocz.position.x, laserPocz.position.y, 0), laserPocz.rotation);
 
                 fire.SetActive(true);
 
