@@ -90,12 +90,12 @@ public class dzialkoTest : MonoBehaviour
 			Org.SoundPokol(SoundLas);
 			if (!Pelny)
 			{
-				GameObject gameObject = (GameObject)Object.Instantiate(Pocisk, LudaCel.position, Lufa.rotation);
-				gameObject.transform.parent = Kont;
+				GameObject nowyPocisk = (GameObject)Object.Instantiate(Pocisk, LudaCel.position, Lufa.rotation);
+				nowyPocisk.transform.parent = Kont;
 				if (Id < 10)
 				{
-					PoolStrzaly[Id] = gameObject;
-					PoolSkr[Id] = (PociskUfo)gameObject.GetComponent(typeof(PociskUfo));
+					PoolStrzaly[Id] = nowyPocisk;
+					PoolSkr[Id] = (PociskUfo)nowyPocisk.GetComponent(typeof(PociskUfo));
 					Id++;
 				}
 				if (Id >= 10)
@@ -131,18 +131,18 @@ public class dzialkoTest : MonoBehaviour
 
 	public virtual void ObliczKat(Vector2 pos1, Vector2 pos2)
 	{
-		Vector2 obj = pos2 - pos1;
-		Vector2 arg = new Vector2(1f, 0f);
-		float num = Vector2.Angle(obj, arg);
+		Vector2 kierunek = pos2 - pos1;
+		Vector2 osX = new Vector2(1f, 0f);
+		float katOdOsi = Vector2.Angle(kierunek, osX);
 		// Vector2.Angle is unsigned, from 0 to 180. A positive cross z maps it to 360 minus the
 		// angle: direction (1,-1) gives 45, so kat becomes 315.
-		if (Vector3.Cross(obj, arg).z > 0f)
+		if (Vector3.Cross(kierunek, osX).z > 0f)
 		{
-			kat = 360f - num;
+			kat = 360f - katOdOsi;
 		}
 		else
 		{
-			kat = num;
+			kat = katOdOsi;
 		}
 	}
 }
