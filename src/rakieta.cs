@@ -116,7 +116,7 @@ public class rakieta : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool flag = false;
+		bool policzona = false;
 		if (other.gameObject.layer == 13 && !zabity)
 		{
 			if (Org.instance.YouSkr != null)
@@ -133,14 +133,14 @@ public class rakieta : MonoBehaviour
 					StartCoroutine(Dostalem());
 				}
 			}
-			// flag keeps Mision10 to one call per hit, even if mission id 10 appears more than
+			// policzona keeps Mision10 to one call per hit, even if mission id 10 appears more than
 			// once in WylosowaneMis.
 			for (int i = 0; i <= Achiv.instance.WylosowaneMis.Length - 1; i++)
 			{
-				if (Achiv.instance.WylosowaneMis[i] == 10 && !Achiv.instance.MisjeDoOsiag[10] && !flag)
+				if (Achiv.instance.WylosowaneMis[i] == 10 && !Achiv.instance.MisjeDoOsiag[10] && !policzona)
 				{
 					Mision10();
-					flag = true;
+					policzona = true;
 				}
 			}
 			zabity = true;
