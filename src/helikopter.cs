@@ -138,8 +138,7 @@ public class helikopter: MonoBehaviour {
 				this.pocisk = (GameObject)UnityEngine.Object.Instantiate(this.raketaL, this.LufaL.transform.position, this.LufaL.transform.rotation);
 			}
 		}
-		float random = UnityEngine.Random.Range(0.1f, 3.9f);
-		yield return new WaitForSeconds(random);
+		yield return new WaitForSeconds(UnityEngine.Random.Range(0.1f, 3.9f));
 		this.strzelam = false;
 	}
 
