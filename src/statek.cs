@@ -37,10 +37,10 @@ public class statek : MonoBehaviour
 		}
 	}
 
-	public virtual void Wsiadaj(GameObject x)
+	public virtual void Wsiadaj(GameObject gracz)
 	{
 		Lece = true;
-		Player = x;
+		Player = gracz;
 		SkrPlayer = (You)Player.GetComponent(typeof(You));
 		SkrPlayer.enabled = false;
 		Player.SetActive(false);
@@ -88,21 +88,21 @@ public class statek : MonoBehaviour
 	public virtual void Jump()
 	{
 		print("myJump");
-		var a = trans.localPosition.y;
-		var d = trans.localPosition.x;
+		var posY = trans.localPosition.y;
+		var posX = trans.localPosition.x;
 		if (!Zprawej && !WSkoku)
 		{
 			iTween.Stop(gameObject);
-			iTween.ValueTo(gameObject, iTween.Hash("from", d, "to", 1.2f, "onupdate", "pozX", "time", 1, "easetype", "spring", "oncomplete", "Dalej2"));
-			iTween.ValueTo(gameObject, iTween.Hash("from", a, "to", a - 5f, "onupdate", "pozY", "time", 1, "easetype", "easeOutQuad"));
+			iTween.ValueTo(gameObject, iTween.Hash("from", posX, "to", 1.2f, "onupdate", "pozX", "time", 1, "easetype", "spring", "oncomplete", "Dalej2"));
+			iTween.ValueTo(gameObject, iTween.Hash("from", posY, "to", posY - 5f, "onupdate", "pozY", "time", 1, "easetype", "easeOutQuad"));
 			WSkoku = true;
 			Zprawej = true;
 		}
 		else if (Zprawej && !WSkoku)
 		{
 			iTween.Stop(gameObject);
-			iTween.ValueTo(gameObject, iTween.Hash("from", d, "to", -1.4f, "onupdate", "pozX", "time", 1, "easetype", "spring", "oncomplete", "Dalej2"));
-			iTween.ValueTo(gameObject, iTween.Hash("from", a, "to", a - 5f, "onupdate", "pozY", "time", 1, "easetype", "easeOutQuad"));
+			iTween.ValueTo(gameObject, iTween.Hash("from", posX, "to", -1.4f, "onupdate", "pozX", "time", 1, "easetype", "spring", "oncomplete", "Dalej2"));
+			iTween.ValueTo(gameObject, iTween.Hash("from", posY, "to", posY - 5f, "onupdate", "pozY", "time", 1, "easetype", "easeOutQuad"));
 			WSkoku = true;
 			Zprawej = false;
 		}
