@@ -40,18 +40,18 @@ public class AlarmRocket : MonoBehaviour
 	{
 		if (obliczaj && Target != null)
 		{
-			Vector3 a = worldCamera.WorldToViewportPoint(Target.position);
-			a = guiCamera.ViewportToWorldPoint(a);
-			trans.PosY(a.y);
+			Vector3 poz = worldCamera.WorldToViewportPoint(Target.position);
+			poz = guiCamera.ViewportToWorldPoint(poz);
+			trans.PosY(poz.y);
 		}
 	}
 
 
-	public virtual IEnumerator anim(Transform x)
+	public virtual IEnumerator anim(Transform cel)
 	{
 		sourceA.GetComponent<AudioSource>().clip = AlarmSource;
 		sourceA.GetComponent<AudioSource>().Play();
-		Target = x;
+		Target = cel;
 		obliczaj = true;
 		yield return new WaitForSeconds(0.6f);
 		if (OrgSkr.Podstrona == 4)
