@@ -48,10 +48,10 @@ public class Widok : MonoBehaviour
             {
                 if (wrogowie[i] != null)
                 {
-                    float x = Vector3.Distance(wrogowie[i].position,Player.position);
-                    if(odl>x)
+                    float odleglosc = Vector3.Distance(wrogowie[i].position,Player.position);
+                    if(odl>odleglosc)
                     {
-                        odl = x;
+                        odl = odleglosc;
                         odlId = i;
                     }
                 }
@@ -67,7 +67,7 @@ public class Widok : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider other)
     {
-        float kont = 0;
+        float pustych = 0;
         if (other.gameObject.tag == "Enemy")
         {
             for (int i = 0; i <= 4; i++)
@@ -81,11 +81,11 @@ public class Widok : MonoBehaviour
             for (int i = 0; i <= 4; i++)
             {
                 if (wrogowie[i] == null)
-                    kont++;
+                    pustych++;
                 else if (target == other.gameObject.transform)
                     target = wrogowie[i];
             }
-            if (kont == 5)
+            if (pustych == 5)
                 target = null;           
         }
     }
