@@ -31,14 +31,14 @@ public class PociskJuetPuck : MonoBehaviour {
 		
 	}
 	
-	public virtual void OnTriggerEnter(Collider x){
+	public virtual void OnTriggerEnter(Collider other){
 		
-		if( x.gameObject.layer == 8 && x.gameObject.layer != 16 || x.gameObject.layer == 17 ){
+		if( other.gameObject.layer == 8 && other.gameObject.layer != 16 || other.gameObject.layer == 17 ){
 			if(JetPuck.instance.distanceS < 1.4f){
 				Org.instance.SoundChrupp();
-				x.gameObject.SetActive(false);
+				other.gameObject.SetActive(false);
 				Org.SpmSkrawki();
-				Org.pozSkr = x.gameObject.transform.position;
+				Org.pozSkr = other.gameObject.transform.position;
 			}
 			
 			

@@ -36,20 +36,20 @@ public class PociskUfo : MonoBehaviour {
 		
 	}
 	
-	public virtual void OnTriggerEnter(Collider x){
+	public virtual void OnTriggerEnter(Collider other){
 		
-		if( x.gameObject.layer == 8 && x.gameObject.layer != 16 || x.gameObject.layer == 17 ){
+		if( other.gameObject.layer == 8 && other.gameObject.layer != 16 || other.gameObject.layer == 17 ){
 			Org.instance.SoundChrupp();
-			x.gameObject.SetActive(false);
+			other.gameObject.SetActive(false);
 			
 				if(!daleko){
-					Instantiate(Bomba,x.transform.position,x.transform.rotation);
+					Instantiate(Bomba,other.transform.position,other.transform.rotation);
 					
 				}
 				
 			gameObject.SetActive(false);
 		}
-		else if(x.gameObject.layer == 19)
+		else if(other.gameObject.layer == 19)
 		{
 			gameObject.SetActive(false);
 			Org.BombCosObj.SetActive(false);
