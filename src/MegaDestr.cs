@@ -57,11 +57,11 @@ trans.PosX(ScreenPosition.x);
 }
 
 
-public virtual IEnumerator  D ( Vector3 tt  ){
+public virtual IEnumerator  D ( Vector3 cel  ){
 sourceA.GetComponent<AudioSource>().clip = AlarmSource;
 sourceA.GetComponent<AudioSource>().pitch = 1.0f;
 sourceA.GetComponent<AudioSource>().Play();
-TargetS = tt;
+TargetS = cel;
 obliczaj = true;
 LengObj.SetActive(false);
 if(Org.instance.ObslMenuS.WybranyJezyk == 0)//english
@@ -71,8 +71,7 @@ obj2.SetActive(true);
 obj3.SetActive(true);
 obj4.SetActive(true);
 obj5.SetActive(true);
-var anim = GetComponent<Animation>();
-anim.Play();
+GetComponent<Animation>().Play();
 LengObj.SetActive(false);
 }
 else if(Org.instance.ObslMenuS.WybranyJezyk != 0)
