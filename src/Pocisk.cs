@@ -28,9 +28,7 @@ public class Pocisk : MonoBehaviour {
 			Destroy(gameObject);
 		}else if(other.gameObject.tag == "Szyba"){
 			Destroy(other.gameObject);
-			Vector3 pos = other.gameObject.transform.position;
-			Quaternion rot = other.gameObject.transform.rotation;
-			Instantiate(PSzyba,pos,rot);
+			Instantiate(PSzyba,other.gameObject.transform.position,other.gameObject.transform.rotation);
 			Destroy(gameObject);
 		}
 		else if(other.gameObject.tag == "Sciana")
