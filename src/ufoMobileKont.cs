@@ -77,7 +77,6 @@ public class ufoMobileKont : MonoBehaviour {
 		if(!wykonuj){
 			var posY = trans.localPosition.y;
 			var posX = trans.localPosition.x;
-			var rotZ = trans.localEulerAngles.z;
 			iTween.ValueTo(gameObject, iTween.Hash("from",posX,"to",0.8f,"onupdate","pozX",
 			                                       "time",5,"easetype","spring","oncomplete","Dalej2"));	
 			iTween.ValueTo(gameObject, iTween.Hash("from",posY,"to",posY-5,"onupdate","pozY",
@@ -92,7 +91,6 @@ public class ufoMobileKont : MonoBehaviour {
 		if(!wykonuj){
 			var posY = trans.localPosition.y;
 			var posX = trans.localPosition.x;
-			var rotZ = trans.localEulerAngles.z;
 			iTween.ValueTo(gameObject, iTween.Hash("from",posX,"to",-1,"onupdate","pozX",
 			                                       "time",5,"easetype","spring","oncomplete","Dalej2"));	
 			iTween.ValueTo(gameObject, iTween.Hash("from",posY,"to",posY-5,"onupdate","pozY",
