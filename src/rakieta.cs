@@ -73,22 +73,22 @@ public class rakieta : MonoBehaviour
 		{
 			skala -= timeS * Time.deltaTime;
 		}
-		if ((double)skala >= 1.0)
+		if (skala >= 1.0)
 		{
 			blokada = true;
 		}
-		else if ((double)skala <= 0.0)
+		else if (skala <= 0.0)
 		{
 			blokada = false;
 		}
 		// Lerp clamps skala to the range 0 to 1 and maps it onto -ampli to ampli degrees. With
 		// ampli 20, skala 0.25 gives -10°.
 		trans.locRotEulZ(Mathf.Lerp(0f - ampli, ampli, skala));
-		if ((double)trans.position.x > 10.0 && !ifL)
+		if (trans.position.x > 10.0 && !ifL)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
-		else if ((double)trans.position.x < -10.0 && ifL)
+		else if (trans.position.x < -10.0 && ifL)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
@@ -116,7 +116,7 @@ public class rakieta : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool flag = false;
+		bool policzona = false;
 		if (other.gameObject.layer == 13 && !zabity)
 		{
 			if (Org.instance.YouSkr != null)
@@ -133,14 +133,14 @@ public class rakieta : MonoBehaviour
 					StartCoroutine(Dostalem());
 				}
 			}
-			// flag keeps Mision10 to one call per hit, even if mission id 10 appears more than
+			// policzona keeps Mision10 to one call per hit, even if mission id 10 appears more than
 			// once in WylosowaneMis.
 			for (int i = 0; i <= Achiv.instance.WylosowaneMis.Length - 1; i++)
 			{
-				if (Achiv.instance.WylosowaneMis[i] == 10 && !Achiv.instance.MisjeDoOsiag[10] && !flag)
+				if (Achiv.instance.WylosowaneMis[i] == 10 && !Achiv.instance.MisjeDoOsiag[10] && !policzona)
 				{
 					Mision10();
-					flag = true;
+					policzona = true;
 				}
 			}
 			zabity = true;
