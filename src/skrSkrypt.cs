@@ -4,8 +4,8 @@ using UnityEngine;
 public class skrSkrypt : MonoBehaviour
 {
 	public bool start;
-	private float rand;
-	private float rand2;
+	private float randX;
+	private float randY;
 	private float randRot;
 	public bool blokada;
 	public float skala;
@@ -46,8 +46,8 @@ public class skrSkrypt : MonoBehaviour
 			if (!blokada)
 			{
 				blokada = true;
-				rand = Random.Range(-0.82f, 0.93f);
-				rand2 = Random.Range(-0.82f, 0.93f);
+				randX = Random.Range(-0.82f, 0.93f);
+				randY = Random.Range(-0.82f, 0.93f);
 				randRot = Random.Range(0, 360);
 				sprite.scale = mojaSkala;
 				alpha = 1f;
@@ -60,7 +60,7 @@ public class skrSkrypt : MonoBehaviour
 			rotEul = Mathf.Lerp(0f, randRot, skala);
 			trans.locRotEulZ(rotEul);
 			speed2 = Mathf.Lerp(3f, 0.01f, skala);
-			trans.position = Vector3.Slerp(trans.position, new Vector3(trans.position.x + rand, trans.position.y + rand2, trans.position.z), speed2 * Time.deltaTime);
+			trans.position = Vector3.Slerp(trans.position, new Vector3(trans.position.x + randX, trans.position.y + randY, trans.position.z), speed2 * Time.deltaTime);
 			if (skala >= 1f)
 			{
 				start = false;
