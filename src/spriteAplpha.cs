@@ -30,14 +30,14 @@ public class spriteAplpha : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var a = 0f;
-		var c = 0f;
+		var alphaIn = 0f;
+		var alphaOut = 0f;
 		if (!Zrobione)
 		{
 			skala1 = skala1 + timeTQ_in * Time.deltaTime;
-			a = Mathf.Lerp(0f, Aholder, skala1);
-			spriteUI.color = new Color(myColor.r, myColor.g, myColor.b, a);
-			if (a == Aholder)
+			alphaIn = Mathf.Lerp(0f, Aholder, skala1);
+			spriteUI.color = new Color(myColor.r, myColor.g, myColor.b, alphaIn);
+			if (alphaIn == Aholder)
 			{
 				Zrobione = true;
 			}
@@ -45,8 +45,8 @@ public class spriteAplpha : MonoBehaviour
 		if (Zrobione)
 		{
 			skala = skala + timeTQ_Out * Time.deltaTime;
-			c = Mathf.Lerp(Aholder, doJakiejAlpha, skala);
-			spriteUI.color = new Color(myColor.r, myColor.g, myColor.b, c);
+			alphaOut = Mathf.Lerp(Aholder, doJakiejAlpha, skala);
+			spriteUI.color = new Color(myColor.r, myColor.g, myColor.b, alphaOut);
 		}
 	}
 }
