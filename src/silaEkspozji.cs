@@ -14,8 +14,7 @@ public class silaEkspozji : MonoBehaviour
 	public virtual System.Collections.IEnumerator Start()
 	{
 		GetComponent<Rigidbody>().AddExplosionForce(this.sila, obiekt.position, 20f, 5f);
-		var ran = Random.Range(2, 11);
-		yield return new WaitForSeconds(ran);
+		yield return new WaitForSeconds(Random.Range(2, 11));
 		Destroy(gameObject);
 	}
 
