@@ -35,10 +35,10 @@ public class patrzalka : MonoBehaviour
         {
             kierunek = -dlugosc;
         }
-        Vector3 wektorReja = transform.TransformDirection(new Vector3(kierunek, 0, 0));
-        Debug.DrawRay(transform.position, wektorReja, Color.green, 1F);
+        Vector3 promien = transform.TransformDirection(new Vector3(kierunek, 0, 0));
+        Debug.DrawRay(transform.position, promien, Color.green, 1F);
 
-        if (Physics.Raycast(transform.position, wektorReja, dlugosc, maska.value))
+        if (Physics.Raycast(transform.position, promien, dlugosc, maska.value))
         {
             enemySkrypt.widzeCel = true;
             klijduje = true;

@@ -56,7 +56,7 @@ public class tabelkaBtnn : MonoBehaviour
             if (MisjeObj.activeSelf)
             {
                 iTween.Stop(Kulko);
-                    hash = new Hashtable();
+                hash = new Hashtable();
                 hash.Add("y", 2.764913f);
                 hash.Add("time", 0.5f);
                 hash.Add("islocal", true);
